@@ -1,0 +1,16 @@
+using System;
+
+namespace MotionControl
+{
+	/// <summary>
+	/// Conversion helpers for numeric types.
+	/// </summary>
+	public static class NumericExtensions
+	{
+		public static double ToRadians(this decimal val)
+		{
+			// Degrees to radians, e.g. 180 gives pi.
+			return (Math.PI / 180) * (double)val;
+		}
+	}
+}
