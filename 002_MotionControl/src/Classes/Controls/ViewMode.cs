@@ -1,0 +1,9 @@
+namespace MotionControl.Classes.Controls
+{
+    public enum ViewMode
+    {
+        Standard,
+        Cardiac,
+        ISCardiac
+    }
+}

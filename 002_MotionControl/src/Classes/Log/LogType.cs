@@ -1,0 +1,8 @@
+namespace MotionControl.Classes.Log
+{
+    public enum LogType
+    {
+        Information,
+        Error
+    }
+}
