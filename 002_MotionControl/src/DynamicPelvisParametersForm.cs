@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using MotionControl.Classes.Configuration;
 using MotionControl.Classes.DynamicPhantom;
-using MotionControl.Classes.Exceptions;
 using MotionControl.Classes.Motion;
 using MotionControl.Classes.Validation;
 

@@ -70,9 +70,9 @@ namespace MotionControl
                             case "isAmplitude":
                                 // The model is read at parse time. Switching models after loading
                                 // does not re-normalize values that are already loaded.
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     IsAmplitude = DynamicPelvisIsAmplitudeRange.Normalize(Convert.ToDecimal(value));
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     IsAmplitude = DynamicPizeoAmplitudeRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     IsAmplitude = IsAmplitudeRange.Normalize(Convert.ToDecimal(value));
@@ -80,9 +80,9 @@ namespace MotionControl
                                 break;
                             case "isCycleTime":
                             case "linCycleTime":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     IsCycleTime = DynamicPelvisRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     IsCycleTime = DynamicPizeoRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     IsCycleTime = IsCycleTimeRange.Normalize(Convert.ToDecimal(value));
@@ -101,10 +101,10 @@ namespace MotionControl
                             case "linStartPosition":
                                 // The pelvis model ignores the linear start position, so the field
                                 // keeps whatever it held before this load.
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     IsStartPosition = DynamicPizeoStartPositionRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     IsStartPosition = IsStartPositionRange.Normalize(Convert.ToDecimal(value));
@@ -116,18 +116,18 @@ namespace MotionControl
                                 ApWaveformName = value;
                                 break;
                             case "apAmplitude":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     ApAmplitude = DynamicPelvisApAmplitudeRange.Normalize(Convert.ToDecimal(value));
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     ApAmplitude = DynamicPizeoApAmplitudeRange.Normalize(Convert.ToDecimal(value), Rod4DCT);
                                 else
                                     ApAmplitude = ApAmplitudeRange.Normalize(Convert.ToDecimal(value), Rod4DCT);
 
                                 break;
                             case "apCycleTime":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     ApCycleTime = DynamicPelvisRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     ApCycleTime = DynamicPizeoRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     ApCycleTime = RotCycleTimeRange.Normalize(Convert.ToDecimal(value));
@@ -140,37 +140,37 @@ namespace MotionControl
                                 ApPhaseShift = (ApCycleTime > 0m ? (Convert.ToDecimal(value) % ApCycleTime) : Convert.ToDecimal(value));
                                 break;
                             case "lrWaveform":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 LrWaveform = ParseWaveform(value);
                                 break;
                             case "lrWaveformName":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 LrWaveformName = value;
                                 break;
                             case "lrAmplitude":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     LrAmplitude = DynamicPizeoLrAmplitudeRange.Normalize(Convert.ToDecimal(value), Rod4DCT);
                                 else
                                     LrAmplitude = LrAmplitudeRange.Normalize(Convert.ToDecimal(value), Rod4DCT);
 
                                 break;
                             case "lrCycleTime":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     LrCycleTime = DynamicPizeoRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     LrCycleTime = RotCycleTimeRange.Normalize(Convert.ToDecimal(value));
 
                                 break;
                             case "lrPhaseShift":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 // This is the same wrap as for the other axes. LrCycleTime of 0
@@ -183,7 +183,7 @@ namespace MotionControl
                                 // fields, while other models map rotation onto AP and LR. So the
                                 // same "rot" parameter writes different pairs of fields depending
                                 // on the model that is active at load time.
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                 {
                                     IsWaveform = ParseWaveform(value);
                                     ApWaveform = ParseWaveform(value);
@@ -196,7 +196,7 @@ namespace MotionControl
 
                                 break;
                             case "rotWaveformName":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                 {
                                     IsWaveformName = value;
                                     ApWaveformName = value;
@@ -209,12 +209,12 @@ namespace MotionControl
 
                                 break;
                             case "rotCycleTime":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                 {
                                     IsCycleTime = DynamicPelvisRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
                                     ApCycleTime = DynamicPelvisRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
                                 }
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                 {
                                     ApCycleTime = DynamicPizeoRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
                                     LrCycleTime = DynamicPizeoRotCycleTimeRange.Normalize(Convert.ToDecimal(value));
@@ -227,7 +227,7 @@ namespace MotionControl
 
                                 break;
                             case "rotPhaseShift":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                 {
                                     // Both wraps use the cycle times as they stand at this point
                                     // in the file, so rotCycleTime has to be read before
@@ -236,7 +236,7 @@ namespace MotionControl
                                     IsPhaseShift = (IsCycleTime > 0m ? (Convert.ToDecimal(value) % IsCycleTime) : Convert.ToDecimal(value));
                                     ApPhaseShift = (ApCycleTime > 0m ? (Convert.ToDecimal(value) % ApCycleTime) : Convert.ToDecimal(value));
                                 }
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                 {
                                     ApPhaseShift = (ApCycleTime > 0m ? (Convert.ToDecimal(value) % ApCycleTime) : Convert.ToDecimal(value));
                                     LrPhaseShift = (LrCycleTime > 0m ? (Convert.ToDecimal(value) % LrCycleTime) : Convert.ToDecimal(value));
@@ -249,18 +249,18 @@ namespace MotionControl
 
                                 break;
                             case "rotStartPosition":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     RotStartPosition = DynamicPelvisRotStartPositionRange.Normalize(Convert.ToDecimal(value));
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     RotStartPosition = DynamicPizeoRotStartPositionRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     RotStartPosition = RotStartPositionRange.Normalize(Convert.ToDecimal(value));
 
                                 break;
                             case "rotTargetDistance":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     RotTargetDistance = DynamicPelvisRotTargetDistanceRange.Normalize(Convert.ToDecimal(value));
-                                else if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                else if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     RotTargetDistance = DynamicPizeoRotTargetDistanceRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     RotTargetDistance = RotTargetDistanceRange.Normalize(Convert.ToDecimal(value));
@@ -269,36 +269,36 @@ namespace MotionControl
                             case "gaWaveform":
                                 // Gating-axis waveform parameters are ignored for the pelvis and
                                 // Pizeo models. They only apply to the remaining models.
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis ||
-                                    dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis ||
+                                    dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     break;
 
                                 GaWaveform = ParseWaveform(value);
                                 break;
                             case "gaWaveformName":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis ||
-                                    dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis ||
+                                    dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     break;
 
                                 GaWaveformName = value;
                                 break;
                             case "gaAmplitude":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis ||
-                                    dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis ||
+                                    dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     break;
 
                                 GaAmplitude = GaAmplitudeRange.Normalize(Convert.ToDecimal(value));
                                 break;
                             case "gaCycleTime":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis ||
-                                    dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis ||
+                                    dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     break;
 
                                 GaCycleTime = GaCycleTimeRange.Normalize(Convert.ToDecimal(value));
                                 break;
                             case "gaPhaseShift":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis ||
-                                    dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis ||
+                                    dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     break;
 
                                 // If gaCycleTime has not been read yet, GaCycleTime may still hold
@@ -307,8 +307,8 @@ namespace MotionControl
                                 GaPhaseShift = (GaCycleTime > 0m ? (Convert.ToDecimal(value) % GaCycleTime) : Convert.ToDecimal(value));
                                 break;
                             case "gaStartPosition":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis ||
-                                    dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pizeo)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis ||
+                                    dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pizeo)
                                     break;
 
                                 GaStartPosition = GaStartPositionRange.Normalize(Convert.ToDecimal(value));
@@ -316,37 +316,37 @@ namespace MotionControl
                             case "gatingEnabled":
                                 // The pelvis model skips all gating parameters, so they stay at
                                 // the values they had before the load.
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 GatingEnabled = Convert.ToBoolean(value);
                                 break;
                             case "invertGating":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 InvertGating = Convert.ToBoolean(value);
                                 break;
                             case "gateOnAmplitude":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 GateOnAmplitude = Convert.ToDecimal(value);
                                 break;
                             case "gateOffAmplitude":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 GateOffAmplitude = Convert.ToDecimal(value);
                                 break;
                             case "gateOnIncreasing":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 GateOnIncreasing = Convert.ToBoolean(value);
                                 break;
                             case "gateOffIncreasing":
-                                if (dynamicPhantomModel == DynamicPhantom.DynamicPhantomModel.Pelvis)
+                                if (dynamicPhantomModel == Classes.DynamicPhantom.DynamicPhantomModel.Pelvis)
                                     break;
 
                                 GateOffIncreasing = Convert.ToBoolean(value);
@@ -354,7 +354,7 @@ namespace MotionControl
                             case "isCardiacView":
                                 // Cardiac-only settings are skipped unless the cardiac model is
                                 // active.
-                                if (dynamicPhantomModel != DynamicPhantom.DynamicPhantomModel.Cardiac)
+                                if (dynamicPhantomModel != Classes.DynamicPhantom.DynamicPhantomModel.Cardiac)
                                     break;
 
                                 // Enum.Parse throws on a name that is not defined, and nothing in
@@ -362,7 +362,7 @@ namespace MotionControl
                                 IsCardiacView = (CardiacIsView)Enum.Parse(typeof(CardiacIsView), value);
                                 break;
                             case "IsBreathingCombinedWithCardiac":
-                                if (dynamicPhantomModel != DynamicPhantom.DynamicPhantomModel.Cardiac)
+                                if (dynamicPhantomModel != Classes.DynamicPhantom.DynamicPhantomModel.Cardiac)
                                     break;
 
                                 IsBreathingCombinedWithCardiac = Convert.ToBoolean(value);
@@ -371,7 +371,7 @@ namespace MotionControl
                                 cache.Remove("isMotion");
                                 break;
                             case "isAmplitudeForBreathing":
-                                if (dynamicPhantomModel != DynamicPhantom.DynamicPhantomModel.Cardiac)
+                                if (dynamicPhantomModel != Classes.DynamicPhantom.DynamicPhantomModel.Cardiac)
                                     break;
 
                                 // decimal.Parse and int.Parse use the current culture, the same
@@ -379,7 +379,7 @@ namespace MotionControl
                                 isAmplitudeForBreathing = decimal.Parse(value);
                                 break;
                             case "BeatsPerMinute":
-                                if (dynamicPhantomModel != DynamicPhantom.DynamicPhantomModel.Cardiac)
+                                if (dynamicPhantomModel != Classes.DynamicPhantom.DynamicPhantomModel.Cardiac)
                                     break;
 
                                 BeatsPerMinute = int.Parse(value);
@@ -631,7 +631,7 @@ namespace MotionControl
             catch (Exception error)
             {
                 UpdateStatus(string.Format("Unable to save the motion file {0}: {1}", fileName, error.Message));
-                UpdateLog(Log.LogType.Error, string.Format("Unable to save the motion file {0}: {1}", fileName, error.Message));
+                UpdateLog(Classes.Log.LogType.Error, string.Format("Unable to save the motion file {0}: {1}", fileName, error.Message));
                 fileName = null;
                 filePath = null;
             }
@@ -661,7 +661,7 @@ namespace MotionControl
             if (phantomDynamicThoraxToolStripMenuItem.Checked)
                 return;
 
-            DynamicPhantomModel = DynamicPhantom.DynamicPhantomModel.Thorax;
+            DynamicPhantomModel = Classes.DynamicPhantom.DynamicPhantomModel.Thorax;
 
             // Settings, parameters and data are reset in this order before the menus and graph are
             // rebuilt for the new model.
@@ -694,7 +694,7 @@ namespace MotionControl
             if (phantomDynamicPelvisToolStripMenuItem.Checked)
                 return;
 
-            DynamicPhantomModel = DynamicPhantom.DynamicPhantomModel.Pelvis;
+            DynamicPhantomModel = Classes.DynamicPhantom.DynamicPhantomModel.Pelvis;
 
             InitializeSettings();
             InitializeParameters();
@@ -723,7 +723,7 @@ namespace MotionControl
             if (phantomDynamicCardiacToolStripMenuItem.Checked)
                 return;
 
-            DynamicPhantomModel = DynamicPhantom.DynamicPhantomModel.Cardiac;
+            DynamicPhantomModel = Classes.DynamicPhantom.DynamicPhantomModel.Cardiac;
 
             InitializeSettings();
             InitializeParameters();

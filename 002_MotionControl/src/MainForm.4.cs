@@ -1,10 +1,6 @@
 using MotionControl.Classes.DynamicPhantom;
 using MotionControl.Classes.Log;
 using MotionControl.Classes.Motion;
-using MotionControl.Forms.Components;
-using MotionControl.Forms.Modals;
-using MotionControl.PostProcessingFileFormats.ACR;
-using MotionControl.PostProcessingFileFormats.Dicom;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

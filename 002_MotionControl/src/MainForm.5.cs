@@ -8,14 +8,9 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using MotionControl.Classes;
 using MotionControl.Classes.DynamicPhantom;
-using MotionControl.Classes.Graph;
 using MotionControl.Classes.Log;
 using MotionControl.Classes.Motion;
-using MotionControl.Classes.Parameters;
-using MotionControl.Classes.Ssi;
 using MotionControl.Classes.Validation;
-using Trio;
-using DT = Trio.DataType;
 
 namespace MotionControl
 {

@@ -2,7 +2,6 @@ using MotionControl.Classes;
 using MotionControl.Classes.Controls;
 using MotionControl.Classes.DynamicPhantom;
 using MotionControl.Classes.Motion;
-using MotionControl.Classes.Parameters;
 using MotionControl.Classes.Validation;
 using System;
 
@@ -35,8 +34,8 @@ namespace MotionControl
             switch (dynamicPhantomModel)
             {
                 case DynamicPhantomModel.Pelvis:
-                    g.YAxis.Scale.Max = (double)Validation.DynamicPelvisIsAmplitudeRange.Maximum;
-                    g.YAxis.Scale.Min = (double)Validation.DynamicPelvisIsAmplitudeRange.Maximum * -1;
+                    g.YAxis.Scale.Max = (double)Classes.Validation.DynamicPelvisIsAmplitudeRange.Maximum;
+                    g.YAxis.Scale.Min = (double)Classes.Validation.DynamicPelvisIsAmplitudeRange.Maximum * -1;
 
                     lrParametersViewControl.Visible = false;
                     gaParametersViewControl.Visible = false;
@@ -69,8 +68,8 @@ namespace MotionControl
                     g.Y2Axis.MinorGrid.Color = Color.Orange;
                     g.Y2Axis.Scale.FontSpec.FontColor = Color.Orange;
                     g.Y2Axis.MajorGrid.IsZeroLine = false;
-                    g.Y2Axis.Scale.Max = (double)Validation.CardiacECGAmplitudeRange.Maximum;
-                    g.Y2Axis.Scale.Min = (double)Validation.CardiacECGAmplitudeRange.Maximum * -1;
+                    g.Y2Axis.Scale.Max = (double)Classes.Validation.CardiacECGAmplitudeRange.Maximum;
+                    g.Y2Axis.Scale.Min = (double)Classes.Validation.CardiacECGAmplitudeRange.Maximum * -1;
 
                     ecgParametersViewControl.Visible = true;
 
@@ -96,8 +95,8 @@ namespace MotionControl
                 // Pizeo hides the GA panel, and UpdateGraphGaPoints returns early for this model,
                 // so no GA curve is drawn.
                 case DynamicPhantomModel.Pizeo:
-                    g.YAxis.Scale.Max = (double)Validation.DynamicPizeoAmplitudeRange.Maximum;
-                    g.YAxis.Scale.Min = (double)Validation.DynamicPizeoAmplitudeRange.Maximum * -1;
+                    g.YAxis.Scale.Max = (double)Classes.Validation.DynamicPizeoAmplitudeRange.Maximum;
+                    g.YAxis.Scale.Min = (double)Classes.Validation.DynamicPizeoAmplitudeRange.Maximum * -1;
 
                     lrParametersViewControl.Visible = true;
                     lrParametersViewControl.Mode = ViewMode.Standard;
@@ -115,8 +114,8 @@ namespace MotionControl
                     ShowHideParameters.Visible = false;
                     break;
                 case DynamicPhantomModel.OO8PL:
-                    g.YAxis.Scale.Max = (double)Validation.IsAmplitudeRange.Maximum;
-                    g.YAxis.Scale.Min = (double)Validation.IsAmplitudeRange.Maximum * -1;
+                    g.YAxis.Scale.Max = (double)Classes.Validation.IsAmplitudeRange.Maximum;
+                    g.YAxis.Scale.Min = (double)Classes.Validation.IsAmplitudeRange.Maximum * -1;
 
                     lrParametersViewControl.Visible = true;
                     lrParametersViewControl.Mode = ViewMode.Standard;
@@ -136,8 +135,8 @@ namespace MotionControl
                     ShowHideParameters.Visible = false;
                     break;
                 default:
-                    g.YAxis.Scale.Max = (double)Validation.IsAmplitudeRange.Maximum;
-                    g.YAxis.Scale.Min = (double)Validation.IsAmplitudeRange.Maximum * -1;
+                    g.YAxis.Scale.Max = (double)Classes.Validation.IsAmplitudeRange.Maximum;
+                    g.YAxis.Scale.Min = (double)Classes.Validation.IsAmplitudeRange.Maximum * -1;
 
                     lrParametersViewControl.Visible = true;
                     lrParametersViewControl.Mode = ViewMode.Standard;
@@ -195,8 +194,8 @@ namespace MotionControl
             PointPairList gps = new PointPairList();
 
             MotionBase isMotion = IsMotion;
-            double jha = Convert.ToDouble(Validation.IsAmplitudeRange.Maximum);
-            double jhc = Convert.ToDouble(Validation.IsAmplitudeRange.Maximum) * -1;
+            double jha = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum);
+            double jhc = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum) * -1;
 
             // The curves are looked up by label, so each label must stay unique in CurveList.
             int gatingIndex = g.CurveList.IndexOf("Gating");
@@ -344,8 +343,8 @@ namespace MotionControl
             PointPairList points;
 
             MotionBase isMotion = IsMotion;
-            double yMax = Convert.ToDouble(Validation.IsAmplitudeRange.Maximum);
-            double yMin = Convert.ToDouble(Validation.IsAmplitudeRange.Maximum) * -1;
+            double yMax = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum);
+            double yMin = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum) * -1;
 
             points = new PointPairList();
             // The sample count scales with the number of cycles shown, which keeps the point
@@ -425,8 +424,8 @@ namespace MotionControl
             PointPairList points;
 
             MotionBase apMotion = ApMotion;
-            double yMax = Convert.ToDouble(Validation.ApAmplitudeRange.GetMaximum(Rod4DCT));
-            double yMin = Convert.ToDouble(Validation.ApAmplitudeRange.GetMaximum(Rod4DCT)) * -1;
+            double yMax = Convert.ToDouble(Classes.Validation.ApAmplitudeRange.GetMaximum(Rod4DCT));
+            double yMin = Convert.ToDouble(Classes.Validation.ApAmplitudeRange.GetMaximum(Rod4DCT)) * -1;
 
             points = new PointPairList();
             foreach (MotionPoint point in apMotion.GetPoints(x - 0.5 * graphCycles * (double)MaxCycleTime, x + 0.5 * graphCycles * (double)MaxCycleTime, apMotion.CalculatedSamples * graphCycles, false))
@@ -503,8 +502,8 @@ namespace MotionControl
             PointPairList points;
 
             MotionBase lrMotion = LrMotion;
-            double yMax = Convert.ToDouble(Validation.LrAmplitudeRange.GetMaximum(Rod4DCT));
-            double yMin = Convert.ToDouble(Validation.LrAmplitudeRange.GetMaximum(Rod4DCT)) * -1;
+            double yMax = Convert.ToDouble(Classes.Validation.LrAmplitudeRange.GetMaximum(Rod4DCT));
+            double yMin = Convert.ToDouble(Classes.Validation.LrAmplitudeRange.GetMaximum(Rod4DCT)) * -1;
 
             points = new PointPairList();
             foreach (MotionPoint point in lrMotion.GetPoints(x - 0.5 * graphCycles * (double)MaxCycleTime, x + 0.5 * graphCycles * (double)MaxCycleTime, lrMotion.CalculatedSamples * graphCycles, false))
@@ -627,7 +626,7 @@ namespace MotionControl
         {
             // A custom cardiac data set has no single rate, so dashes are shown in place of a bpm
             // value.
-            ecgParametersViewControl.BeatsPerMinute = Cache.CardiacDataCache.IsCustom ? "--------" : bpm.ToString("0") + " bpm";
+            ecgParametersViewControl.BeatsPerMinute = Classes.Cache.CardiacDataCache.IsCustom ? "--------" : bpm.ToString("0") + " bpm";
         }
 
         /// <summary>
@@ -679,8 +678,8 @@ namespace MotionControl
             PointPairList points;
 
             MotionBase gaMotion = GaMotion;
-            double yMax = Convert.ToDouble(Validation.GaAmplitudeRange.Maximum);
-            double yMin = Convert.ToDouble(Validation.GaAmplitudeRange.Maximum) * -1;
+            double yMax = Convert.ToDouble(Classes.Validation.GaAmplitudeRange.Maximum);
+            double yMin = Convert.ToDouble(Classes.Validation.GaAmplitudeRange.Maximum) * -1;
 
             points = new PointPairList();
             foreach (MotionPoint point in gaMotion.GetPoints(x - 0.5 * graphCycles * (double)MaxCycleTime, x + 0.5 * graphCycles * (double)MaxCycleTime, gaMotion.CalculatedSamples * graphCycles, false))
@@ -750,8 +749,8 @@ namespace MotionControl
             PointPairList points;
 
             MotionBase motion = EcgMotion;
-            double yMax = Convert.ToDouble(Validation.EcgAmplitudeRange.Maximum);
-            double yMin = Convert.ToDouble(Validation.EcgAmplitudeRange.Maximum);
+            double yMax = Convert.ToDouble(Classes.Validation.EcgAmplitudeRange.Maximum);
+            double yMin = Convert.ToDouble(Classes.Validation.EcgAmplitudeRange.Maximum);
 
             points = new PointPairList();
             foreach (MotionPoint point in motion.GetPoints(x - 0.5 * graphCycles * (double)MaxCycleTime, x + 0.5 * graphCycles * (double)MaxCycleTime, motion.CalculatedSamples * graphCycles, false))

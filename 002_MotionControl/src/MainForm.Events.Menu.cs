@@ -1,12 +1,8 @@
 using MotionControl.Classes;
 using MotionControl.Classes.DynamicPhantom;
-using MotionControl.Classes.Increments;
 using MotionControl.Classes.Log;
 using MotionControl.Classes.Motion;
-using MotionControl.Classes.Parameters;
 using MotionControl.Classes.Validation;
-using MotionControl.Dialog;
-using MotionControl.Licensing;
 using System;
 
 using System.IO;

@@ -9,13 +9,9 @@ using Microsoft.Win32;
 using MotionControl.Classes;
 using MotionControl.Classes.Controls;
 using MotionControl.Classes.DynamicPhantom;
-using MotionControl.Classes.Export;
-using MotionControl.Classes.Import;
-using MotionControl.Classes.Import.PalmTreeBiology;
 using MotionControl.Classes.Log;
 using MotionControl.Classes.Motion;
 using MotionControl.Classes.Validation;
-using MotionControl.Forms.Phantom.Dynamic;
 
 namespace MotionControl
 {
@@ -116,13 +112,6 @@ namespace MotionControl
         private double selectionEnd;
         private bool selectionMouseMove;
         private SelectionState selectionState;
-        enum SelectionState
-        {
-            None,
-            Start,
-            Middle,
-            End
-        }
 
 
         #region IS

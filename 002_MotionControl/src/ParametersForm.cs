@@ -13,12 +13,12 @@ namespace MotionControl
         private RegistryKey settingsKey;
 
         public ParametersForm() :
-            this(DynamicPhantom.DynamicPhantomModel.Thorax)
+            this(Classes.DynamicPhantom.DynamicPhantomModel.Thorax)
         {
 
         }
 
-        public ParametersForm(DynamicPhantom.DynamicPhantomModel dynamicPhantomModel)
+        public ParametersForm(Classes.DynamicPhantom.DynamicPhantomModel dynamicPhantomModel)
         {
             InitializeComponent();
             

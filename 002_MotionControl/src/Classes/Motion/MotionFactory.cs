@@ -18,6 +18,7 @@ namespace MotionControl.Classes.Motion
                     {
                         return new MotionCardiacECG();
                     }
+                case MotionType.CosN:
                 case MotionType.ContinuousDrift:
                     {
                         return new MotionContinuousDrift();
