@@ -679,8 +679,6 @@ namespace MotionControl
             // 
             // playButton
             // 
-            this.playButton.FlatAppearance.BorderSize = 0;
-            this.playButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.playButton.Image = global::MotionControl.Properties.Resources.Play;
             this.playButton.Location = new System.Drawing.Point(12, 8);
             this.playButton.Name = "playButton";
@@ -693,8 +691,6 @@ namespace MotionControl
             // 
             // stopButton
             // 
-            this.stopButton.FlatAppearance.BorderSize = 0;
-            this.stopButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.stopButton.Image = global::MotionControl.Properties.Resources.Stop;
             this.stopButton.Location = new System.Drawing.Point(72, 8);
             this.stopButton.Name = "stopButton";
@@ -707,8 +703,6 @@ namespace MotionControl
             // 
             // loopButton
             // 
-            this.loopButton.FlatAppearance.BorderSize = 0;
-            this.loopButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.loopButton.Image = global::MotionControl.Properties.Resources.Loop;
             this.loopButton.Location = new System.Drawing.Point(132, 8);
             this.loopButton.Name = "loopButton";
@@ -744,7 +738,6 @@ namespace MotionControl
             this.loopsNumericUpDown.Name = "loopsNumericUpDown";
             this.loopsNumericUpDown.Size = new System.Drawing.Size(60, 20);
             this.loopsNumericUpDown.TabIndex = 4;
-            this.loopsNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.loopsNumericUpDown.Value = new decimal(new int[] {
             1,
             0,
