@@ -1,0 +1,52 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// Forms share one UI thread's state, the registry and the controller stand-in: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MotionControl.Tests
+{
+    /// <summary>
+    /// Drives a form as a user would, through its own private handlers and fields.
+    /// </summary>
+    internal static class FormDriver
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Members).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(name, Members).Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs a click (or other EventArgs) handler and lets the form process what it queued.</summary>
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, target, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        /// <summary>Starts the main window as Program.Main does, on the model given.</summary>
+        public static MainForm Start(string modelMenuItemHandler = "phantomDynamicThoraxToolStripMenuItem_Click")
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            Click(form, modelMenuItemHandler);
+            return form;
+        }
+    }
+}

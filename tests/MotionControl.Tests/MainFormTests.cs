@@ -1,0 +1,40 @@
+using System.Linq;
+using MotionControl.Classes.DynamicPhantom;
+using Xunit;
+using ZedGraph;
+
+namespace MotionControl.Tests
+{
+    public class MainFormTests
+    {
+        [Fact]
+        public void StartShowsTheDefaultMotionAndComesBackOnTheModelChosenBefore()
+        {
+            MainForm form = FormDriver.Start("phantomDynamicPelvisToolStripMenuItem_Click");
+            form.Close();
+
+            form = new MainForm();
+            form.Show();
+            try
+            {
+                Assert.Equal(DynamicPhantomModel.Pelvis, form.DynamicPhantomModel);
+                FormDriver.Click(form, "phantomDynamicThoraxToolStripMenuItem_Click");
+
+                CurveList curves = form.zedGraphControl.GraphPane.CurveList;
+                foreach (string axis in new[] { "is", "ap", "lr", "ga" })
+                {
+                    Assert.True(curves[axis].Points.Count > 1, axis);
+                }
+                Assert.Equal("±0.00 mm", FormDriver.Field<Classes.Controls.ParametersViewControl>(form, "isParametersViewControl").Amplitude);
+
+                FormDriver.Click(form, "sinAllToolStripMenuItem_Click");
+                Assert.Equal("±10.00 mm", FormDriver.Field<Classes.Controls.ParametersViewControl>(form, "isParametersViewControl").Amplitude);
+                Assert.Equal(10.0, Enumerable.Range(0, curves["is"].Points.Count).Max(i => curves["is"].Points[i].Y), 1);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
