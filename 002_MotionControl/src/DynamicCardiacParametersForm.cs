@@ -623,6 +623,7 @@ namespace MotionControl
 
             MainForm.ApCycleTime = cycleTime;
             MainForm.LrCycleTime = cycleTime;
+            MainForm.EcgCycleTime = cycleTime;
             MainForm.isCardiacCycleTime = cycleTime;
             MainForm.IsCycleTime = currentIsCycleTime;
             MainForm.IsBreathingCombinedWithCardiac = cbBreathing.Checked;
@@ -704,6 +705,9 @@ namespace MotionControl
 
         public override void UpdateParameters(bool dontRecalc)
         {
+            // Setting the BPM below runs the cycle time handlers, which write the checkbox state
+            // back to MainForm, so the saved breathing choice is read first.
+            var isBreathingCombinedWithCardiac = MainForm.IsBreathingCombinedWithCardiac;
             this.apAmplitudeControl.Value = CardiacApAmplitudeRange.Normalize(MainForm.ApAmplitude);
             this.lrAmplitudeControl.Value = CardiacLATAmplitudeRange.Normalize(MainForm.LrAmplitude);
             // The breathing amplitude is saved first because setting the I/S amplitude runs
@@ -721,7 +725,7 @@ namespace MotionControl
             this.bpmCtrl.Value = MainForm.BeatsPerMinute;
             // Order matters here: the breathing checkbox and the region radios each fire handlers
             // that read the amplitude values just set above.
-            this.cbBreathing.Checked = MainForm.IsBreathingCombinedWithCardiac;
+            this.cbBreathing.Checked = isBreathingCombinedWithCardiac;
             this.rbAorta.Checked = (MainForm.IsCardiacView == CardiacIsView.Aorta);
             this.rbApex.Checked = (MainForm.IsCardiacView == CardiacIsView.Apex);
             this.rcCenter.Checked = (MainForm.IsCardiacView == CardiacIsView.Center);

@@ -406,6 +406,8 @@ namespace MotionControl
                     return MotionType.Cos4;
                 case "cos6":
                     return MotionType.Cos6;
+                case "cosn":
+                    return MotionType.CosN;
                 case "highfrequencyexcursion":
                     return MotionType.HighFrequencyExcursion;
                 case "irregularmovement":

@@ -87,6 +87,11 @@ namespace MotionControl
                     }
                 }
 
+                // The parameters come before the waveforms in the file, so the motions cached
+                // while they were read hold no custom samples: they are rebuilt and redrawn.
+                DiscardCache();
+                InitializeGraph();
+
                 // The title and recent motions list change only after a successful parse.
                 Text = fileName + " - SYLEMEX Motion Control";
                 UpdateParametersForm(true);

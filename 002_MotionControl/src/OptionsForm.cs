@@ -178,12 +178,12 @@ namespace MotionControl
             decimal rodDistance = this.rodCustomNumericUpDown.Value;
             // Decimals are saved as strings because the registry has no decimal kind. The
             // constructor reads them back with decimal.TryParse.
-            this.settingsKey.SetValue("RotTargetDistance", rodDistance, RegistryValueKind.String);
+            this.settingsKey.SetValue("RotTargetDistance", rodDistance.ToString(), RegistryValueKind.String);
             this.MainForm.RotTargetDistance = rodDistance;
 
             // save the target size
             decimal targetSize = this.targetCustomNumericUpDown.Value;
-            this.settingsKey.SetValue("RotTargetSize", targetSize, RegistryValueKind.String);
+            this.settingsKey.SetValue("RotTargetSize", targetSize.ToString(), RegistryValueKind.String);
 
             // save the ga simulation multiplier values
             int GaSimulationMultiplier = this.gaSimulationChestRadioButton.Checked ? 1 : -1;

@@ -390,7 +390,7 @@ namespace MotionControl.Classes.Controls
 
                 startPositionNumericUpDown.Minimum = startPositionValues[0];
                 startPositionNumericUpDown.Maximum = startPositionValues[startPositionValues.Count - 1];
-                startPositionCoverageLabel.Text = string.Format("{0}% coverage", startPositionCoverageValues[startPositionTrackBar.Value]);
+                startPositionCoverageLabel.Text = string.Format("{0}% coverage", startPositionCoverageValues[Math.Min(startPositionTrackBar.Value, startPositionTrackBar.Maximum)]);
             }
             else
             {
@@ -467,7 +467,7 @@ namespace MotionControl.Classes.Controls
                 startPositionNumericUpDown.Maximum = startPositionValues[startPositionValues.Count - 1];
                 // The label follows whatever index the track bar holds after its Maximum was
                 // reset, until line 617 moves the value.
-                startPositionCoverageLabel.Text = string.Format("{0}% coverage", startPositionCoverageValues[startPositionTrackBar.Value]);
+                startPositionCoverageLabel.Text = string.Format("{0}% coverage", startPositionCoverageValues[Math.Min(startPositionTrackBar.Value, startPositionTrackBar.Maximum)]);
             }
 
             // This runs last so the value jumps to a best-coverage candidate. Its ValueChanged

@@ -374,6 +374,7 @@ namespace MotionControl.Classes.DynamicPhantom
             linAxisNum = 0;
             rotAxisNum = 0;
             gaAxisNum = 0;
+            tableMemSize = MinTableMemSize;
         }
         #endregion
 

@@ -88,18 +88,19 @@ namespace MotionControl.Classes.Validation
     }
 
     /// <summary>
-    /// Pelvis rotational start angle in degrees.
+    /// Pelvis rotational start angle in degrees, atan(AP / IS): 45 for equal amplitudes, as the
+    /// start position control's track bar (20 to 70, centred on 45) shows it.
     /// </summary>
     public static class DynamicPelvisRotStartPositionRange
     {
         public static decimal Minimum
         {
-            get { return -7.9m; }
+            get { return 20m; }
         }
 
         public static decimal Maximum
         {
-            get { return 7.9m; }
+            get { return 70m; }
         }
 
         public static decimal Normalize(decimal value)
