@@ -44,26 +44,10 @@ namespace MotionControl.Tests
             return path;
         }
 
-        // Answers each modal dialog as it comes up until answer says it is done.
-        internal static Timer Answer(Func<Form, bool> answer)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog != null && answer(dialog))
-                {
-                    timer.Stop();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         // Picks the file in Mono's Open dialog (an empty file name box and an Open button), then reads and closes the message box if one follows.
         private static Timer Choose(string path, Action<string> message = null)
         {
-            return Answer(dialog =>
+            return FormDriver.Answer(dialog =>
             {
                 ComboBox fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text == "");
                 if (fileName != null)

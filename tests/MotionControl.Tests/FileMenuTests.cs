@@ -16,26 +16,16 @@ namespace MotionControl.Tests
         /// </summary>
         internal static Timer Answer(string path, Func<Form, bool> answer = null)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
+            return FormDriver.Answer(dialog =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog != null && dialog.GetType().DeclaringType == typeof(CommonDialog))
+                if (dialog.GetType().DeclaringType != typeof(CommonDialog))
                 {
-                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                    if (answer == null)
-                    {
-                        timer.Stop();
-                    }
+                    return answer(dialog);
                 }
-                else if (dialog != null && answer(dialog))
-                {
-                    timer.Stop();
-                }
-            };
-            timer.Start();
-            return timer;
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+                return answer == null;
+            });
         }
 
         /// <summary>Gives the form a custom waveform as an import leaves it: one cycle of samples.</summary>

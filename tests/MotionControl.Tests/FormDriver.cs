@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -37,6 +38,22 @@ namespace MotionControl.Tests
         {
             Call(target, handler, target, EventArgs.Empty);
             Application.DoEvents();
+        }
+
+        /// <summary>Answers each modal dialog as it comes up, from a timer, until answer says it is done.</summary>
+        public static Timer Answer(Func<Form, bool> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog != null && answer(dialog))
+                {
+                    timer.Stop();
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>Starts the main window as Program.Main does, on the model given.</summary>

@@ -96,7 +96,7 @@ namespace MotionControl.Tests
         public void AboutOpensAndWithoutABrowserTheManualAndUpdatesSaySo()
         {
             string about = null;
-            using (CardiacTests.Answer(dialog =>
+            using (FormDriver.Answer(dialog =>
             {
                 about = dialog.Text + ": " + string.Join(", ", dialog.Controls.OfType<System.Windows.Forms.Label>().Select(l => l.Text));
                 dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();

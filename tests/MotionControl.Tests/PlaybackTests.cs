@@ -44,20 +44,17 @@ namespace MotionControl.Tests
         // Answers the next modal dialog (MessageBox or TimeDetails) by clicking the button with the text given.
         private static Timer Answer(string button, Action<Form> look = null)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            return FormDriver.Answer(dialog =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                Button b = dialog?.Controls.OfType<Button>().FirstOrDefault(c => c.Text == button);
-                if (b != null)
+                Button b = dialog.Controls.OfType<Button>().FirstOrDefault(c => c.Text == button);
+                if (b == null)
                 {
-                    timer.Stop();
-                    look?.Invoke(dialog);
-                    b.PerformClick();
+                    return false;
                 }
-            };
-            timer.Start();
-            return timer;
+                look?.Invoke(dialog);
+                b.PerformClick();
+                return true;
+            });
         }
 
         // Thorax with SIN ALL at the cycle time given.
