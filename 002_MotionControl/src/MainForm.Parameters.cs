@@ -585,7 +585,7 @@ namespace MotionControl
 
         /// <summary>
         /// Checks the menu item of the current model, shows the motions that model offers and
-        /// fills the recent and custom menus.
+        /// fills the recent menu; InitializeData, which always runs first, fills the custom menu.
         /// </summary>
         private void InitializeMenus()
         {
@@ -606,7 +606,8 @@ namespace MotionControl
             sawtoothToolStripMenuItem.Visible = breathingMotions;
             sharkfinToolStripMenuItem.Visible = breathingMotions;
             hysteresisToolStripMenuItem.Visible = breathingMotions;
-            toolStripSeparator5.Visible = breathingMotions && pelvisMotions;
+            // The two groups never show together, so the separator between them stays hidden.
+            toolStripSeparator5.Visible = false;
             continuousDriftToolStripMenuItem.Visible = pelvisMotions;
             transientExcursionToolStripMenuItem.Visible = pelvisMotions;
             persistentExcursionToolStripMenuItem.Visible = pelvisMotions;
@@ -619,7 +620,6 @@ namespace MotionControl
             advancedMotionParametersToolStripMenuItem.Visible = dynamicPhantomModel != DynamicPhantomModel.Cardiac;
 
             UpdateRecentMotions();
-            UpdateCustomMotionMenu();
         }
 
 
