@@ -447,6 +447,15 @@ namespace MotionControl
                 {
                     // cannot have decimal beats per minute
                     BeatsPerMinute = (int)Math.Floor(suggestedBpm);
+                    // The cardiac cycle times follow the new rate as the cardiac parameters form
+                    // sets them, so they reach the controller with that form open or closed. With
+                    // breathing, the IS cycle stays a whole number of heartbeats.
+                    decimal cycleTime = Classes.Cache.CardiacDataCache.IsCustom ? Classes.Cache.CardiacDataCache.CardiacDataDuration : decimal.Divide(Classes.Cache.CardiacDataCache.BPM, BeatsPerMinute);
+                    ApCycleTime = cycleTime;
+                    LrCycleTime = cycleTime;
+                    EcgCycleTime = cycleTime;
+                    isCardiacCycleTime = cycleTime;
+                    IsCycleTime = IsBreathingCombinedWithCardiac ? Math.Max(1m, Math.Round(IsCycleTime / cycleTime)) * cycleTime : cycleTime;
                 }
 
                 // if either updated, refresh the parameters screen after this function

@@ -340,7 +340,7 @@ namespace MotionControl
             IsCycleTime = cycle;
             ApWaveform = MotionType.Custom;
             ApWaveformName = waveformName;
-            ApAmplitude = DynamicPelvisApAmplitudeRange.Normalize(IsAmplitude, 0, RotTargetDistance);
+            ApAmplitude = DynamicPelvisApAmplitudeRange.Normalize(IsAmplitude, IsAmplitude, RotTargetDistance);
             ApCycleTime = cycle;
             LrWaveform = MotionType.Custom;
             LrWaveformName = waveformName;

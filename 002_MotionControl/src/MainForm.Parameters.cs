@@ -551,7 +551,7 @@ namespace MotionControl
             GaWaveform = waveform;
             GaWaveformName = GaWaveform.ToString();
             GaAmplitude = 0m;
-            GaCycleTime = 4m;
+            GaCycleTime = cycleTime;
             GaPhaseShift = 0m;
             GaStartPosition = 0m;
 

@@ -170,7 +170,7 @@ namespace MotionControl
 
         /// <summary>
         /// OK is the only path that saves. It writes each setting to the registry and hands it to
-        /// the main window, except the target size, which is only saved.
+        /// the main window.
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
@@ -184,6 +184,7 @@ namespace MotionControl
             // save the target size
             decimal targetSize = this.targetCustomNumericUpDown.Value;
             this.settingsKey.SetValue("RotTargetSize", targetSize.ToString(), RegistryValueKind.String);
+            this.MainForm.RotTargetSize = targetSize;
 
             // save the ga simulation multiplier values
             int GaSimulationMultiplier = this.gaSimulationChestRadioButton.Checked ? 1 : -1;

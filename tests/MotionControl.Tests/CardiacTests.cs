@@ -67,6 +67,8 @@ namespace MotionControl.Tests
         public void BpmSetsTheHeartbeatAndBreathingRidesOnWholeBeatsAndStaysOnWhenTheFormReopens()
         {
             DynamicCardiacParametersForm parameters = Start();
+            // The graph spans one 1 s heartbeat, the surrogate included.
+            Assert.Equal(1m, form.MaxCycleTime);
             FormDriver.Field<AmplitudeControl>(parameters, "isAmplitudeControl").Value = 4;
             FormDriver.Field<BPMControl>(parameters, "bpmCtrl").Value = 75;
 

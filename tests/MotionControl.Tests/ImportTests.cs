@@ -68,8 +68,9 @@ namespace MotionControl.Tests
                 {
                     item.PerformClick();
                     Assert.Equal(new[] { "Breath", "Breath" }, new[] { form.IsWaveformName, form.ApWaveformName });
-                    // IS moves only when the item names it.
+                    // IS moves only when the item names it; AP moves whenever it is named.
                     Assert.Equal(item.Text.StartsWith("IS"), form.IsAmplitude > 0);
+                    Assert.True(!item.Text.Contains("AP") || form.ApAmplitude > 0);
                 }
 
                 offered.Last().PerformClick();

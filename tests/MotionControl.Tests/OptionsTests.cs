@@ -40,6 +40,7 @@ namespace MotionControl.Tests
                 FormDriver.Click(form, "optionsToolStripMenuItem_Click");
 
                 Assert.True(form.Rod4DCT);
+                Assert.Equal(15m, form.RotTargetSize);
                 Assert.Equal(-1, form.GaSimulationMultiplier);
                 Assert.Equal(30m, form.PLLATAngle);
                 form.Close();

@@ -161,9 +161,10 @@ namespace MotionControl.Tests
         }
 
         [Theory]
-        [InlineData("Yes")]
-        [InlineData("No")]
-        public void CardiacPlayPastTheSlopeLimitAdjustsAmplitudeOrBpmThenRuns(string adjustAmplitude)
+        [InlineData("Yes", false)]
+        [InlineData("No", false)]
+        [InlineData("No", true)]
+        public void CardiacPlayPastTheSlopeLimitAdjustsAmplitudeOrBpmThenRuns(string adjustAmplitude, bool closeParametersForm)
         {
             // From another model, as the switch opens the cardiac parameters form that sets the cycle times.
             form = FormDriver.Start();
@@ -171,6 +172,10 @@ namespace MotionControl.Tests
             form.IsAmplitude = 5;
             form.BeatsPerMinute = 120;
             form.UpdateParametersForm();
+            if (closeParametersForm)
+            {
+                FormDriver.Click(form, "motionParametersToolStripMenuItem_Click");
+            }
 
             using (Answer(adjustAmplitude))
             {
