@@ -432,6 +432,7 @@ namespace MotionControl
             // 
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripSeparator5.Size = new System.Drawing.Size(207, 6);
+            this.toolStripSeparator5.Visible = false;
             // 
             // continuousDriftToolStripMenuItem
             // 

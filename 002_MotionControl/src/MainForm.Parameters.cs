@@ -606,8 +606,6 @@ namespace MotionControl
             sawtoothToolStripMenuItem.Visible = breathingMotions;
             sharkfinToolStripMenuItem.Visible = breathingMotions;
             hysteresisToolStripMenuItem.Visible = breathingMotions;
-            // The two groups never show together, so the separator between them stays hidden.
-            toolStripSeparator5.Visible = false;
             continuousDriftToolStripMenuItem.Visible = pelvisMotions;
             transientExcursionToolStripMenuItem.Visible = pelvisMotions;
             persistentExcursionToolStripMenuItem.Visible = pelvisMotions;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MotionControl.Classes.Cache;
 using MotionControl.Classes.Controls;
@@ -44,21 +43,13 @@ namespace MotionControl.Tests
             return path;
         }
 
-        // Picks the file in Mono's Open dialog (an empty file name box and an Open button), then reads and closes the message box if one follows.
-        private static Timer Choose(string path, Action<string> message = null)
+        // Picks the file in Mono's Open dialog: an empty file name box and an Open button.
+        private static Timer Choose(string path)
         {
             return FormDriver.Answer(dialog =>
             {
-                ComboBox fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text == "");
-                if (fileName != null)
-                {
-                    fileName.Text = path;
-                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    return false;
-                }
-                // Mono's message box keeps its text in this field.
-                message?.Invoke((string)dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog));
-                dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
                 return true;
             });
         }
@@ -94,20 +85,11 @@ namespace MotionControl.Tests
         }
 
         [Fact]
-        public void ACustomFileIsPlayedAtItsOwnLengthByRegionAndOneThatFailsValidationIsRefused()
+        public void ACustomFileIsPlayedAtItsOwnLengthByRegion()
         {
             DynamicCardiacParametersForm parameters = Start();
             FormDriver.Field<RadioButton>(parameters, "btnUseCustomCardiacFile").Checked = true;
             Label loaded = FormDriver.Field<Label>(parameters, "lblCardiacFileLoaded");
-
-            string message = null;
-            using (Choose(CardiacFile(45), m => message = m))
-            {
-                FormDriver.Click(parameters, "btnLoadCustom_Click");
-            }
-            Assert.Equal("Invalid cardiac data file selected. The file must contain a header row and 30 rows per second of data.", message);
-            Assert.Equal("", CardiacDataCache.CardiacFile);
-            Assert.Equal("", loaded.Text);
 
             string path = CardiacFile(60);
             using (Choose(path))

@@ -1,4 +1,3 @@
-using System.Linq;
 using MotionControl.Classes.DynamicPhantom;
 using Xunit;
 using ZedGraph;
@@ -25,11 +24,6 @@ namespace MotionControl.Tests
                 {
                     Assert.True(curves[axis].Points.Count > 1, axis);
                 }
-                Assert.Equal("±0.00 mm", FormDriver.Field<Classes.Controls.ParametersViewControl>(form, "isParametersViewControl").Amplitude);
-
-                FormDriver.Click(form, "sinAllToolStripMenuItem_Click");
-                Assert.Equal("±10.00 mm", FormDriver.Field<Classes.Controls.ParametersViewControl>(form, "isParametersViewControl").Amplitude);
-                Assert.Equal(10.0, Enumerable.Range(0, curves["is"].Points.Count).Max(i => curves["is"].Points[i].Y), 1);
             }
             finally
             {

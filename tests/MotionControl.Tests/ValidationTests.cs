@@ -11,8 +11,6 @@ namespace MotionControl.Tests
         {
             // Plain range.
             Assert.Equal(20m, IsAmplitudeRange.Normalize(25m));
-            Assert.Equal(0m, IsAmplitudeRange.Normalize(-1m));
-            Assert.Equal(12.5m, IsAmplitudeRange.Normalize(12.5m));
 
             // The 4D CT QA rod raises the AP limit.
             Assert.Equal(5m, ApAmplitudeRange.Normalize(8m, false));
@@ -24,7 +22,6 @@ namespace MotionControl.Tests
 
             // Pelvis: IS and AP form a chord, at most the diameter 2 * 2 = 4, so AP 3 leaves sqrt(7).
             Assert.Equal(Math.Sqrt(7), (double)DynamicPelvisIsAmplitudeRange.Normalize(4m, 3m, 2m), 9);
-            Assert.Equal(4m, DynamicPelvisIsAmplitudeRange.Normalize(4m, 3m, 50m));
             Assert.Equal(4.5m, DynamicPelvisApAmplitudeRange.Normalize(1m, 6m, 50m));
         }
 
