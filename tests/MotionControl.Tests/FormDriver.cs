@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 // Forms share one UI thread's state, the registry and the controller stand-in: tests run one at a time.
@@ -64,6 +65,47 @@ namespace MotionControl.Tests
             Application.DoEvents();
             Click(form, modelMenuItemHandler);
             return form;
+        }
+    }
+
+    /// <summary>
+    /// Keeps the program's settings named, and puts them back as they were (or deletes them) when disposed.
+    /// </summary>
+    internal sealed class SavedSettings : IDisposable
+    {
+        private readonly string[] names;
+        private readonly object[] values;
+
+        public SavedSettings(params string[] names)
+        {
+            this.names = names;
+            this.values = names.Select(name => Key().GetValue(name)).ToArray();
+        }
+
+        /// <summary>
+        /// The program's settings key. In a test, Application.CompanyName and ProductName name the test
+        /// assembly, so the program's own company and product name the key, as when it runs on its own.
+        /// </summary>
+        public static RegistryKey Key()
+        {
+            Assembly program = typeof(MainForm).Assembly;
+            return Registry.CurrentUser.CreateSubKey(@"Software\" + program.GetCustomAttribute<AssemblyCompanyAttribute>().Company + @"\" + program.GetCustomAttribute<AssemblyProductAttribute>().Product);
+        }
+
+        public void Dispose()
+        {
+            RegistryKey key = Key();
+            for (int i = 0; i < this.names.Length; i++)
+            {
+                if (this.values[i] == null)
+                {
+                    key.DeleteValue(this.names[i], false);
+                }
+                else
+                {
+                    key.SetValue(this.names[i], this.values[i]);
+                }
+            }
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using MotionControl.Classes.DynamicPhantom;
 using MotionControl.Classes.Motion;
 using Xunit;
@@ -56,6 +57,9 @@ namespace MotionControl.Tests
         [InlineData("galteTiaToolStripMenuItem_Click", "IS", "AP/LR", "IS/AP/LR")]
         public void TheCustomMenuAppliesAndRemovesTheMotionOnEachModel(string model, params string[] items)
         {
+            // OO8PL scales AP by tan of the PL AP angle, which Options saves and a start reads back.
+            SavedSettings saved = new SavedSettings("DynamicPhantomModel", "008PLAPAngleOption");
+            SavedSettings.Key().SetValue("008PLAPAngleOption", "10", RegistryValueKind.String);
             MainForm form = FormDriver.Start(model);
             try
             {
@@ -82,6 +86,7 @@ namespace MotionControl.Tests
             finally
             {
                 form.Close();
+                saved.Dispose();
             }
         }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using MotionControl.Classes.Controls;
 using MotionControl.Classes.DynamicPhantom;
 using MotionControl.Classes.Motion;
@@ -97,13 +95,7 @@ namespace MotionControl.Tests
                 Assert.Equal(new[] { 0m, 0m, 0m }, new[] { form.IsAmplitude, form.ApAmplitude, form.GaAmplitude });
                 Assert.Equal(0.0, Peak(graph.CurveList["is"]));
 
-                // The program's own company and product name the key, as when it runs on its own.
-                Assembly program = typeof(MainForm).Assembly;
-                string path = @"Software\" + program.GetCustomAttribute<AssemblyCompanyAttribute>().Company + @"\" + program.GetCustomAttribute<AssemblyProductAttribute>().Product;
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(path))
-                {
-                    Assert.Equal((int)model, key.GetValue("DynamicPhantomModel"));
-                }
+                Assert.Equal((int)model, SavedSettings.Key().GetValue("DynamicPhantomModel"));
             }
             finally
             {

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using MotionControl.Classes.Validation;
 using Xunit;
 
@@ -8,13 +7,12 @@ namespace MotionControl.Tests
 {
     public class OptionsTests
     {
-        private static readonly string[] Settings = { "RotTargetDistance", "RotTargetSize", "GaSimulationMultiplier", "008PLAPAngleOption", "008PLLATAngleOption" };
+        private static readonly string[] Settings = { "DynamicPhantomModel", "RotTargetDistance", "RotTargetSize", "GaSimulationMultiplier", "008PLAPAngleOption", "008PLLATAngleOption" };
 
         [Fact]
         public void OptionsAreSavedAndReadBackByTheMainForm()
         {
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software").CreateSubKey(Application.CompanyName).CreateSubKey(Application.ProductName);
-            object[] saved = Settings.Select(name => key.GetValue(name)).ToArray();
+            SavedSettings saved = new SavedSettings(Settings);
             MainForm form = FormDriver.Start("galteTiaToolStripMenuItem_Click");
             try
             {
@@ -56,17 +54,7 @@ namespace MotionControl.Tests
             finally
             {
                 form.Close();
-                for (int i = 0; i < Settings.Length; i++)
-                {
-                    if (saved[i] == null)
-                    {
-                        key.DeleteValue(Settings[i], false);
-                    }
-                    else
-                    {
-                        key.SetValue(Settings[i], saved[i]);
-                    }
-                }
+                saved.Dispose();
             }
         }
     }
