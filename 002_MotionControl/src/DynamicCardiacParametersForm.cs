@@ -189,8 +189,8 @@ namespace MotionControl
             gaCycleTimeControl.Value = this.MainForm?.GaCycleTime ?? 1;
             gaCycleTimeControl.ValueChanged += new EventHandler(this.gaCycleTimeControl_ValueChanged);
 
-            // The phase shift control is given the surrogate cycle time once, here. Later cycle
-            // time changes do not update it.
+            // The phase shift control is given the surrogate cycle time here, and again on each
+            // cycle time change.
             gaPhaseShiftControl.CycleTime = gaCycleTimeControl.Value;
             gaPhaseShiftControl.ValueChanged += new EventHandler(this.gaPhaseShiftControl_ValueChanged);
         }
@@ -240,6 +240,7 @@ namespace MotionControl
 
         private void gaCycleTimeControl_ValueChanged(object sender, EventArgs e)
         {
+            gaPhaseShiftControl.CycleTime = gaCycleTimeControl.Value;
             UpdateGaCycleTimeAndAmplitude();
 
             EnableSetButton();
@@ -781,6 +782,8 @@ namespace MotionControl
             dlg.Multiselect = false;
             dlg.Title = "Open Custom Cardiac File...";
             dlg.ShowDialog();
+            // The dialog keeps its FileName once disposed.
+            dlg.Dispose();
             // A cancelled dialog leaves FileName empty, which ends the load.
             if (dlg.FileName.Length == 0)
             {
@@ -788,13 +791,14 @@ namespace MotionControl
             }
 
             // The file and the custom flag are set before validation, because ValidateData reads
-            // them. On failure only the file path is cleared and IsCustom stays true.
+            // them. On failure both are cleared, which puts back the default table.
             CardiacDataCache.CardiacFile = dlg.FileName;
             CardiacDataCache.IsCustom = true;
 
             if (!CardiacDataCache.ValidateData())
             {
                 CardiacDataCache.CardiacFile = "";
+                CardiacDataCache.IsCustom = false;
                 MessageBox.Show("Invalid cardiac data file selected. The file must contain a header row and 30 rows per second of data.", "Motion Control", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml;
 using MotionControl.Classes;
@@ -108,6 +109,12 @@ namespace MotionControl
                                     IsStartPosition = DynamicPizeoStartPositionRange.Normalize(Convert.ToDecimal(value));
                                 else
                                     IsStartPosition = IsStartPositionRange.Normalize(Convert.ToDecimal(value));
+                                break;
+                            case "apStartPosition":
+                                ApStartPosition = Convert.ToDecimal(value);
+                                break;
+                            case "lrStartPosition":
+                                LrStartPosition = Convert.ToDecimal(value);
                                 break;
                             case "apWaveform":
                                 ApWaveform = ParseWaveform(value);
@@ -547,10 +554,10 @@ namespace MotionControl
                 string motionXml = "<motionControl>";
                 motionXml += "<motion>";
                 motionXml += "<parameters>";
-                // Values are joined into raw XML text without escaping, so the names must not
-                // contain quotes or angle brackets or LoadXml below will reject the document.
+                // Values are joined into raw XML text; the names are escaped, so quotes, ampersands
+                // and angle brackets in them are kept.
                 motionXml += "<parameter name=\"isWaveform\" value=\"" + isWaveform.ToString() + "\" />";
-                motionXml += "<parameter name=\"isWaveformName\" value=\"" + isWaveformName + "\" />";
+                motionXml += "<parameter name=\"isWaveformName\" value=\"" + SecurityElement.Escape(isWaveformName) + "\" />";
                 // Numbers are written with the current culture's ToString, which matches the
                 // culture-dependent Convert calls used when loading.
                 motionXml += "<parameter name=\"isAmplitude\" value=\"" + isAmplitude.ToString() + "\" />";
@@ -558,13 +565,13 @@ namespace MotionControl
                 motionXml += "<parameter name=\"isPhaseShift\" value=\"" + isPhaseShift.ToString() + "\" />";
                 motionXml += "<parameter name=\"isStartPosition\" value=\"" + isStartPosition.ToString() + "\" />";
                 motionXml += "<parameter name=\"apWaveform\" value=\"" + apWaveform.ToString() + "\" />";
-                motionXml += "<parameter name=\"apWaveformName\" value=\"" + apWaveformName + "\" />";
+                motionXml += "<parameter name=\"apWaveformName\" value=\"" + SecurityElement.Escape(apWaveformName) + "\" />";
                 motionXml += "<parameter name=\"apAmplitude\" value=\"" + apAmplitude.ToString() + "\" />";
                 motionXml += "<parameter name=\"apCycleTime\" value=\"" + apCycleTime.ToString() + "\" />";
                 motionXml += "<parameter name=\"apPhaseShift\" value=\"" + apPhaseShift.ToString() + "\" />";
                 motionXml += "<parameter name=\"apStartPosition\" value=\"" + apStartPosition.ToString() + "\" />";
                 motionXml += "<parameter name=\"lrWaveform\" value=\"" + lrWaveform.ToString() + "\" />";
-                motionXml += "<parameter name=\"lrWaveformName\" value=\"" + lrWaveformName + "\" />";
+                motionXml += "<parameter name=\"lrWaveformName\" value=\"" + SecurityElement.Escape(lrWaveformName) + "\" />";
                 motionXml += "<parameter name=\"lrAmplitude\" value=\"" + lrAmplitude.ToString() + "\" />";
                 motionXml += "<parameter name=\"lrCycleTime\" value=\"" + lrCycleTime.ToString() + "\" />";
                 motionXml += "<parameter name=\"lrPhaseShift\" value=\"" + lrPhaseShift.ToString() + "\" />";
@@ -572,7 +579,7 @@ namespace MotionControl
                 motionXml += "<parameter name=\"rotStartPosition\" value=\"" + rotStartPosition.ToString() + "\" />";
                 motionXml += "<parameter name=\"rotTargetDistance\" value=\"" + rotTargetDistance.ToString() + "\" />";
                 motionXml += "<parameter name=\"gaWaveform\" value=\"" + gaWaveform.ToString() + "\" />";
-                motionXml += "<parameter name=\"gaWaveformName\" value=\"" + gaWaveformName + "\" />";
+                motionXml += "<parameter name=\"gaWaveformName\" value=\"" + SecurityElement.Escape(gaWaveformName) + "\" />";
                 motionXml += "<parameter name=\"gaAmplitude\" value=\"" + gaAmplitude.ToString() + "\" />";
                 motionXml += "<parameter name=\"gaCycleTime\" value=\"" + gaCycleTime.ToString() + "\" />";
                 motionXml += "<parameter name=\"gaPhaseShift\" value=\"" + gaPhaseShift.ToString() + "\" />";
@@ -596,7 +603,7 @@ namespace MotionControl
                     motionXml += "<waveforms>";
                     foreach (string key in data.Keys)
                     {
-                        motionXml += "<waveform name=\"" + key + "\"";
+                        motionXml += "<waveform name=\"" + SecurityElement.Escape(key) + "\"";
 
                         // The sample rate and amplitude are written only when positive. A waveform
                         // without them will take the defaults on reload, together with a generated

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,9 +45,9 @@ namespace MotionControl
                 var file = Path.Combine(folderName, filename);
                 var points = new List<string>();
 
-                // Each point is written as X,Y with nine decimals and uses the current culture, so
-                // the decimal separator may be a comma.
-                mpl.ForEach(mp => { points.Add($"{mp.X.ToString("F9")},{mp.Y.ToString("F9")}"); });
+                // Each point is written as X,Y with nine decimals, with a dot as the decimal
+                // separator whatever the culture, so the comma only separates the fields.
+                mpl.ForEach(mp => { points.Add($"{mp.X.ToString("F9", CultureInfo.InvariantCulture)},{mp.Y.ToString("F9", CultureInfo.InvariantCulture)}"); });
 
                 // An existing file of the same name is overwritten.
                 File.WriteAllLines(file, points.ToArray());
@@ -78,7 +79,9 @@ namespace MotionControl
 
             try
             {
-                var rootKey = baseKey.CreateSubKey(Application.CompanyName).CreateSubKey(Application.ProductName).CreateSubKey("RecentMotions");
+                var companyKey = baseKey.CreateSubKey(Application.CompanyName);
+                var productKey = companyKey.CreateSubKey(Application.ProductName);
+                var rootKey = productKey.CreateSubKey("RecentMotions");
 
                 var recentMotions = new string[]
                 {
@@ -115,6 +118,9 @@ namespace MotionControl
                 {
                     rootKey.SetValue((m + 1).ToString(), recentMotions[m]);
                 }
+                rootKey.Close();
+                productKey.Close();
+                companyKey.Close();
 
                 // Update the recently viewed menu items
                 recentToolStripMenuItem.HideDropDown();
@@ -149,6 +155,10 @@ namespace MotionControl
             catch (Exception e)
             {
                 UpdateLog(LogType.Error, $"Unable to access the registry: {e.Message}");
+            }
+            finally
+            {
+                baseKey?.Close();
             }
         }
 

@@ -92,8 +92,8 @@ namespace MotionControl
                     ShowHideParameters.Visible = true;
 
                     break;
-                // Pizeo hides the GA panel, and UpdateGraphGaPoints returns early for this model,
-                // so no GA curve is drawn.
+                // Pizeo hides the GA panel, and UpdateGraphGaPoints takes the GA curve off the
+                // graph for this model.
                 case DynamicPhantomModel.Pizeo:
                     g.YAxis.Scale.Max = (double)Classes.Validation.DynamicPizeoAmplitudeRange.Maximum;
                     g.YAxis.Scale.Min = (double)Classes.Validation.DynamicPizeoAmplitudeRange.Maximum * -1;
@@ -671,8 +671,12 @@ namespace MotionControl
 
         private void UpdateGraphGaPoints(double x)
         {
+            // Pizeo has no GA axis: a GA curve left from the model before is taken off the graph.
             if (dynamicPhantomModel == DynamicPhantomModel.Pizeo)
+            {
+                zedGraphControl.GraphPane.CurveList.Remove(zedGraphControl.GraphPane.CurveList["ga"]);
                 return;
+            }
 
             GraphPane g = zedGraphControl.GraphPane;
             PointPairList points;

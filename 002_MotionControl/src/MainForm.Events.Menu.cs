@@ -75,7 +75,8 @@ namespace MotionControl
                 xmlReaderSettings.IgnoreWhitespace = true;
                 xmlReader = XmlReader.Create(filePath, xmlReaderSettings);
                 XmlDocument xmlDocument = new XmlDocument();
-                xmlDocument.Load(xmlReader);
+                using (xmlReader)
+                    xmlDocument.Load(xmlReader);
 
                 // Only top-level motionControl elements are parsed, and all other root nodes are
                 // skipped.

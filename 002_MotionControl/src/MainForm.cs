@@ -163,13 +163,17 @@ namespace MotionControl
                     // The value is saved as a DWORD under Software\<CompanyName>\<ProductName>.
                     // CreateSubKey opens each key if it already exists, so calling this again only
                     // overwrites the stored value.
-                    rk.CreateSubKey(Application.CompanyName)
-                      .CreateSubKey(Application.ProductName)
-                      .SetValue("DynamicPhantomModel", Convert.ToInt32(dynamicPhantomModel), RegistryValueKind.DWord);
+                    using (RegistryKey companyKey = rk.CreateSubKey(Application.CompanyName))
+                    using (RegistryKey productKey = companyKey.CreateSubKey(Application.ProductName))
+                        productKey.SetValue("DynamicPhantomModel", Convert.ToInt32(dynamicPhantomModel), RegistryValueKind.DWord);
                 }
                 catch (Exception ex)
                 {
                     UpdateLog(LogType.Error, string.Format("Unable to access the registry: {0}", ex.Message));
+                }
+                finally
+                {
+                    rk?.Close();
                 }
             }
         }
@@ -272,6 +276,7 @@ namespace MotionControl
                 // The cache entry must be removed before the graph refresh below, because the
                 // refresh reads IsMotion and would otherwise draw the old motion.
                 cache.Remove("isMotion");
+                cache.Remove("rotMotion");
 
                 isWaveform = value;
                 // Friendly names longer than 8 characters are cut to 8 and given "..." so they fit
@@ -293,6 +298,7 @@ namespace MotionControl
             set
             {
                 cache.Remove("isMotion");
+                cache.Remove("rotMotion");
 
                 isWaveformName = value;
 
@@ -311,6 +317,7 @@ namespace MotionControl
             set
             {
                 cache.Remove("isMotion");
+                cache.Remove("rotMotion");
 
                 isAmplitude = value;
                 isParametersViewControl.Amplitude = "±" + isAmplitude.ToString("0.00") + " mm";
@@ -344,6 +351,8 @@ namespace MotionControl
             get { return isCardiacView; }
             set
             {
+                cache.Remove("isMotion");
+
                 isCardiacView = value;
 
                 // A view outside Aorta, Apex and Center shows an empty label.
@@ -366,6 +375,9 @@ namespace MotionControl
                 }
 
                 isParametersViewControl.View = cardiacIsView;
+
+                UpdateGraphIsPoints(0);
+                UpdateTableLinValues();
             }
         }
 
@@ -379,6 +391,7 @@ namespace MotionControl
             set
             {
                 cache.Remove("isMotion");
+                cache.Remove("rotMotion");
 
                 isCycleTime = value;
 
@@ -417,6 +430,7 @@ namespace MotionControl
             set
             {
                 cache.Remove("isMotion");
+                cache.Remove("rotMotion");
 
                 isPhaseShift = value;
 
@@ -446,6 +460,7 @@ namespace MotionControl
             set
             {
                 cache.Remove("isMotion");
+                cache.Remove("rotMotion");
 
                 isStartPosition = value;
                 isParametersViewControl.StartPosition = isStartPosition.ToString("0.00") + " mm";
@@ -477,15 +492,16 @@ namespace MotionControl
             get { return lrStartPosition; }
             set
             {
-                // Only the LR motion is cleared here, even though the rotational motion is built
-                // from LR as well. Any cached "rotMotion" stays as it is.
                 cache.Remove("lrMotion");
+                cache.Remove("rotMotion");
 
                 lrStartPosition = value;
                 lrParametersViewControl.StartPosition = lrStartPosition.ToString("0.00") + " mm";
 
                 UpdateGraphLrPoints(0);
+                UpdateGraphRotPoints(0);
                 UpdateTableLinValues();
+                UpdateTableRotValues();
             }
         }
 
@@ -515,12 +531,15 @@ namespace MotionControl
             set
             {
                 cache.Remove("apMotion");
+                cache.Remove("rotMotion");
 
                 apStartPosition = value;
                 apParametersViewControl.StartPosition = apStartPosition.ToString("0.00") + " mm";
        
                 UpdateGraphApPoints(0);
+                UpdateGraphRotPoints(0);
                 UpdateTableLinValues();
+                UpdateTableRotValues();
             }
         }
         /// <summary>

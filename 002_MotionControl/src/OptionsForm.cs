@@ -31,7 +31,9 @@ namespace MotionControl
             this.softwareKey = Registry.CurrentUser.OpenSubKey("Software", true);
             // CreateSubKey opens the key if it exists and creates it otherwise, so first use needs
             // no setup.
-            this.settingsKey = this.softwareKey.CreateSubKey(Application.CompanyName).CreateSubKey(Application.ProductName);
+            using (RegistryKey companyKey = this.softwareKey.CreateSubKey(Application.CompanyName))
+                this.settingsKey = companyKey.CreateSubKey(Application.ProductName);
+            this.softwareKey.Close();
 
             // target distance
             decimal retrievedRodDistance;
@@ -226,6 +228,10 @@ namespace MotionControl
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this.settingsKey.Close();
             }
             base.Dispose(disposing);
         }

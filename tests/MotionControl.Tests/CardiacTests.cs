@@ -43,14 +43,21 @@ namespace MotionControl.Tests
             return path;
         }
 
-        // Picks the file in Mono's Open dialog: an empty file name box and an Open button.
-        private static Timer Choose(string path)
+        // Picks the file in Mono's Open dialog: an empty file name box and an Open button; then
+        // answers the message box that refuses it, where one comes.
+        private static Timer Choose(string path, bool refused = false)
         {
             return FormDriver.Answer(dialog =>
             {
+                Button ok = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                if (ok != null)
+                {
+                    ok.PerformClick();
+                    return true;
+                }
                 dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                return true;
+                return !refused;
             });
         }
 
@@ -82,6 +89,11 @@ namespace MotionControl.Tests
             Assert.True(FormDriver.Field<CheckBox>(parameters, "cbBreathing").Checked);
             Assert.True(form.IsBreathingCombinedWithCardiac);
             Assert.Equal(72, form.BeatsPerMinute);
+
+            // The surrogate's phase shift spans the surrogate's cycle time as it is now.
+            FormDriver.Field<CycleTimeControl>(parameters, "gaCycleTimeControl").Value = 4;
+            FormDriver.Field<PhaseShiftControl>(parameters, "gaPhaseShiftControl").Value = 2;
+            Assert.Equal(2m, form.GaPhaseShift);
         }
 
         [Fact]
@@ -106,6 +118,18 @@ namespace MotionControl.Tests
                 List<double> data = ((MotionDataBase)form.IsMotion).Data;
                 Assert.Equal(region.Item2, data.IndexOf(data.Min()));
             }
+
+            // A view set on the main window, as an opened motion file sets it, is the one played.
+            form.IsCardiacView = CardiacIsView.Aorta;
+            List<double> aorta = ((MotionDataBase)form.IsMotion).Data;
+            Assert.Equal(0, aorta.IndexOf(aorta.Min()));
+
+            // A refused file leaves the default table, not a custom one.
+            using (Choose(CardiacFile(45), true))
+            {
+                FormDriver.Click(parameters, "btnLoadCustom_Click");
+            }
+            Assert.False(CardiacDataCache.IsCustom);
         }
 
         [Theory]

@@ -48,6 +48,9 @@ namespace MotionControl.Tests
             return FormDriver.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text;
         }
 
+        // A name as a user may type it in Import: the quote and the ampersand are written escaped.
+        private const string Breath = "Breath & \"Hold\"";
+
         [Fact]
         public void SaveAsSaveNewOpenAndRecentKeepTheMotionAndABrokenFileIsReported()
         {
@@ -58,8 +61,8 @@ namespace MotionControl.Tests
             double peak = 0;
             try
             {
-                AddCustom(form, "Breath", 0, 1, 0.5, -1);
-                FormDriver.Call(form, "customAllMotionMenuItem_Click", "Breath");
+                AddCustom(form, Breath, 0, 1, 0.5, -1);
+                FormDriver.Call(form, "customAllMotionMenuItem_Click", Breath);
                 peak = Max(form, "is");
                 Answer(path);
                 FormDriver.Click(form, "saveAsToolStripMenuItem_Click");
@@ -83,6 +86,11 @@ namespace MotionControl.Tests
                 recent.DropDownItems[0].PerformClick();
                 AssertRestored();
 
+                // The opened file is let go: it can be saved again at once.
+                form.GaAmplitude = 3m;
+                FormDriver.Click(form, "saveToolStripMenuItem_Click");
+                Assert.Contains("<parameter name=\"gaAmplitude\" value=\"3\" />", File.ReadAllText(path));
+
                 // Called without Click's DoEvents: a mouse move over the graph writes the status.
                 Answer(broken);
                 FormDriver.Call(form, "openToolStripMenuItem_Click", form, EventArgs.Empty);
@@ -101,8 +109,8 @@ namespace MotionControl.Tests
             void AssertRestored()
             {
                 Assert.Equal(Path.GetFileName(path) + " - SYLEMEX Motion Control", form.Text);
-                Assert.Equal(new[] { "Breath" }, form.Data.Keys);
-                Assert.Equal("Breath", FormDriver.Field<ToolStripMenuItem>(form, "customToolStripMenuItem").DropDownItems[0].Text);
+                Assert.Equal(new[] { Breath }, form.Data.Keys);
+                Assert.Equal(Breath, FormDriver.Field<ToolStripMenuItem>(form, "customToolStripMenuItem").DropDownItems[0].Text);
                 Assert.Equal(new[] { MotionType.Custom, MotionType.Custom }, new[] { form.IsWaveform, form.ApWaveform });
                 Assert.Equal(2m, form.GaAmplitude);
                 // The custom samples reach the graph, not only the parameters.

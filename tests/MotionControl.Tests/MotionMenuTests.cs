@@ -59,6 +59,42 @@ namespace MotionControl.Tests
         }
 
         /// <summary>
+        /// The rotation is built from AP and LR (whose start positions Galte/Tia uses), and on Pelvis
+        /// from IS and AP: after a change of any of them it is the rotation those axes give now.
+        /// </summary>
+        [Fact]
+        public void TheRotationFollowsTheAxesItIsBuiltFrom()
+        {
+            MainForm form = FormDriver.Start("galteTiaToolStripMenuItem_Click");
+            try
+            {
+                FormDriver.Click(form, "sinAllToolStripMenuItem_Click");
+                form.RotStartPosition = 10m;
+                foreach (Action change in new Action[] { () => form.ApStartPosition = 1m, () => form.LrStartPosition = 1m })
+                {
+                    Assert.NotNull(form.RotMotion);
+                    change();
+                    AssertRotation(MotionFactory.CreateRotational(form.ApMotion, form.LrMotion, 10, (double)form.RotTargetDistance));
+                }
+
+                FormDriver.Click(form, "phantomDynamicPelvisToolStripMenuItem_Click");
+                FormDriver.Field<ToolStripMenuItem>(form, "continuousDriftIsApToolStripMenuItem").PerformClick();
+                Assert.NotNull(form.RotMotion);
+                form.IsAmplitude = 1m;
+                AssertRotation(MotionFactory.CreateDynamicPelvisRotational(form.IsMotion, form.ApMotion, (double)form.RotStartPosition, (double)form.RotTargetDistance));
+            }
+            finally
+            {
+                form.Close();
+            }
+
+            void AssertRotation(MotionBase expected)
+            {
+                Assert.Equal(expected.GetPoints(0, expected.CycleTime, false).Select(p => p.Y), form.RotMotion.GetPoints(0, expected.CycleTime, false).Select(p => p.Y));
+            }
+        }
+
+        /// <summary>
         /// Picks each model in the Phantom menu after a preset: the parameters are reset, the menus,
         /// the graph's scale and parameter views are the model's, and the registry holds the model.
         /// </summary>
@@ -91,6 +127,8 @@ namespace MotionControl.Tests
                 GraphPane graph = form.zedGraphControl.GraphPane;
                 Assert.Equal(new[] { -scale, scale }, new[] { graph.YAxis.Scale.Min, graph.YAxis.Scale.Max });
                 Assert.Equal(model == DynamicPhantomModel.Cardiac, graph.Y2Axis.IsVisible);
+                // Pizeo has no GA axis: the GA trace of the model before goes.
+                Assert.Equal(model != DynamicPhantomModel.Pizeo, graph.CurveList["ga"] != null);
 
                 Assert.Equal(new[] { 0m, 0m, 0m }, new[] { form.IsAmplitude, form.ApAmplitude, form.GaAmplitude });
                 Assert.Equal(0.0, Peak(graph.CurveList["is"]));

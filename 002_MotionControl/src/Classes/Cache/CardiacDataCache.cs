@@ -85,8 +85,8 @@ namespace MotionControl.Classes.Cache
     private static void LoadData()
     {
       FileInfo fileInfo = new FileInfo(CardiacFile);
-      // If the file is missing, empty or locked, the whole ApplicationCache is purged, not only
-      // this key. CardiacData then reloads on its next read.
+      // If the file is missing, empty or locked, the table is dropped from ApplicationCache.
+      // CardiacData then reloads on its next read.
       if (!string.IsNullOrEmpty(CardiacFile) && fileInfo.Exists && fileInfo.Length > 0L && !CardiacDataCache.IsFileLocked(CardiacFile))
       {
         string[] strArray1 = File.ReadAllLines(CardiacFile);
@@ -113,7 +113,7 @@ namespace MotionControl.Classes.Cache
         ApplicationCache.SetValue("CardiacData", dataTable);
       }
       else
-        ApplicationCache.Purge();
+        ApplicationCache.SetValue("CardiacData", null);
     }
 
     public static bool ValidateData()
