@@ -683,7 +683,6 @@ namespace MotionControl
                 update = true;
                 _updating = true;
 
-                UpdateIsCycleTime();
                 EnableSetButton();
             }
 
@@ -699,6 +698,8 @@ namespace MotionControl
                     lrAmplitudeControl.Value = DynamicSunAmplitudeRange.LRValueFromAPValue(apAmplitudeControl.Value, MainForm.PLAPAngle, MainForm.PLLATAngle);
                 }
 
+                // Checked after IS is derived, so the slope limit applies to the new IS amplitude.
+                UpdateIsCycleTime();
                 _updating = false;
             }
         }
@@ -712,7 +713,6 @@ namespace MotionControl
                 update = true;
                 _updating = true;
 
-                UpdateIsCycleTime();
                 EnableSetButton();
             }
 
@@ -727,6 +727,7 @@ namespace MotionControl
                     apAmplitudeControl.Value = DynamicSunAmplitudeRange.APValueFromLRValue(lrAmplitudeControl.Value, MainForm.PLAPAngle, MainForm.PLLATAngle);
                 }
 
+                UpdateIsCycleTime();
                 _updating = false;
             }
         }
@@ -1045,14 +1046,14 @@ namespace MotionControl
             decimal lrAmplitude;
 
             isCycleTimeControl.Value = IsCycleTimeRange.Normalize(MainForm.IsCycleTime);
+            // The IS maximum is reset to the full tilt limit before the value is written, which
+            // removes any reduction left by an earlier start position.
+            isAmplitudeControl.Maximum = DynamicSunAmplitudeRange.GetMaximum(MainForm.PLLATAngle);
             isAmplitudeControl.Value = DynamicSunAmplitudeRange.Normalize(isAmplitude, MainForm.PLLATAngle);
             // AP and LR are computed from the normalized IS amplitude before their controls are
             // touched. Their own handlers could otherwise change IS in between.
             lrAmplitude = DynamicSunAmplitudeRange.LATValueFromISValue(isAmplitudeControl.Value, MainForm.PLAPAngle, MainForm.PLLATAngle);
             apAmplitude = DynamicSunAmplitudeRange.APValueFromISValue(isAmplitudeControl.Value, MainForm.PLAPAngle, MainForm.PLLATAngle);
-            // The IS maximum is reset to the full tilt limit after the value is written, which
-            // removes any reduction left by an earlier start position.
-            isAmplitudeControl.Maximum = DynamicSunAmplitudeRange.GetMaximum(MainForm.PLLATAngle);
 
             apCycleTimeControl.Value = IsCycleTimeRange.Normalize(MainForm.ApCycleTime);
             // The maximum is set before the value, so Normalize's result is not cut off by an

@@ -236,7 +236,6 @@ namespace MotionControl
             {
                 toUpdate = true;
                 this._updating = true;
-                this.UpdateIsCycleTime();
                 // Enable Set button
                 this.EnableSetButton();
             }
@@ -255,9 +254,11 @@ namespace MotionControl
             }
 
             // The flag is cleared separately because the derivation block above can be skipped
-            // when the angle is zero. The flag must still be released in that case.
+            // when the angle is zero. The flag must still be released in that case. The IS slope
+            // is checked here, after IS is derived, so the limit applies to the new IS amplitude.
             if (toUpdate)
             {
+                this.UpdateIsCycleTime();
                 this._updating = false;
             }
         }
@@ -275,7 +276,6 @@ namespace MotionControl
             {
                 toUpdate = true;
                 this._updating = true;
-                this.UpdateIsCycleTime();
                 // Enable Set button
                 this.EnableSetButton();
             }
@@ -296,6 +296,7 @@ namespace MotionControl
 
             if (toUpdate)
             {
+                this.UpdateIsCycleTime();
                 this._updating = false;
             }
         }
@@ -708,6 +709,9 @@ namespace MotionControl
             // The IS cycle time is set before the IS amplitude, so that the slope check in the
             // amplitude handler uses the loaded cycle time.
             this.isCycleTimeControl.Value = IsCycleTimeRange.Normalize(this.MainForm.IsCycleTime);
+            // The maximum is set before the value, so that the normalized IS value is not clamped
+            // against an old maximum.
+            this.isAmplitudeControl.Maximum = DynamicSunAmplitudeRange.GetMaximum(this.MainForm.PLLATAngle);
             this.isAmplitudeControl.Value = DynamicSunAmplitudeRange.Normalize(isAmplitude, this.MainForm.PLLATAngle);
             // AP and LR are derived from the normalized IS value, not from the values stored in
             // MainForm. This keeps the three axes geometrically consistent.
@@ -719,9 +723,6 @@ namespace MotionControl
                 lrA = DynamicSunAmplitudeRange.LATValueFromISValue(this.isAmplitudeControl.Value,
                                                                    this.MainForm.PLAPAngle,
                                                                    this.MainForm.PLLATAngle);
-            // The maximum is set after the value was normalized using the same angle, so the value
-            // already fits within the new maximum.
-            this.isAmplitudeControl.Maximum = DynamicSunAmplitudeRange.GetMaximum(this.MainForm.PLLATAngle);
 
             this.apCycleTimeControl.Value = IsCycleTimeRange.Normalize(this.MainForm.ApCycleTime);
             // Here the maximum is set before the value, so that the normalized AP value is not

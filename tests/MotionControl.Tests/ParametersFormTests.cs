@@ -83,5 +83,59 @@ namespace MotionControl.Tests
                 form.Close();
             }
         }
+
+        [Theory]
+        [InlineData("motionParametersToolStripMenuItem_Click", "apAmplitudeControl", "10", "0", 3)]
+        [InlineData("motionParametersToolStripMenuItem_Click", "lrAmplitudeControl", "0", "30", 8)]
+        [InlineData("advancedMotionParametersToolStripMenuItem_Click", "apAmplitudeControl", "10", "0", 3)]
+        [InlineData("advancedMotionParametersToolStripMenuItem_Click", "lrAmplitudeControl", "0", "30", 8)]
+        public void SunFormsHoldTheIsSlopeThatAnApOrLrAmplitudeDerives(string viewMenuItem, string amplitude, string apAngle, string latAngle, int value)
+        {
+            // OO8PL derives IS from AP through the PL AP angle and from LR through the LAT angle.
+            SavedSettings saved = new SavedSettings("DynamicPhantomModel", "008PLAPAngleOption", "008PLLATAngleOption");
+            SavedSettings.Key().SetValue("008PLAPAngleOption", apAngle);
+            SavedSettings.Key().SetValue("008PLLATAngleOption", latAngle);
+            MainForm form = FormDriver.Start("galteTiaToolStripMenuItem_Click");
+            try
+            {
+                FormDriver.Click(form, viewMenuItem);
+                FormDriver.Field<CycleTimeControl>(form.ParametersForm, "isCycleTimeControl").Value = 2m;
+                FormDriver.Field<AmplitudeControl>(form.ParametersForm, amplitude).Value = value;
+
+                // IS becomes 17.01 (AP 3) or 13.86 (LR 8): over 2 s that is steeper than 32, so
+                // the cycle time is stretched.
+                MotionControl.Classes.Motion.MotionBase motion = MotionControl.Classes.Motion.MotionFactory.Create(form.IsWaveform);
+                motion.Amplitude = (double)form.IsAmplitude;
+                motion.CycleTime = (double)form.IsCycleTime;
+                double delta, interval;
+                Assert.True(form.IsAmplitude > 13m);
+                Assert.InRange(motion.GetMaxSlope(0, motion.CycleTime, out delta, out interval), 0d, 32.1d);
+            }
+            finally
+            {
+                form.Close();
+                saved.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SunAdvancedFormReloadsAnAmplitudeAboveTheCeilingAStartPositionHadLowered()
+        {
+            MainForm form = FormDriver.Start("galteTiaToolStripMenuItem_Click");
+            try
+            {
+                FormDriver.Click(form, "advancedMotionParametersToolStripMenuItem_Click");
+                // A start position of 12 leaves at most 8 for the IS amplitude.
+                FormDriver.Field<StartPositionControl>(form.ParametersForm, "isStartPositionControl").Value = 12m;
+
+                // The Sin LIN preset resets the start position and asks for an amplitude of 10.
+                FormDriver.Click(form, "sinLinToolStripMenuItem_Click");
+                Assert.Equal(10m, form.IsAmplitude);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
