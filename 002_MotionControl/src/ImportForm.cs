@@ -598,7 +598,7 @@ namespace MotionControl
             amplitude = range / 2;
             for (int i = 0; i < temp.Count; ++i)
             {
-                temp[i] = ((temp[i] - min) / range) * 2 - 1;
+                temp[i] = (range == 0) ? 0 : ((temp[i] - min) / range) * 2 - 1;
             }
             return temp;
         }
@@ -613,7 +613,7 @@ namespace MotionControl
             List<double> temp = new List<double>();
             // When the data is too short for even one full window, an unsmoothed copy of the same
             // length is returned instead.
-            if (smoothing > (data.Count - smoothing))
+            if (smoothing >= (data.Count - smoothing))
             {
                 temp = data.GetRange(0, data.Count);
             }
@@ -791,6 +791,13 @@ namespace MotionControl
             // The length is the upper index minus the lower one, so the sample at upperEndPoint
             // itself is not taken. An axis span of 75..375 yields 300 samples.
             int selectionLength = upperEndPoint - lowEndPoint;
+            // The wrap below takes 2 * smoothing samples from the selection, so a shorter one, or
+            // one panned off the data, is not taken.
+            if (selectionLength < Math.Max(1, 2 * smoothing))
+            {
+                UpdateStatus("Selection too short: select more data or lower the smoothing");
+                return;
+            }
             selection = new List<double>();
             selection.AddRange(rawData.GetRange(lowEndPoint, selectionLength));
 

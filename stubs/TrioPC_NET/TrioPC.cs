@@ -15,7 +15,8 @@ namespace TrioMotion.TrioPC_NET
     /// </summary>
     public enum PortType
     {
-        ENET
+        ENET,
+        USB
     }
 
     /// <summary>
@@ -57,6 +58,8 @@ namespace TrioMotion.TrioPC_NET
         private double[] table = new double[TableSize];
         private Dictionary<string, double> variables = new Dictionary<string, double>();
         private PortId? openPort;
+        // Whether the USB cable is in; a test pulls it to see the USB port fail to open.
+        private bool usbPlugged = true;
         private int baseAxis;
 
         private int state;
@@ -82,11 +85,15 @@ namespace TrioMotion.TrioPC_NET
 
         #region Public Methods
         /// <summary>
-        /// Opens a port. Ethernet needs a host address; USB0 is always plugged in.
+        /// Opens a port of its own type: Ethernet as ENET, with a host address; USB0 as USB, while
+        /// the cable is plugged in.
         /// </summary>
         public bool Open(PortType type, PortId port)
         {
-            if (port == PortId.Ethernet && string.IsNullOrEmpty(HostAddress))
+            if (port == PortId.Ethernet && (type != PortType.ENET || string.IsNullOrEmpty(HostAddress)))
+                return false;
+
+            if (port == PortId.USB0 && (type != PortType.USB || !usbPlugged))
                 return false;
 
             openPort = port;

@@ -33,6 +33,15 @@ namespace MotionControl.Tests
         }
 
         [Fact]
+        public void ConnectFailsWhenNoPortComesUp()
+        {
+            object controller = typeof(DynamicPhantom).GetField("controller", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(phantom);
+            controller.GetType().GetField("usbPlugged", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controller, false);
+            Assert.False(phantom.Connect());
+            Assert.False(phantom.IsConnected);
+        }
+
+        [Fact]
         public void SetTableValuesOverwritesOnlyTheNewRange()
         {
             Assert.True(phantom.Connect());

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using MotionControl.Classes.FileImports;
 using Xunit;
 
@@ -38,6 +40,27 @@ namespace MotionControl.Tests
             }
             finally
             {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void HeaderValuesWithADecimalDotReadTheSameOnACommaDecimalCulture()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            File.WriteAllLines(path, new[] { "Samples_per_second = 12.5", "Scale_Factor = 0.5", "[Data]", "1" });
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // Read before the switch: the list and decimal separators for the data are taken once.
+                ImportFile file = new ImportFile(path);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal(12.5, file.SampleRate);
+                Assert.Equal(0.5, file.ScaleFactor);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
                 File.Delete(path);
             }
         }

@@ -119,6 +119,34 @@ namespace MotionControl.Tests
             }
         }
 
+        [Fact]
+        public void OkOnASpanTooShortForTheSmoothingOrOffTheDataKeepsTheDialogOpen()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add(new DataColumn { DataType = typeof(double) });
+            for (int i = 0; i < 20; i++)
+            {
+                table.Rows.Add(i % 4);
+            }
+
+            using (ImportForm import = new ImportForm(DynamicPhantomModel.Thorax, 0m))
+            {
+                import.ImportTable = table;
+                import.SampleRate = 4;
+                import.Smoothing = 10;
+                ZedGraph.Scale scale = FormDriver.Field<ZedGraph.ZedGraphControl>(import, "zedGraphControl").GraphPane.XAxis.Scale;
+                // 8 samples, fewer than twice the smoothing; then a pan past the 5 s of data.
+                foreach (double min in new double[] { 1, 6 })
+                {
+                    scale.Min = min;
+                    scale.Max = min + 2;
+                    FormDriver.Click(import, "okButton_Click");
+                    Assert.Null(import.SelectedData);
+                    Assert.StartsWith("Selection too short", FormDriver.Field<ToolStripStatusLabel>(import, "toolStripStatusLabel").Text);
+                }
+            }
+        }
+
         [Theory]
         [InlineData("Custom 1")]
         [InlineData("Custom 6", "Custom 1", "Custom 5")]

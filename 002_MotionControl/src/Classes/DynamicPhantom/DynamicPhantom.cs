@@ -406,8 +406,11 @@ namespace MotionControl.Classes.DynamicPhantom
 
                 if (!IsConnected)
                 {
-                    controller.Open(PortType.ENET, PortId.USB0);
+                    controller.Open(PortType.USB, PortId.USB0);
                 }
+
+                if (!IsConnected)
+                    return false;
 
                 // The axis numbers and table size are read from VRs set by the controller program,
                 // so that program has to be running before Connect.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -70,7 +71,7 @@ namespace MotionControl.Classes.FileImports
                 match = Regex.Match(line, @"^Scale_Factor\s*=\s*([0-9.]+)$", RegexOptions.IgnoreCase);
                 if (match.Success)
                 {
-                    scaleFactor = Convert.ToDouble(match.Groups[1].Value);
+                    scaleFactor = Convert.ToDouble(match.Groups[1].Value, CultureInfo.InvariantCulture);
                     break;
                 }
             }
@@ -103,14 +104,14 @@ namespace MotionControl.Classes.FileImports
                     {
                         // A period in milliseconds is turned into a rate, for example 20 ms per
                         // sample gives 1000 / 20 = 50 samples per second.
-                        double msPerSample = Convert.ToDouble(match.Groups[1].Value.Trim());
+                        double msPerSample = Convert.ToDouble(match.Groups[1].Value.Trim(), CultureInfo.InvariantCulture);
                         sampleRate = 1000.0 / msPerSample;
                         break;
                     }
                 }
                 if (match.Success)
                 {
-                    sampleRate = Convert.ToDouble(match.Groups[1].Value.Trim());
+                    sampleRate = Convert.ToDouble(match.Groups[1].Value.Trim(), CultureInfo.InvariantCulture);
                     break;
                 }
             }

@@ -39,7 +39,7 @@ namespace MotionControl.Classes.FileImports
 
             string[] lines = File.ReadAllLines(filename);
             //first line contains header info, so we don't need it.
-            string headerLine = lines[0];
+            string headerLine = lines.Length > 0 ? lines[0] : null;
 
             importedData = new DefaultFileData(lines);
         }
