@@ -27,7 +27,7 @@ namespace MotionControl.Classes.Controls {
             get => (int)BPMNumericUpDown.Minimum;
             set {
                 BPMTrackBar.Minimum = value;
-                BPMMinLabel.Text = value.ToString("#");
+                BPMMinLabel.Text = value.ToString("0");
                 BPMNumericUpDown.Minimum = value;
             }
         }
@@ -35,7 +35,7 @@ namespace MotionControl.Classes.Controls {
             get => (int)BPMNumericUpDown.Maximum;
             set {
                 BPMTrackBar.Maximum = value;
-                BPMMaxLabel.Text = value.ToString("#");
+                BPMMaxLabel.Text = value.ToString("0");
                 // The value is lowered before the maximum so it never lies outside it. The track
                 // bar follows through the box handler.
                 if (BPMNumericUpDown.Value > value) BPMNumericUpDown.Value = value;

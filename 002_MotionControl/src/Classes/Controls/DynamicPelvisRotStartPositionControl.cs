@@ -456,7 +456,9 @@ namespace MotionControl.Classes.Controls
                         target = 0.2618 * Math.Pow(distXY, 3) - 0.0000500 * Math.Pow(distXY, 2) - 19.63477 * distXY + 65.44979;
                     }
 
-                    coverageSum += target;
+                    // The cubic is the overlap of two spheres of that size, which ends once they are
+                    // one diameter apart.
+                    coverageSum += (distXY < (double)targetSize) ? target : 0;
                 }
 
                 // The full-sphere volume of the chosen size, times the sample count. For example,

@@ -79,13 +79,14 @@ namespace MotionControl.Classes.Controls
         /// </summary>
         private void phaseShiftTrackBar_ValueChanged(object sender, EventArgs e)
         {
-            this.phaseShiftNumericUpDown.Value = this.phaseShiftTrackBar.Value / 10.0M;
+            if (this.phaseShiftTrackBar.Value != (int)(this.phaseShiftNumericUpDown.Value * 10.0M))
+                this.phaseShiftNumericUpDown.Value = this.phaseShiftTrackBar.Value / 10.0M;
             UpdatePhaseShift();
         }
         private void phaseShiftNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            // Fractions below 0.1 are truncated on the bar; the spin box keeps one decimal place,
-            // so nothing is lost.
+            // Fractions below 0.1 are truncated on the bar; its handler then leaves the spin box as
+            // it is, so nothing is lost.
             this.phaseShiftTrackBar.Value = (int)(this.phaseShiftNumericUpDown.Value * 10.0M);
             UpdatePhaseShift();
             OnValueChanged();

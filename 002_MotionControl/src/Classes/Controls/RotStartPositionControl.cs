@@ -248,6 +248,7 @@ namespace MotionControl.Classes.Controls
                 startPositionAngle4Label.ForeColor = GetCoverageColor(100);
                 startPositionNumericUpDown.Minimum = Minimum;
                 startPositionNumericUpDown.Maximum = Maximum;
+                startPositionTrackBar.Value = Convert.ToInt32((startPositionNumericUpDown.Value - Minimum) * 100);
                 startPositionCoverageLabel.Text = "100% coverage";
             }
             else if (Pizeo)
@@ -558,7 +559,8 @@ namespace MotionControl.Classes.Controls
                     // rotTargetSize is snapped to the nearest 5 in the range 5..40, with the band
                     // edges at the midpoints 7.5, 12.5 and so on. Each band has its own cubic in
                     // the distance. At distance 0 the cubic returns the volume of a sphere of that
-                    // diameter: for 40 it gives 33510.32 = 4/3·π·20³.
+                    // diameter: for 40 it gives 33510.32 = 4/3·π·20³. It is the volume where two
+                    // such spheres overlap, so from one diameter apart on it counts as zero.
                     if (rotTargetSize > 37.5M)
                     {
                         rotRadius = 40;
@@ -600,7 +602,7 @@ namespace MotionControl.Classes.Controls
                         rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (-0.00005 * Math.Pow(straightLineDistance2, 2)) + (-19.63477 * straightLineDistance2) + 65.44979;
                     }
 
-                    count += rotTargetVolume;
+                    count += (straightLineDistance2 < (double)rotRadius) ? rotTargetVolume : 0;
                 }
 
                 // The reference volume is one full sphere of diameter rotRadius per sample. A

@@ -36,7 +36,9 @@ namespace MotionControl.Classes.Controls
         this.startPositionMaxLabel.Text = value.ToString("0.#");
         // The value is moved back inside ±value before the new Minimum/Maximum are set, because a
         // NumericUpDown whose Value falls outside its range throws.
-        if (this.startPositionNumericUpDown.Value < value * new decimal(-1) || this.startPositionNumericUpDown.Value > value)
+        if (this.startPositionNumericUpDown.Value < value * new decimal(-1))
+          this.startPositionNumericUpDown.Value = value * new decimal(-1);
+        else if (this.startPositionNumericUpDown.Value > value)
           this.startPositionNumericUpDown.Value = value;
         this.startPositionNumericUpDown.Minimum = value * new decimal(-1);
         this.startPositionNumericUpDown.Maximum = value;

@@ -111,7 +111,7 @@ namespace MotionControl.Classes.Controls
           index = 0;
       }
       this.waveformComboBox.DataSource = (object) motionTypes.GetRange(0, motionTypes.Count);
-      this.waveformComboBox.SelectedIndex = index;
+      this.waveformComboBox.SelectedIndex = motionTypes.Count > 0 ? index : -1;
     }
 
     protected virtual void OnSelectedValueChanged()

@@ -229,6 +229,7 @@ namespace MotionControl.Classes.Motion
         {
             if (!gatingOn)
             {
+                gateSwitchPoints = new MotionPointList();
                 return GetPoints(start, end, samples);
             }
 
@@ -239,7 +240,7 @@ namespace MotionControl.Classes.Motion
 
             double x = start;
             double y = 0;
-            double lastY = 0;
+            double lastY = FindY(start, false);
             // This uses the same step rule as GetPoints, so gate points share x values with the
             // returned motion points.
             double increment = Math.Abs(end - start) / samples;
@@ -263,8 +264,8 @@ namespace MotionControl.Classes.Motion
                     x = start + (increment * i);
                     y = FindY(x, false);
 
-                    // The first sample is compared with lastY = 0, so its direction comes from its
-                    // sign rather than from a previous sample.
+                    // The first sample is compared with itself, so it counts as increasing and
+                    // crosses no threshold.
                     increasing = y >= lastY;
 
                     pointList.Add(new MotionPoint(x, y));
