@@ -77,14 +77,16 @@ namespace MotionControl
         {
             get
             {
-                softwareKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
-                settingsKey = softwareKey.CreateSubKey(Application.CompanyName).CreateSubKey(Application.ProductName);
+                using (softwareKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true))
+                using (Microsoft.Win32.RegistryKey companyKey = softwareKey.CreateSubKey(Application.CompanyName))
+                using (settingsKey = companyKey.CreateSubKey(Application.ProductName))
+                {
+                    decimal targetDistance = 0.0m;
 
-                decimal targetDistance = 0.0m;
+                    decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out targetDistance);
 
-                decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out targetDistance);
-
-                return targetDistance;
+                    return targetDistance;
+                }
             }
         }
 

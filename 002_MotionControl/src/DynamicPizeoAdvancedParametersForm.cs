@@ -31,11 +31,14 @@ namespace MotionControl
                 // The registry key is opened with write access, and company and product subkeys
                 // are created if missing, on every read. A value that is absent or does not parse
                 // gives 0.
-                softwareKey = Registry.CurrentUser.OpenSubKey("Software", true);
-                settingsKey = softwareKey.CreateSubKey(Application.CompanyName).CreateSubKey(Application.ProductName);
-                decimal number = 0;
-                decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out number);
-                return number;
+                using (softwareKey = Registry.CurrentUser.OpenSubKey("Software", true))
+                using (RegistryKey companyKey = softwareKey.CreateSubKey(Application.CompanyName))
+                using (settingsKey = companyKey.CreateSubKey(Application.ProductName))
+                {
+                    decimal number = 0;
+                    decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out number);
+                    return number;
+                }
             }
         }
 

@@ -102,12 +102,14 @@ namespace MotionControl
             get
             {
                 // The Software key is opened writable so CreateSubKey can add the missing subkeys.
-                this.softwareKey = Registry.CurrentUser.OpenSubKey("Software", true);
-                this.settingsKey = this.softwareKey.CreateSubKey(Application.CompanyName).CreateSubKey(Application.ProductName);
-
-                decimal rtd = 0;
-                decimal.TryParse(this.settingsKey.GetValue("RotTargetDistance", 0).ToString(), out rtd);
-                return rtd;
+                using (this.softwareKey = Registry.CurrentUser.OpenSubKey("Software", true))
+                using (RegistryKey companyKey = this.softwareKey.CreateSubKey(Application.CompanyName))
+                using (this.settingsKey = companyKey.CreateSubKey(Application.ProductName))
+                {
+                    decimal rtd = 0;
+                    decimal.TryParse(this.settingsKey.GetValue("RotTargetDistance", 0).ToString(), out rtd);
+                    return rtd;
+                }
             }
         }
 
@@ -130,11 +132,10 @@ namespace MotionControl
         public override void UpdateParameters(bool dontRecalc)
         {
             decimal isAmplitude = this.MainForm.IsAmplitude;
-            this.isCycleTimeControl.Value = IsCycleTimeRange.Normalize(this.MainForm.IsCycleTime);
-            this.isAmplitudeControl.Value = DynamicPizeoAmplitudeRange.Normalize(dontRecalc ? isAmplitude : this.MainForm.IsAmplitude);
-
             decimal apAmplitude = this.MainForm.ApAmplitude;
             decimal lrAmplitude = this.MainForm.LrAmplitude;
+            this.isCycleTimeControl.Value = IsCycleTimeRange.Normalize(this.MainForm.IsCycleTime);
+            this.isAmplitudeControl.Value = DynamicPizeoAmplitudeRange.Normalize(dontRecalc ? isAmplitude : this.MainForm.IsAmplitude);
 
             this.apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize(this.MainForm.ApCycleTime);
             // The maximum is updated before the value so that Normalize's result is not clipped by
@@ -143,8 +144,8 @@ namespace MotionControl
             this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize(dontRecalc ? apAmplitude : this.MainForm.ApAmplitude, this.MainForm.Rod4DCT);
 
             this.lrCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize(this.MainForm.LrCycleTime);
-            this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize(dontRecalc ? lrAmplitude : this.MainForm.LrAmplitude, this.MainForm.Rod4DCT);
             this.lrAmplitudeControl.Maximum = DynamicPizeoLrAmplitudeRange.GetMaximum(this.MainForm.Rod4DCT);
+            this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize(dontRecalc ? lrAmplitude : this.MainForm.LrAmplitude, this.MainForm.Rod4DCT);
         }
 
         #endregion

@@ -575,13 +575,15 @@ namespace MotionControl
         {
             get
             {
-                softwareKey = Registry.CurrentUser.OpenSubKey("Software", true);
-                settingsKey = softwareKey.CreateSubKey(Application.CompanyName).CreateSubKey(Application.ProductName);
+                using (softwareKey = Registry.CurrentUser.OpenSubKey("Software", true))
+                using (RegistryKey companyKey = softwareKey.CreateSubKey(Application.CompanyName))
+                using (settingsKey = companyKey.CreateSubKey(Application.ProductName))
+                {
+                    decimal value = 0M;
+                    decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out value);
 
-                decimal value = 0M;
-                decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out value);
-
-                return value;
+                    return value;
+                }
             }
         }
 
@@ -605,6 +607,8 @@ namespace MotionControl
         {
             decimal isAmp = MainForm.IsAmplitude;
             decimal gaAmp = MainForm.GaAmplitude;
+            decimal apAmp = MainForm.ApAmplitude;
+            decimal lrAmp = MainForm.LrAmplitude;
 
             // The amplitudes are read before any cycle time is written. Setting a cycle time can
             // run the sync handlers, which may cap amplitudes and write them back to MainForm.
@@ -613,16 +617,13 @@ namespace MotionControl
             isCycleTimeControl.Value = IsCycleTimeRange.Normalize(MainForm.IsCycleTime);
             isAmplitudeControl.Value = IsAmplitudeRange.Normalize(dontRecalc ? isAmp : MainForm.IsAmplitude);
 
-            decimal apAmp = MainForm.ApAmplitude;
-            decimal lrAmp = MainForm.LrAmplitude;
-
             apCycleTimeControl.Value = RotCycleTimeRange.Normalize(MainForm.ApCycleTime);
             apAmplitudeControl.Maximum = ApAmplitudeRange.GetMaximum(MainForm.Rod4DCT);
             apAmplitudeControl.Value = ApAmplitudeRange.Normalize(dontRecalc ? apAmp : MainForm.ApAmplitude, MainForm.Rod4DCT);
 
             lrCycleTimeControl.Value = RotCycleTimeRange.Normalize(MainForm.LrCycleTime);
+            lrAmplitudeControl.Maximum = LrAmplitudeRange.GetMaximum(MainForm.Rod4DCT);
             lrAmplitudeControl.Value = LrAmplitudeRange.Normalize(dontRecalc ? lrAmp : MainForm.LrAmplitude, MainForm.Rod4DCT);
-            lrAmplitudeControl.Maximum = ApAmplitudeRange.GetMaximum(MainForm.Rod4DCT);
 
             gaCycleTimeControl.Value = GaCycleTimeRange.Normalize(MainForm.GaCycleTime);
             gaAmplitudeControl.Value = GaAmplitudeRange.Normalize(dontRecalc ? gaAmp : MainForm.GaAmplitude);

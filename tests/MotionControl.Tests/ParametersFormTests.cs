@@ -83,5 +83,70 @@ namespace MotionControl.Tests
                 form.Close();
             }
         }
+
+        [Theory]
+        [InlineData("phantomDynamicThoraxToolStripMenuItem_Click", 8)]
+        [InlineData("dyanmicPizeoToolStripMenuItem_Click", 4.5)]
+        public void AnLrAmplitudeAboveTheStandardRodMaximumOfA4DCTMotionSurvivesReopeningTheForm(string model, double lr)
+        {
+            // A motion made for the 4D CT QA rod, opened while the options keep the standard rod.
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mc");
+            System.IO.File.WriteAllText(path, "<motionControl><motion><parameters><parameter name=\"rotTargetDistance\" value=\"25\" /></parameters></motion></motionControl>");
+            MainForm form = FormDriver.Start(model);
+            try
+            {
+                FileMenuTests.Answer(path);
+                FormDriver.Click(form, "openToolStripMenuItem_Click");
+                FormDriver.Click(form, "motionParametersToolStripMenuItem_Click");
+                FormDriver.Field<AmplitudeControl>(form.ParametersForm, "lrAmplitudeControl").Value = (decimal)lr;
+                Assert.Equal((decimal)lr, form.LrAmplitude);
+
+                // Closing and reopening the form keeps the amplitude.
+                FormDriver.Click(form, "motionParametersToolStripMenuItem_Click");
+                FormDriver.Click(form, "motionParametersToolStripMenuItem_Click");
+                Assert.Equal((decimal)lr, FormDriver.Field<AmplitudeControl>(form.ParametersForm, "lrAmplitudeControl").Value);
+                Assert.Equal((decimal)lr, form.LrAmplitude);
+            }
+            finally
+            {
+                form.Close();
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Theory]
+        [InlineData("phantomDynamicThoraxToolStripMenuItem_Click", 5)]
+        [InlineData("dyanmicPizeoToolStripMenuItem_Click", 3.5)]
+        public void OpeningAMotionAgainBringsBackItsApAndLrAmplitudesThoughItsCycleTimeWouldCapTheFormsOnes(string model, double max)
+        {
+            // A fast sharkfin rotation at -45 degrees on a 10 mm custom rod distance.
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mc");
+            System.IO.File.WriteAllText(path, "<motionControl><motion><parameters>"
+                + "<parameter name=\"isCycleTime\" value=\"1\" /><parameter name=\"apWaveform\" value=\"Sharkfin\" /><parameter name=\"apAmplitude\" value=\"1\" />"
+                + "<parameter name=\"apCycleTime\" value=\"1\" /><parameter name=\"lrWaveform\" value=\"Sharkfin\" /><parameter name=\"lrAmplitude\" value=\"1\" />"
+                + "<parameter name=\"lrCycleTime\" value=\"1\" /><parameter name=\"rotStartPosition\" value=\"-45\" /><parameter name=\"rotTargetDistance\" value=\"10\" /><parameter name=\"gaCycleTime\" value=\"1\" />"
+                + "</parameters></motion></motionControl>");
+            MainForm form = FormDriver.Start(model);
+            try
+            {
+                FormDriver.Click(form, "motionParametersToolStripMenuItem_Click");
+                FileMenuTests.Answer(path);
+                FormDriver.Click(form, "openToolStripMenuItem_Click");
+                // Larger amplitudes lengthen the cycle time.
+                FormDriver.Field<AmplitudeControl>(form.ParametersForm, "apAmplitudeControl").Value = (decimal)max;
+                FormDriver.Field<AmplitudeControl>(form.ParametersForm, "lrAmplitudeControl").Value = (decimal)max;
+                Assert.True(form.ApCycleTime > 1m);
+
+                FileMenuTests.Answer(path);
+                FormDriver.Click(form, "openToolStripMenuItem_Click");
+                Assert.Equal(1m, form.ApAmplitude);
+                Assert.Equal(1m, form.LrAmplitude);
+            }
+            finally
+            {
+                form.Close();
+                System.IO.File.Delete(path);
+            }
+        }
     }
 }
