@@ -539,11 +539,11 @@ namespace MotionControl
             }
         }
 
-        private void dyanmicPizeoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void dynamicPizeoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This only acts when the model is not already selected, so clicking the checked item
             // does not reset parameters or data.
-            if (dyanmicPizeoToolStripMenuItem.Checked == false)
+            if (dynamicPizeoToolStripMenuItem.Checked == false)
             {
                 DynamicPhantomModel = DynamicPhantomModel.Pizeo;
                 InitializeSettings();

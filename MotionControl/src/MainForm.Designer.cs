@@ -96,7 +96,7 @@ namespace MotionControl
             this.phantomDynamicThoraxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.phantomDynamicPelvisToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.phantomDynamicCardiacToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.dyanmicPizeoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dynamicPizeoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.galteTiaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.userManualToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -558,7 +558,7 @@ namespace MotionControl
             this.phantomDynamicThoraxToolStripMenuItem,
             this.phantomDynamicPelvisToolStripMenuItem,
             this.phantomDynamicCardiacToolStripMenuItem,
-            this.dyanmicPizeoToolStripMenuItem,
+            this.dynamicPizeoToolStripMenuItem,
             this.galteTiaToolStripMenuItem});
             this.phantomToolStripMenuItem.Name = "phantomToolStripMenuItem";
             this.phantomToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
@@ -585,12 +585,12 @@ namespace MotionControl
             this.phantomDynamicCardiacToolStripMenuItem.Text = "Dynamic Cardiac";
             this.phantomDynamicCardiacToolStripMenuItem.Click += new System.EventHandler(this.phantomDynamicCardiacToolStripMenuItem_Click);
             // 
-            // dyanmicPizeoToolStripMenuItem
+            // dynamicPizeoToolStripMenuItem
             // 
-            this.dyanmicPizeoToolStripMenuItem.Name = "dyanmicPizeoToolStripMenuItem";
-            this.dyanmicPizeoToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.dyanmicPizeoToolStripMenuItem.Text = "Dynamic Pizeo";
-            this.dyanmicPizeoToolStripMenuItem.Click += new System.EventHandler(this.dyanmicPizeoToolStripMenuItem_Click);
+            this.dynamicPizeoToolStripMenuItem.Name = "dyanmicPizeoToolStripMenuItem";
+            this.dynamicPizeoToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
+            this.dynamicPizeoToolStripMenuItem.Text = "Dynamic Pizeo";
+            this.dynamicPizeoToolStripMenuItem.Click += new System.EventHandler(this.dynamicPizeoToolStripMenuItem_Click);
             // 
             // galteTiaToolStripMenuItem
             // 

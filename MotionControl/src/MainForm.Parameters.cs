@@ -592,7 +592,7 @@ namespace MotionControl
             phantomDynamicThoraxToolStripMenuItem.Checked = dynamicPhantomModel == DynamicPhantomModel.Thorax;
             phantomDynamicPelvisToolStripMenuItem.Checked = dynamicPhantomModel == DynamicPhantomModel.Pelvis;
             phantomDynamicCardiacToolStripMenuItem.Checked = dynamicPhantomModel == DynamicPhantomModel.Cardiac;
-            dyanmicPizeoToolStripMenuItem.Checked = dynamicPhantomModel == DynamicPhantomModel.Pizeo;
+            dynamicPizeoToolStripMenuItem.Checked = dynamicPhantomModel == DynamicPhantomModel.Pizeo;
             galteTiaToolStripMenuItem.Checked = dynamicPhantomModel == DynamicPhantomModel.OO8PL;
 
             // Pelvis offers the IS/AP excursion motions, Cardiac sets its motion in its own form

@@ -1189,7 +1189,7 @@ namespace MotionControl
         private Label label1;
         private Button timeDelayOffDetails;
         private Button timeDelayOnDetails;
-        private ToolStripMenuItem dyanmicPizeoToolStripMenuItem;
+        private ToolStripMenuItem dynamicPizeoToolStripMenuItem;
         private ToolStripMenuItem galteTiaToolStripMenuItem;
 
         #endregion

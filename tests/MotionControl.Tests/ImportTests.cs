@@ -53,7 +53,7 @@ namespace MotionControl.Tests
         [Theory]
         [InlineData("phantomDynamicThoraxToolStripMenuItem_Click", "IS", "AP/LR", "IS/AP/LR")]
         [InlineData("phantomDynamicPelvisToolStripMenuItem_Click", "IS/AP")]
-        [InlineData("dyanmicPizeoToolStripMenuItem_Click", "IS", "AP/LR", "IS/AP/LR")]
+        [InlineData("dynamicPizeoToolStripMenuItem_Click", "IS", "AP/LR", "IS/AP/LR")]
         [InlineData("galteTiaToolStripMenuItem_Click", "IS", "AP/LR", "IS/AP/LR")]
         public void TheCustomMenuAppliesAndRemovesTheMotionOnEachModel(string model, params string[] items)
         {

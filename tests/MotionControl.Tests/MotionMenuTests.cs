@@ -102,7 +102,7 @@ namespace MotionControl.Tests
         [InlineData("phantomDynamicThoraxToolStripMenuItem", DynamicPhantomModel.Thorax, "motion sin hysteresis advancedMotionParameters import", "is ap lr ga", 20)]
         [InlineData("phantomDynamicPelvisToolStripMenuItem", DynamicPhantomModel.Pelvis, "motion continuousDrift irregularMovement advancedMotionParameters import", "is ap", 4.5)]
         [InlineData("phantomDynamicCardiacToolStripMenuItem", DynamicPhantomModel.Cardiac, "", "is ap lr ga ecg", 25)]
-        [InlineData("dyanmicPizeoToolStripMenuItem", DynamicPhantomModel.Pizeo, "motion sin hysteresis advancedMotionParameters import", "is ap lr", 20)]
+        [InlineData("dynamicPizeoToolStripMenuItem", DynamicPhantomModel.Pizeo, "motion sin hysteresis advancedMotionParameters import", "is ap lr", 20)]
         [InlineData("galteTiaToolStripMenuItem", DynamicPhantomModel.OO8PL, "motion sin hysteresis advancedMotionParameters import", "is ap lr ga", 20)]
         public void APhantomModelSwitchResetsTheMotionAndShowsWhatTheModelOffers(string menuItem, DynamicPhantomModel model, string menus, string views, double scale)
         {

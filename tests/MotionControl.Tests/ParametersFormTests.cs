@@ -15,8 +15,8 @@ namespace MotionControl.Tests
         [InlineData("phantomDynamicPelvisToolStripMenuItem_Click", "motionParametersToolStripMenuItem_Click", typeof(DynamicPelvisParametersForm))]
         [InlineData("phantomDynamicPelvisToolStripMenuItem_Click", "advancedMotionParametersToolStripMenuItem_Click", typeof(DynamicPelvisAdvancedParametersForm))]
         [InlineData("phantomDynamicCardiacToolStripMenuItem_Click", "motionParametersToolStripMenuItem_Click", typeof(DynamicCardiacParametersForm))]
-        [InlineData("dyanmicPizeoToolStripMenuItem_Click", "motionParametersToolStripMenuItem_Click", typeof(DynamicPizeoParametersForm))]
-        [InlineData("dyanmicPizeoToolStripMenuItem_Click", "advancedMotionParametersToolStripMenuItem_Click", typeof(DynamicPizeoAdvancedParametersForm))]
+        [InlineData("dynamicPizeoToolStripMenuItem_Click", "motionParametersToolStripMenuItem_Click", typeof(DynamicPizeoParametersForm))]
+        [InlineData("dynamicPizeoToolStripMenuItem_Click", "advancedMotionParametersToolStripMenuItem_Click", typeof(DynamicPizeoAdvancedParametersForm))]
         [InlineData("galteTiaToolStripMenuItem_Click", "motionParametersToolStripMenuItem_Click", typeof(SunParametersForm))]
         [InlineData("galteTiaToolStripMenuItem_Click", "advancedMotionParametersToolStripMenuItem_Click", typeof(DynamicSunAdvancedParametersForm))]
         public void ViewMenuOpensTheModelsFormWhoseValuesReachTheMainFormAndSetLoadsThem(string model, string viewMenuItem, Type formType)
@@ -140,7 +140,7 @@ namespace MotionControl.Tests
 
         [Theory]
         [InlineData("phantomDynamicThoraxToolStripMenuItem_Click", 8)]
-        [InlineData("dyanmicPizeoToolStripMenuItem_Click", 4.5)]
+        [InlineData("dynamicPizeoToolStripMenuItem_Click", 4.5)]
         public void AnLrAmplitudeAboveTheStandardRodMaximumOfA4DCTMotionSurvivesReopeningTheForm(string model, double lr)
         {
             // A motion made for the 4D CT QA rod, opened while the options keep the standard rod.
@@ -170,7 +170,7 @@ namespace MotionControl.Tests
 
         [Theory]
         [InlineData("phantomDynamicThoraxToolStripMenuItem_Click", 5)]
-        [InlineData("dyanmicPizeoToolStripMenuItem_Click", 3.5)]
+        [InlineData("dynamicPizeoToolStripMenuItem_Click", 3.5)]
         public void OpeningAMotionAgainBringsBackItsApAndLrAmplitudesThoughItsCycleTimeWouldCapTheFormsOnes(string model, double max)
         {
             // A fast sharkfin rotation at -45 degrees on a 10 mm custom rod distance.
