@@ -186,16 +186,16 @@ namespace MotionControl
         /// Removes and rebuilds the gating curve and gate markers on every call. When gating is
         /// disabled both curves stay removed and nothing is drawn.
         /// </summary>
-        private void UpdateGraphGating(MotionPointList pointList, MotionPointList gatePoints)
+        private void UpdateGraphGating(MotionPointList gatePoints, MotionPointList gateSwitchPoints)
         {
             GraphPane g = zedGraphControl.GraphPane;
 
             PointPairList gatingPoints = new PointPairList();
-            PointPairList gps = new PointPairList();
+            PointPairList switchPoints = new PointPairList();
 
             MotionBase isMotion = IsMotion;
-            double jha = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum);
-            double jhc = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum) * -1;
+            double yMax = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum);
+            double yMin = Convert.ToDouble(Classes.Validation.IsAmplitudeRange.Maximum) * -1;
 
             // The curves are looked up by label, so each label must stay unique in CurveList.
             int gatingIndex = g.CurveList.IndexOf("Gating");
@@ -212,25 +212,25 @@ namespace MotionControl
             // Only show the gate points if gating is enablled
             if (GatingEnabled)
             {
-                foreach (MotionPoint point in pointList)
+                foreach (MotionPoint point in gatePoints)
                 {
                     gatingPoints.Add(point.X, point.Y);
                 }
                 g.AddCurve("Gating", gatingPoints, Color.Orange, SymbolType.HDash);
                 g.CurveList["Gating"].Label.IsVisible = false;
 
-                foreach (MotionPoint point in gatePoints)
+                foreach (MotionPoint point in gateSwitchPoints)
                 {
-                    gps.Add(point.X, point.Y);
+                    switchPoints.Add(point.X, point.Y);
                 }
                 // Gate markers
-                LineItem gp = g.AddCurve("GatePoints", gps, Color.Orange);
-                gp.Symbol = new Symbol(SymbolType.Plus, Color.Orange);
+                LineItem gateMarkers = g.AddCurve("GatePoints", switchPoints, Color.Orange);
+                gateMarkers.Symbol = new Symbol(SymbolType.Plus, Color.Orange);
                 // A large plus symbol is used without a line, so each gate switch shows up as a
                 // separate marker rather than a connected trace.
-                gp.Symbol.Size = 40;
-                gp.Symbol.IsVisible = true;
-                gp.Line.IsVisible = false;
+                gateMarkers.Symbol.Size = 40;
+                gateMarkers.Symbol.IsVisible = true;
+                gateMarkers.Line.IsVisible = false;
 
                 g.CurveList["GatePoints"].Label.IsVisible = false;
             }
