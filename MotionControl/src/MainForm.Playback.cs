@@ -330,13 +330,13 @@ namespace MotionControl
             refresh = false;
 
             // Current settings
-            MotionBase m = IsMotion;
+            MotionBase isMotion = IsMotion;
 
 
             // Get all the points for the current wave form and 
             // put it into a dynamic phantom table to ge the 
             // correctly scaled values
-            MotionPointList points = m.GetPoints(0, m.CycleTime, false);
+            MotionPointList points = isMotion.GetPoints(0, isMotion.CycleTime, false);
             // Repeats the first point at the end so the step that wraps from the last sample back
             // to the first also counts toward the maximum slope.
             points.Add(new MotionPoint(points[0].X, points[0].Y));
@@ -344,7 +344,7 @@ namespace MotionControl
             // size doesn't matter here... we just need the y values
             // scaled to dynamic phantom values
             var size = dynamicPhantom.AxisMemSize; 
-            var ptb = new DynamicPhantomTable(0, points);
+            var phantomTable = new DynamicPhantomTable(0, points);
 
             // Determine slope in degrees/millisecond
             double maxSlope = 0.0;
@@ -362,13 +362,13 @@ namespace MotionControl
                 }            }
 
             // we want slope in one second
-            maxSlope /= m.CycleTime / (points.Count - 1);
+            maxSlope /= isMotion.CycleTime / (points.Count - 1);
 
             // Calculate maximum slope based on beats per minute (needs to be in ms)
             // Values come from charting curve from acceptable accelerations
             int bpm = BeatsPerMinute;
-            double amplitude = m.Amplitude;
-            double maximumSlope = 0.0;
+            double amplitude = isMotion.Amplitude;
+            double slopeLimit = 0.0;
             // The four fitted lines nearly meet at their borders, so the limit does not jump
             // between ranges. At 60 bpm the second line gives about 66.25, and at 59 bpm the first
             // gives about 66.65. At 100 bpm both the third and fourth lines give 83.6. At 70 bpm
@@ -376,30 +376,30 @@ namespace MotionControl
             if (bpm < 60)
             {
                 // y = -0.3955x + 89.98 (R² = 0.9677) where x is 'bpm' and y is the slope
-                maximumSlope = -0.3955 * bpm + 89.98;
+                slopeLimit = -0.3955 * bpm + 89.98;
             }
             else if (bpm < 80)
             {
                 // y = 0.8663x + 14.272 (R² = 0.9919) where x is 'bpm' and y is the slope
-                maximumSlope = 0.8663 * bpm + 14.272;
+                slopeLimit = 0.8663 * bpm + 14.272;
             }
             else if (bpm < 100)
             {
                 // y = 0.0012x + 83.48 (R² = 0.9474) where x is 'bpm' and y is the slope
-                maximumSlope = 0.0012 * bpm + 83.48;
+                slopeLimit = 0.0012 * bpm + 83.48;
             }
             else if (bpm >= 100)
             {
                 // y = -0.42x + 125.6 (R² = 0.8983) where x is 'bpm' and y is the slope
-                maximumSlope = -0.42 * bpm + 125.6;
+                slopeLimit = -0.42 * bpm + 125.6;
             }
 
             // Check maximum slope against configuration, if exceeded adjust values
-            if (maximumSlope < maxSlope)
+            if (slopeLimit < maxSlope)
             {
                 // This figures out what our slope should be in respect to the maximum
-                double suggestedAmp = maximumSlope / maxSlope * amplitude;
-                double suggestedBpm = maximumSlope / maxSlope * bpm;
+                double suggestedAmp = slopeLimit / maxSlope * amplitude;
+                double suggestedBpm = slopeLimit / maxSlope * bpm;
 
                 // check against reasonable ranges
                 var bpmOk = 30 <= suggestedBpm && suggestedBpm <= 120.0;
@@ -441,7 +441,7 @@ namespace MotionControl
                     IsAmplitude = (decimal)suggestedAmp;
                     // The breathing amplitude is scaled by the same ratio as IsAmplitude, so the
                     // two stay proportional.
-                    isAmplitudeForBreathing *= (decimal)(maximumSlope / maxSlope); // This is okay because I don't adjust off this value for breathing.
+                    isAmplitudeForBreathing *= (decimal)(slopeLimit / maxSlope); // This is okay because I don't adjust off this value for breathing.
                 }
                 else if (updateBpm)
                 {
