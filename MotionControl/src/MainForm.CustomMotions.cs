@@ -30,7 +30,7 @@ namespace MotionControl
 
         #region Private Methods
 
-        private void OutputTableValues(string filename, MotionPointList mpl)
+        private void OutputTableValues(string filename, MotionPointList motionPoints)
         {
             // The setting is parsed on every call, so a value that is not "true" or "false" throws
             // here.
@@ -43,14 +43,14 @@ namespace MotionControl
                 }
 
                 var file = Path.Combine(folderName, filename);
-                var points = new List<string>();
+                var lines = new List<string>();
 
                 // Each point is written as X,Y with nine decimals, with a dot as the decimal
                 // separator whatever the culture, so the comma only separates the fields.
-                mpl.ForEach(mp => { points.Add($"{mp.X.ToString("F9", CultureInfo.InvariantCulture)},{mp.Y.ToString("F9", CultureInfo.InvariantCulture)}"); });
+                motionPoints.ForEach(point => { lines.Add($"{point.X.ToString("F9", CultureInfo.InvariantCulture)},{point.Y.ToString("F9", CultureInfo.InvariantCulture)}"); });
 
                 // An existing file of the same name is overwritten.
-                File.WriteAllLines(file, points.ToArray());
+                File.WriteAllLines(file, lines.ToArray());
             }
         }
 
@@ -291,14 +291,14 @@ namespace MotionControl
             var isAmp = amp == decimal.Zero ? 10m : IsAmplitudeRange.Normalize(amp);
             var apAmp = amp == decimal.Zero ? 2.5m : ApAmplitudeRange.Normalize(amp, Rod4DCT);
             var lrAmp = amp == decimal.Zero ? 2.5m : LrAmplitudeRange.Normalize(amp, Rod4DCT);
-            var pl = false;
+            var anglesApplied = false;
 
             // For the OO8PL model the single amplitude is split by the platform angles: IS by
             // cos(LAT), AP by tan(AP), LR by sin(LAT). With LAT at 30 degrees, a 10 IS amplitude
             // becomes about 8.66 and a 2.5 LR amplitude becomes 1.25.
             if (DynamicPhantomModel == DynamicPhantomModel.OO8PL)
             {
-                pl = true;
+                anglesApplied = true;
                 isAmp = (decimal) ((double) isAmp * Math.Cos(PLLATAngle.ToRadians()));
                 apAmp = (decimal) ((double) apAmp * Math.Tan(PLAPAngle.ToRadians()));
                 lrAmp = (decimal) ((double) lrAmp * Math.Sin(PLLATAngle.ToRadians()));
@@ -311,7 +311,7 @@ namespace MotionControl
 
             // Outside OO8PL the AP and LR amplitudes are left at their initialized values; only
             // the waveform and cycle time follow the custom data.
-            if (pl)
+            if (anglesApplied)
             {
                 ApAmplitude = apAmp;
             }
@@ -320,7 +320,7 @@ namespace MotionControl
             LrWaveform = MotionType.Custom;
             LrWaveformName = waveformName;
 
-            if (pl)
+            if (anglesApplied)
             {
                 LrAmplitude = lrAmp;
             }
