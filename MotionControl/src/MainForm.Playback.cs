@@ -402,7 +402,7 @@ namespace MotionControl
                 double suggestedBpm = slopeLimit / maxSlope * bpm;
 
                 // check against reasonable ranges
-                var bpmOk = 30 <= suggestedBpm && suggestedBpm <= 120.0;
+                var bpmOk = Classes.Cache.CardiacDataCache.BPMMinimum <= suggestedBpm && suggestedBpm <= Classes.Cache.CardiacDataCache.BPMMaximum;
                 var ampOk = 0.0 <= suggestedAmp && suggestedAmp <= 20.0;
 
                 // Grab the right settings
@@ -1072,7 +1072,7 @@ namespace MotionControl
                         // The values are divided in place after the table is built. Only the
                         // values sent to the controller are scaled; the list written to
                         // EcgTable.txt is not.
-                        ptTable.Values[i] /= 50;
+                        ptTable.Values[i] /= MotionCardiacECG.AMPLITUDE_FACTOR;
                     }
                 }
 
