@@ -152,7 +152,7 @@ namespace MotionControl
                 // Opening "Software" with write access lets the model choice be stored per user.
                 // If the registry cannot be reached, the exception is logged and the in-memory
                 // model is kept, so the form goes on working with the new model for this session.
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software", true);
+                RegistryKey baseKey = Registry.CurrentUser.OpenSubKey("Software", true);
 
                 // The field is assigned before the registry write, so a failed write never leaves
                 // the form on the old model.
@@ -163,7 +163,7 @@ namespace MotionControl
                     // The value is saved as a DWORD under Software\<CompanyName>\<ProductName>.
                     // CreateSubKey opens each key if it already exists, so calling this again only
                     // overwrites the stored value.
-                    using (RegistryKey companyKey = rk.CreateSubKey(Application.CompanyName))
+                    using (RegistryKey companyKey = baseKey.CreateSubKey(Application.CompanyName))
                     using (RegistryKey productKey = companyKey.CreateSubKey(Application.ProductName))
                         productKey.SetValue("DynamicPhantomModel", Convert.ToInt32(dynamicPhantomModel), RegistryValueKind.DWord);
                 }
@@ -173,7 +173,7 @@ namespace MotionControl
                 }
                 finally
                 {
-                    rk?.Close();
+                    baseKey?.Close();
                 }
             }
         }
