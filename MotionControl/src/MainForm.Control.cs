@@ -648,8 +648,7 @@ namespace MotionControl
             double startX = Convert.ToDouble(RotTargetDistance) * Math.Sin(startAngle);
             double startY = Convert.ToDouble(RotTargetDistance) * Math.Cos(startAngle);
 
-            MotionBase motionProfile = RotMotion;
-            double currentAngle = motionProfile.GetPoint(x).Y * (Math.PI / 180);
+            double currentAngle = RotMotion.GetPoint(x).Y * (Math.PI / 180);
             double currentX = Convert.ToDouble(RotTargetDistance) * Math.Sin(currentAngle);
             double currentY = Convert.ToDouble(RotTargetDistance) * Math.Cos(currentAngle);
 

@@ -208,11 +208,10 @@ namespace MotionControl
             // The sender is the per-waveform submenu, and its text is the key into the data
             // dictionaries.
             var parentMenuItem = (ToolStripMenuItem) sender;
-            var clickedItemText = e.ClickedItem.Text;
 
             // These cases match the literal submenu texts built in UpdateCustomMotionMenu, so a
             // renamed item must be changed in both places.
-            switch (clickedItemText)
+            switch (e.ClickedItem.Text)
             {
                 case "IS":
                     customLinMotionMenuItem_Click(parentMenuItem.Text);
