@@ -274,7 +274,7 @@ namespace MotionControl
                     // Show time delays only when gated
                     if (dynamicPhantom.GatingEnabled)
                     {
-                        clearTimeDelay();
+                        ClearTimeDelay();
                         timeDelay.Visible = true;
                     }
                     else
@@ -315,7 +315,7 @@ namespace MotionControl
         }
 
 
-        private void clearTimeDelay()
+        private void ClearTimeDelay()
         {
             _timeDelayOnCount = 0;
             _timeDelayOffCount = 0;
