@@ -751,12 +751,12 @@ namespace MotionControl
             GraphPane g = zedGraphControl.GraphPane;
             PointPairList points;
 
-            MotionBase motion = EcgMotion;
+            MotionBase ecgMotion = EcgMotion;
             double yMax = Convert.ToDouble(Classes.Validation.EcgAmplitudeRange.Maximum);
             double yMin = Convert.ToDouble(Classes.Validation.EcgAmplitudeRange.Maximum);
 
             points = new PointPairList();
-            foreach (MotionPoint point in motion.GetPoints(x - 0.5 * graphCycles * (double)MaxCycleTime, x + 0.5 * graphCycles * (double)MaxCycleTime, motion.CalculatedSamples * graphCycles, false))
+            foreach (MotionPoint point in ecgMotion.GetPoints(x - 0.5 * graphCycles * (double)MaxCycleTime, x + 0.5 * graphCycles * (double)MaxCycleTime, ecgMotion.CalculatedSamples * graphCycles, false))
             {
                 points.Add(point.X, point.Y);
             }
