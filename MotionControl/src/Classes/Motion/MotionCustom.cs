@@ -48,8 +48,8 @@ namespace MotionControl.Classes.Motion
             MotionPointList lr = lrMotion.GetPoints(0, cycle, sampleLength);
 
             // A positive start position reverses the sign of every computed angle.
-            int aor = startPosition > 0 ? -1 : 1;
-            double theta, angle, lrf, apf, rho, apftheta, sqrrho, aptheta, lrsqr, max = double.NegativeInfinity, min = double.PositiveInfinity;
+            int angleSign = startPosition > 0 ? -1 : 1;
+            double theta, angle, lrf, apf, rho, circleLr, apY, slope, lrY, max = double.NegativeInfinity, min = double.PositiveInfinity;
 
             // If either axis returns fewer points than the shared count, data stays empty and
             // amplitude is derived from the infinite max and min.
@@ -61,47 +61,47 @@ namespace MotionControl.Classes.Motion
 
                 // lrf is zero at a start angle of zero, and this guard avoids dividing by it in
                 // that case.
-                aptheta = lrf == 0 ? 0 : apf / lrf;
+                slope = lrf == 0 ? 0 : apf / lrf;
 
                 // The slope is always forced to zero or below.
-                if (aptheta > 0)
-                    aptheta *= -1;
+                if (slope > 0)
+                    slope *= -1;
 
                 rho = targetDistance;
 
                 for (int i = 0; i < sampleLength; i++)
                 {
-                    lrsqr = lr[i].Y;
-                    sqrrho = ap[i].Y;
+                    lrY = lr[i].Y;
+                    apY = ap[i].Y;
 
                     // At a zero start angle the LR sample is used directly as the offset along the
                     // chord, and the other leg is taken from the circle of radius rho.
                     if (theta == 0)
                     {
-                        apftheta = lrsqr;
-                        lrf = Math.Sqrt(Math.Pow(rho, 2) - Math.Pow(apftheta, 2));
+                        circleLr = lrY;
+                        lrf = Math.Sqrt(Math.Pow(rho, 2) - Math.Pow(circleLr, 2));
 
-                        if (apftheta < 0)
+                        if (circleLr < 0)
                             lrf *= -1;
                     }
                     else
                     {
-                        Double numer = Math.Pow(lrsqr, 2);
-                        Double neat = Math.Pow(sqrrho, 2);
-                        Double denom = Math.Pow(aptheta, 2);
-                        Double denom2 = Math.Pow(rho, 2);
-                        apftheta = (Math.Sqrt(denom * denom2 - denom * numer + 2 * aptheta * lrsqr * sqrrho + denom2 - neat) + denom * lrsqr - aptheta * sqrrho) / (denom + 1);
-                        lrf = aptheta * (apftheta - lrsqr) + sqrrho;
+                        Double lrYSquared = Math.Pow(lrY, 2);
+                        Double apYSquared = Math.Pow(apY, 2);
+                        Double slopeSquared = Math.Pow(slope, 2);
+                        Double rhoSquared = Math.Pow(rho, 2);
+                        circleLr = (Math.Sqrt(slopeSquared * rhoSquared - slopeSquared * lrYSquared + 2 * slope * lrY * apY + rhoSquared - apYSquared) + slopeSquared * lrY - slope * apY) / (slopeSquared + 1);
+                        lrf = slope * (circleLr - lrY) + apY;
                     }
-                    if ((theta != 0) && (Math.Abs(aptheta) < 1))
+                    if ((theta != 0) && (Math.Abs(slope) < 1))
                     {
                         //AP theta sharkfin wave
-                        angle = Math.Atan(lrf / apftheta) * aor;
+                        angle = Math.Atan(lrf / circleLr) * angleSign;
                     }
                     else
                     {
                         //LR theta sharkfin wave
-                        angle = Math.Asin(apftheta / rho) * aor;
+                        angle = Math.Asin(circleLr / rho) * angleSign;
                     }
 
                     if (angle <= min)
