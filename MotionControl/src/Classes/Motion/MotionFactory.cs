@@ -113,14 +113,14 @@ namespace MotionControl.Classes.Motion
             return new MotionDynamicPelvisCustom(isMotion, apMotion, startPosition, targetDistance);
         }
 
-        public static MotionBase CreateDynamicPizeoRotational(MotionBase isMotion, MotionBase apMotion, double startPosition, double targetDistance)
+        public static MotionBase CreateDynamicPizeoRotational(MotionBase apMotion, MotionBase lrMotion, double startPosition, double targetDistance)
         {
-            if (isMotion == null || apMotion == null)
+            if (apMotion == null || lrMotion == null)
             {
                 return null;
             }
 
-            return new MotionDynamicPizeoCustom(isMotion, apMotion, startPosition, targetDistance);
+            return new MotionDynamicPizeoCustom(apMotion, lrMotion, startPosition, targetDistance);
         }
     }
 }
