@@ -89,23 +89,23 @@ namespace MotionControl.Classes.Cache
       // CardiacData then reloads on its next read.
       if (!string.IsNullOrEmpty(CardiacFile) && fileInfo.Exists && fileInfo.Length > 0L && !CardiacDataCache.IsFileLocked(CardiacFile))
       {
-        string[] strArray1 = File.ReadAllLines(CardiacFile);
+        string[] lines = File.ReadAllLines(CardiacFile);
         DataTable dataTable = new DataTable();
         // The first line is the header, and its fields become string columns. Fields are split on
         // the regional list delimiter.
-        string[] strArray2 = strArray1[0].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
-        foreach (string columnName in strArray2)
+        string[] columnNames = lines[0].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
+        foreach (string columnName in columnNames)
           dataTable.Columns.Add(columnName);
-        for (int index1 = 1; index1 < strArray1.Length; ++index1)
+        for (int lineIndex = 1; lineIndex < lines.Length; ++lineIndex)
         {
-          string[] strArray3 = strArray1[index1].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
+          string[] fields = lines[lineIndex].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
           // Rows with a different field count are skipped silently. Because empty entries are
           // removed, this includes rows with a blank field.
-          if (strArray3.Length == strArray2.Length)
+          if (fields.Length == columnNames.Length)
           {
             DataRow row = dataTable.NewRow();
-            for (int index2 = 0; index2 < strArray2.Length; ++index2)
-              row[index2] = (object) strArray3[index2];
+            for (int columnIndex = 0; columnIndex < columnNames.Length; ++columnIndex)
+              row[columnIndex] = (object) fields[columnIndex];
             dataTable.Rows.Add(row);
           }
         }
