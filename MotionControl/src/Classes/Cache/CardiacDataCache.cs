@@ -151,7 +151,7 @@ namespace MotionControl.Classes.Cache
 
     private static List<double> GetColumnData(string columnName)
     {
-      List<double> doubleList = new List<double>();
+      List<double> values = new List<double>();
       if (CardiacDataCache.CardiacData != null && CardiacDataCache.CardiacData.Rows.Count > 0)
       {
         foreach (DataRow row in CardiacDataCache.CardiacData.Select())
@@ -160,10 +160,10 @@ namespace MotionControl.Classes.Cache
           // Cells that do not parse are skipped, so the list can be shorter than the row count. An
           // unknown column name throws ArgumentException.
           if (double.TryParse(row[columnName].ToString(), out inputValue))
-            doubleList.Add(double.Parse(row[columnName].ToString()));
+            values.Add(double.Parse(row[columnName].ToString()));
         }
       }
-      return doubleList;
+      return values;
     }
 
     public static List<double> APData
@@ -224,8 +224,8 @@ namespace MotionControl.Classes.Cache
         if (!CardiacDataCache.IsCustom && CardiacDataCache.CardiacData != null && CardiacDataCache.CardiacData.Rows.Count > 0)
         {
           string input = CardiacDataCache.CardiacData.Rows[0]["BPM"].ToString();
-          int result2;
-          if (int.TryParse(input, out result2))
+          int parsed;
+          if (int.TryParse(input, out parsed))
             result = int.Parse(input);
         }
         return result;
@@ -240,14 +240,14 @@ namespace MotionControl.Classes.Cache
     {
       if (list == null || list.Count == 0)
         return 1.0;
-      double num = double.MinValue;
+      double max = double.MinValue;
       foreach (double d in list)
       {
-        double val2 = Math.Abs(d);
-        if (val2 > num)
-          num = val2;
+        double magnitude = Math.Abs(d);
+        if (magnitude > max)
+          max = magnitude;
       }
-      return num;
+      return max;
     }
 
     /// <summary>
@@ -257,14 +257,14 @@ namespace MotionControl.Classes.Cache
     {
       if (list == null || list.Count == 0)
         return 0.0;
-      double num = double.MaxValue;
+      double min = double.MaxValue;
       foreach (double d in list)
       {
-        double val2 = Math.Abs(d);
-        if (val2 < num)
-          num = val2;
+        double magnitude = Math.Abs(d);
+        if (magnitude < min)
+          min = magnitude;
       }
-      return num;
+      return min;
     }
   }
 }
