@@ -105,7 +105,7 @@ namespace MotionControl.Classes.Cache
           {
             DataRow row = dataTable.NewRow();
             for (int columnIndex = 0; columnIndex < columnNames.Length; ++columnIndex)
-              row[columnIndex] = (object) fields[columnIndex];
+              row[columnIndex] = fields[columnIndex];
             dataTable.Rows.Add(row);
           }
         }
@@ -130,7 +130,7 @@ namespace MotionControl.Classes.Cache
 
     private static bool IsFileLocked(string fileName)
     {
-      FileStream fileStream = (FileStream) null;
+      FileStream fileStream = null;
       FileInfo fileInfo = new FileInfo(fileName);
       try
       {

@@ -55,7 +55,7 @@ namespace MotionControl.Classes.Cardiac
         // Every row must hold at least seven values. A shorter array throws
         // IndexOutOfRangeException here.
         for (int index = 0; index < strArray.Length; ++index)
-          row[index] = (object) data[index];
+          row[index] = data[index];
         dataTable.Rows.Add(row);
       }
       // Marks all rows Unchanged, so the table starts with no pending edits.
@@ -373,7 +373,7 @@ namespace MotionControl.Classes.Cardiac
         6.236,
         -4.86
       });
-      return (IEnumerable<double[]>) numArrayList;
+      return numArrayList;
     }
   }
 }
