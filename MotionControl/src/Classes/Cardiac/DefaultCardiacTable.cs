@@ -35,7 +35,7 @@ namespace MotionControl.Classes.Cardiac
       DataTable dataTable = new DataTable();
       // The order here must match the value order in every row from DefaultCardiacData. Values are
       // assigned by index, not by name.
-      string[] strArray = new string[7]
+      string[] columnNames = new string[7]
       {
         "BPM",
         "AORTA",
@@ -47,14 +47,14 @@ namespace MotionControl.Classes.Cardiac
       };
       // The columns are added without a type, so they are string columns. The doubles are stored
       // as text and parsed back by CardiacDataCache.
-      foreach (string columnName in strArray)
+      foreach (string columnName in columnNames)
         dataTable.Columns.Add(columnName);
       foreach (double[] data in DefaultCardiacTable.DefaultCardiacData())
       {
         DataRow row = dataTable.NewRow();
         // Every row must hold at least seven values. A shorter array throws
         // IndexOutOfRangeException here.
-        for (int index = 0; index < strArray.Length; ++index)
+        for (int index = 0; index < columnNames.Length; ++index)
           row[index] = data[index];
         dataTable.Rows.Add(row);
       }
