@@ -26,7 +26,7 @@ namespace MotionControl.Classes.Motion
     {
       List<double> doubleList = new List<double>();
       foreach (double num in this.Data)
-        doubleList.Add(num / 50.0);
+        doubleList.Add(num / AMPLITUDE_FACTOR);
       this.data = doubleList;
     }
   }
