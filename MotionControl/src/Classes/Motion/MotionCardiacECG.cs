@@ -24,10 +24,10 @@ namespace MotionControl.Classes.Motion
     /// </summary>
     protected override void Normalize()
     {
-      List<double> doubleList = new List<double>();
-      foreach (double num in this.Data)
-        doubleList.Add(num / AMPLITUDE_FACTOR);
-      this.data = doubleList;
+      List<double> normData = new List<double>();
+      foreach (double sample in this.Data)
+        normData.Add(sample / AMPLITUDE_FACTOR);
+      this.data = normData;
     }
   }
 }
