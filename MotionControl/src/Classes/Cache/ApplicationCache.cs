@@ -19,14 +19,14 @@ namespace MotionControl.Classes.Cache
 
     public static object GetValue(string key)
     {
-      object obj;
+      object value;
       lock (Data)
       {
         // A missing key and a stored null both come back as null.
-        if (!Data.TryGetValue(key, out obj))
+        if (!Data.TryGetValue(key, out value))
           return null;
       }
-      return obj;
+      return value;
     }
 
     public static void Purge()
