@@ -142,13 +142,13 @@ namespace MotionControl.Classes.Motion
         /// <summary>
         /// Calculate the new rotational amplitude based on the orthogonal amplitude of AP and LR
         /// </summary>
-        public void SetRotationalAmplitude(double a, double b, double targetDistance)
+        public void SetRotationalAmplitude(double apAmplitude, double lrAmplitude, double targetDistance)
         {
-            // Worked example: a = 3000, b = 4000 and targetDistance = 100000 give sqrt(6000² +
+            // Worked example: apAmplitude = 3000, lrAmplitude = 4000 and targetDistance = 100000 give sqrt(6000² +
             // 8000²) = 10000, so Asin(10000 / 200000) = Asin(0.05), about 2.87 degrees. The result
             // is in degrees, and if the combined excursion exceeds targetDistance the ratio passes
             // 1 and Math.Asin returns NaN.
-            amplitude = Math.Asin(Math.Sqrt(Math.Pow(2 * a, 2) + Math.Pow(2 * b, 2)) / (targetDistance * 2)) * (180 / Math.PI);
+            amplitude = Math.Asin(Math.Sqrt(Math.Pow(2 * apAmplitude, 2) + Math.Pow(2 * lrAmplitude, 2)) / (targetDistance * 2)) * (180 / Math.PI);
         }
         #endregion
 
