@@ -7,10 +7,10 @@ namespace MotionControl
 	/// </summary>
 	public static class NumericExtensions
 	{
-		public static double ToRadians(this decimal val)
+		public static double ToRadians(this decimal degrees)
 		{
 			// Degrees to radians, e.g. 180 gives pi.
-			return (Math.PI / 180) * (double)val;
+			return (Math.PI / 180) * (double)degrees;
 		}
 	}
 }
