@@ -213,43 +213,43 @@ namespace MotionControl.Classes.Motion
             else { x = cycleTime - Math.Abs(x % cycleTime); }
 
             double interval = cycleTime / data.Count;
-            int index1 = (int)Math.Floor(x / interval);
+            int lowerIndex = (int)Math.Floor(x / interval);
             // Floor and ceiling pick the table samples on either side of x. They are equal when x
             // falls exactly on a sample.
-            int index2 = (int)Math.Ceiling(x / interval);
+            int upperIndex = (int)Math.Ceiling(x / interval);
 
             double x1, x2, y1;
-            if (index1 < 0)
+            if (lowerIndex < 0)
             {
-                x1 = index1 * interval;
+                x1 = lowerIndex * interval;
                 y1 = data[0];
             }
-            else if (index1 > (data.Count - 1))
+            else if (lowerIndex > (data.Count - 1))
             {
-                x1 = (index1 * data.Count) - 1;
+                x1 = (lowerIndex * data.Count) - 1;
                 y1 = data[data.Count - 1];
             }
             else
             {
-                x1 = index1 * interval;
-                y1 = data[index1];
+                x1 = lowerIndex * interval;
+                y1 = data[lowerIndex];
             }
 
             double y2;
-            if (index2 < 0)
+            if (upperIndex < 0)
             {
-                x2 = index2 * interval;
+                x2 = upperIndex * interval;
                 y2 = data[0];
             }
-            else if (index2 > (data.Count - 1))
+            else if (upperIndex > (data.Count - 1))
             {
-                x2 = index2 * interval;
+                x2 = upperIndex * interval;
                 y2 = data[0];
             }
             else
             {
-                x2 = index2 * interval;
-                y2 = data[index2];
+                x2 = upperIndex * interval;
+                y2 = data[upperIndex];
             }
 
             // On an exact sample no interpolation is needed.
