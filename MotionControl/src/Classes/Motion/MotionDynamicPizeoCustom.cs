@@ -34,7 +34,7 @@ namespace MotionControl.Classes.Motion
       if (apPoints.Count >= count && lrPoints.Count >= count)
       {
         // The start position is in degrees and is converted to radians here.
-        double theta = startPosition * 0.017453292519943295;
+        double theta = startPosition * (Math.PI / 180);
         double lrf = targetDistance * Math.Sin(theta);
         double apf = targetDistance * Math.Cos(theta);
         // The slope is cot(start angle) and is forced to be non-positive. With targetDistance 100
@@ -83,7 +83,7 @@ namespace MotionControl.Classes.Motion
       }
       // Half of the peak-to-peak angle, converted from radians to degrees. A range of -0.1..0.1
       // rad gives about 5.73°.
-      this.amplitude = Math.Abs(max - min) / 2.0 * 57.29577951308232;
+      this.amplitude = Math.Abs(max - min) / 2.0 * (180 / Math.PI);
       this.cycleTime = cycle;
       this.phaseShift = 0.0;
       this.startPosition = startPosition;
