@@ -11,7 +11,7 @@ namespace MotionControl.Classes.Motion
         #region Protected Fields
 
         protected double amplitude;
-        protected double sinamplitude;
+        protected double sinAmplitude;
         protected double cycleTime;
         protected double phaseShift;
         protected double startPosition;
@@ -53,12 +53,12 @@ namespace MotionControl.Classes.Motion
         {
             get
             {
-                return sinamplitude;
+                return sinAmplitude;
             }
 
             set
             {
-                sinamplitude = value;
+                sinAmplitude = value;
             }
         }
 
