@@ -260,7 +260,7 @@ namespace MotionControl.Classes.Motion
 
             double rise = y2 - y1;
 
-            double tangle;
+            double yOffset;
             double run = x2 - x1;
 
             double radians = Math.Atan(rise / run);
@@ -268,9 +268,9 @@ namespace MotionControl.Classes.Motion
 
             // tan(atan(rise/run)) is rise/run, so this is ordinary linear interpolation between y1
             // and y2.
-            tangle = Math.Tan(radians) * xPrime;
+            yOffset = Math.Tan(radians) * xPrime;
 
-            return ((useSin) ? SinAmplitude : amplitude) * (y1 + tangle) + startPosition;
+            return ((useSin) ? SinAmplitude : amplitude) * (y1 + yOffset) + startPosition;
         }
         #endregion
 
