@@ -89,23 +89,23 @@ namespace MotionControl.Classes.Cache
       // CardiacData then reloads on its next read.
       if (!string.IsNullOrEmpty(CardiacFile) && fileInfo.Exists && fileInfo.Length > 0L && !CardiacDataCache.IsFileLocked(CardiacFile))
       {
-        string[] strArray1 = File.ReadAllLines(CardiacFile);
+        string[] lines = File.ReadAllLines(CardiacFile);
         DataTable dataTable = new DataTable();
         // The first line is the header, and its fields become string columns. Fields are split on
         // the regional list delimiter.
-        string[] strArray2 = strArray1[0].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
-        foreach (string columnName in strArray2)
+        string[] columnNames = lines[0].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
+        foreach (string columnName in columnNames)
           dataTable.Columns.Add(columnName);
-        for (int index1 = 1; index1 < strArray1.Length; ++index1)
+        for (int lineIndex = 1; lineIndex < lines.Length; ++lineIndex)
         {
-          string[] strArray3 = strArray1[index1].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
+          string[] fields = lines[lineIndex].Split(new string[1] { RegionalInformation.ListDelimiter }, StringSplitOptions.RemoveEmptyEntries);
           // Rows with a different field count are skipped silently. Because empty entries are
           // removed, this includes rows with a blank field.
-          if (strArray3.Length == strArray2.Length)
+          if (fields.Length == columnNames.Length)
           {
             DataRow row = dataTable.NewRow();
-            for (int index2 = 0; index2 < strArray2.Length; ++index2)
-              row[index2] = (object) strArray3[index2];
+            for (int columnIndex = 0; columnIndex < columnNames.Length; ++columnIndex)
+              row[columnIndex] = fields[columnIndex];
             dataTable.Rows.Add(row);
           }
         }
@@ -130,7 +130,7 @@ namespace MotionControl.Classes.Cache
 
     private static bool IsFileLocked(string fileName)
     {
-      FileStream fileStream = (FileStream) null;
+      FileStream fileStream = null;
       FileInfo fileInfo = new FileInfo(fileName);
       try
       {
@@ -151,7 +151,7 @@ namespace MotionControl.Classes.Cache
 
     private static List<double> GetColumnData(string columnName)
     {
-      List<double> doubleList = new List<double>();
+      List<double> values = new List<double>();
       if (CardiacDataCache.CardiacData != null && CardiacDataCache.CardiacData.Rows.Count > 0)
       {
         foreach (DataRow row in CardiacDataCache.CardiacData.Select())
@@ -160,10 +160,10 @@ namespace MotionControl.Classes.Cache
           // Cells that do not parse are skipped, so the list can be shorter than the row count. An
           // unknown column name throws ArgumentException.
           if (double.TryParse(row[columnName].ToString(), out inputValue))
-            doubleList.Add(double.Parse(row[columnName].ToString()));
+            values.Add(double.Parse(row[columnName].ToString()));
         }
       }
-      return doubleList;
+      return values;
     }
 
     public static List<double> APData
@@ -224,8 +224,8 @@ namespace MotionControl.Classes.Cache
         if (!CardiacDataCache.IsCustom && CardiacDataCache.CardiacData != null && CardiacDataCache.CardiacData.Rows.Count > 0)
         {
           string input = CardiacDataCache.CardiacData.Rows[0]["BPM"].ToString();
-          int result2;
-          if (int.TryParse(input, out result2))
+          int parsed;
+          if (int.TryParse(input, out parsed))
             result = int.Parse(input);
         }
         return result;
@@ -240,14 +240,14 @@ namespace MotionControl.Classes.Cache
     {
       if (list == null || list.Count == 0)
         return 1.0;
-      double num = double.MinValue;
+      double max = double.MinValue;
       foreach (double d in list)
       {
-        double val2 = Math.Abs(d);
-        if (val2 > num)
-          num = val2;
+        double magnitude = Math.Abs(d);
+        if (magnitude > max)
+          max = magnitude;
       }
-      return num;
+      return max;
     }
 
     /// <summary>
@@ -257,14 +257,14 @@ namespace MotionControl.Classes.Cache
     {
       if (list == null || list.Count == 0)
         return 0.0;
-      double num = double.MaxValue;
+      double min = double.MaxValue;
       foreach (double d in list)
       {
-        double val2 = Math.Abs(d);
-        if (val2 < num)
-          num = val2;
+        double magnitude = Math.Abs(d);
+        if (magnitude < min)
+          min = magnitude;
       }
-      return num;
+      return min;
     }
   }
 }
