@@ -94,15 +94,15 @@ namespace MotionControl
                 (motion as MotionCustom).Load(MainForm.Data[MainForm.IsWaveformName]);
             }
 
-            double cycleTime, slope;
-            cycleTime = 0;
-            slope = 0;
+            double maxDelta, interval;
+            maxDelta = 0;
+            interval = 0;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out cycleTime, out slope) > 32d)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32d)
             {
                 // This is the cycle time at which the slope reaches 32. For example, 100 samples
-                // with a cycleTime of 0.4 gives 100 * 0.4 / 32 = 1.25.
-                double minCycleTime = motion.CalculatedSamples * cycleTime / 32d;
+                // with a maxDelta of 0.4 gives 100 * 0.4 / 32 = 1.25.
+                double minCycleTime = motion.CalculatedSamples * maxDelta / 32d;
 
                 // The 0.05 tolerance stops a value that is already close from being rewritten.
                 // Each write raises ValueChanged again.
@@ -163,15 +163,15 @@ namespace MotionControl
                 (motion as MotionCustom).Load(MainForm.Data[MainForm.IsWaveformName]);
             }
 
-            double cycleTime, slope;
-            cycleTime = 0;
-            slope = 0;
+            double maxDelta, interval;
+            maxDelta = 0;
+            interval = 0;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out cycleTime, out slope) > 32d)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32d)
             {
-                // The amplitude is scaled by slope * 32 / cycleTime. For example, amplitude 10,
-                // slope 0.5 and cycleTime 20 give 10 * 0.5 * 32 / 20 = 8.
-                double maxIsAmplitude = (double)isAmplitudeControl.Value * (slope * 32d / cycleTime);
+                // The amplitude is scaled by interval * 32 / maxDelta. For example, amplitude 10,
+                // interval 0.5 and maxDelta 20 give 10 * 0.5 * 32 / 20 = 8.
+                double maxIsAmplitude = (double)isAmplitudeControl.Value * (interval * 32d / maxDelta);
 
                 if (!IsWithinTolerance((double)isAmplitudeControl.Value, maxIsAmplitude, 0.5))
                 {
@@ -226,13 +226,13 @@ namespace MotionControl
             // call this before UpdateRotStartPosition, so it still sees the previous angle.
             MotionBase rotMotion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            double cycleTime, slope;
-            cycleTime = 0;
-            slope = 0;
+            double maxDelta, interval;
+            maxDelta = 0;
+            interval = 0;
 
-            if (rotMotion.GetMaxSlope(0, rotMotion.CycleTime, out cycleTime, out slope) > 220d)
+            if (rotMotion.GetMaxSlope(0, rotMotion.CycleTime, out maxDelta, out interval) > 220d)
             {
-                double minCycleTime = rotMotion.CalculatedSamples * cycleTime / 220d;
+                double minCycleTime = rotMotion.CalculatedSamples * maxDelta / 220d;
 
                 if (!IsWithinTolerance((double)apCycleTimeControl.Value, minCycleTime, 0.05))
                 {
@@ -338,11 +338,11 @@ namespace MotionControl
 
             MotionBase rotMotion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            double cycleTime, slope;
-            cycleTime = 0;
-            slope = 0;
+            double maxDelta, interval;
+            maxDelta = 0;
+            interval = 0;
 
-            if (rotMotion.GetMaxSlope(0, rotMotion.CycleTime, out cycleTime, out slope) > 220d)
+            if (rotMotion.GetMaxSlope(0, rotMotion.CycleTime, out maxDelta, out interval) > 220d)
             {
                 // The rotation angle is captured before either amplitude changes. The other axis
                 // is then rebuilt from it, so the motion direction stays the same while its size
@@ -354,7 +354,7 @@ namespace MotionControl
                 if (apAmplitudeControl.Value >= lrAmplitudeControl.Value)
                 {
                     // Same scaling as the single-axis case, with 220 as the limit.
-                    double maxApAmplitude = (double)apAmplitudeControl.Value * (slope * 220d / cycleTime);
+                    double maxApAmplitude = (double)apAmplitudeControl.Value * (interval * 220d / maxDelta);
 
                     if (!IsWithinTolerance((double)apAmplitudeControl.Value, maxApAmplitude, 0.5))
                     {
@@ -365,7 +365,7 @@ namespace MotionControl
                 }
                 else
                 {
-                    double maxLrAmplitude = (double)lrAmplitudeControl.Value * (slope * 220d / cycleTime);
+                    double maxLrAmplitude = (double)lrAmplitudeControl.Value * (interval * 220d / maxDelta);
 
                     if (!IsWithinTolerance((double)lrAmplitudeControl.Value, maxLrAmplitude, 0.5))
                     {
@@ -447,13 +447,13 @@ namespace MotionControl
                 (motion as MotionCustom).Load(MainForm.Data[MainForm.GaWaveformName]);
             }
 
-            double cycleTime, slope;
-            cycleTime = 0;
-            slope = 0;
+            double maxDelta, interval;
+            maxDelta = 0;
+            interval = 0;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out cycleTime, out slope) > 32d)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32d)
             {
-                double minCycleTime = motion.CalculatedSamples * cycleTime / 32d;
+                double minCycleTime = motion.CalculatedSamples * maxDelta / 32d;
 
                 if (!IsWithinTolerance((double)gaCycleTimeControl.Value, minCycleTime, 0.05))
                 {
@@ -501,13 +501,13 @@ namespace MotionControl
                 (motion as MotionCustom).Load(MainForm.Data[MainForm.GaWaveformName]);
             }
 
-            double cycleTime, slope;
-            cycleTime = 0;
-            slope = 0;
+            double maxDelta, interval;
+            maxDelta = 0;
+            interval = 0;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out cycleTime, out slope) > 32d)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32d)
             {
-                double maxGaAmplitude = (double)gaAmplitudeControl.Value * (slope * 32d / cycleTime);
+                double maxGaAmplitude = (double)gaAmplitudeControl.Value * (interval * 32d / maxDelta);
 
                 if (!IsWithinTolerance((double)gaAmplitudeControl.Value, maxGaAmplitude, 0.5))
                 {
