@@ -230,12 +230,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double cycleTime = motion.CalculatedSamples * minTime / 32.0;
+                double cycleTime = motion.CalculatedSamples * maxDelta / 32.0;
 
                 if (!IsWithinTolerance((double)this.isCycleTimeControl.Value, cycleTime, 0.05))
                 {
@@ -265,12 +265,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double amplitude = (double)this.isAmplitudeControl.Value * (minSlope * 32.0 / minTime);
+                double amplitude = (double)this.isAmplitudeControl.Value * (interval * 32.0 / maxDelta);
 
                 if (!IsWithinTolerance((double)this.isAmplitudeControl.Value, amplitude, 0.5))
                 {
@@ -523,12 +523,12 @@ namespace MotionControl
 
             MotionBase motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)this.MainForm.RotStartPosition, (double)this.MainForm.RotTargetDistance);
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 220.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 220.0)
             {
-                double cycleTime = motion.CalculatedSamples * minTime / 220.0;
+                double cycleTime = motion.CalculatedSamples * maxDelta / 220.0;
 
                 if (!IsWithinTolerance((double)this.apCycleTimeControl.Value, cycleTime, 0.05))
                 {
@@ -693,17 +693,17 @@ namespace MotionControl
                 (double)this.MainForm.RotStartPosition,
                 (double)this.MainForm.RotTargetDistance);
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) >
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) >
                 220.0)
             {
                 double beta = (double)this.MainForm.RotStartPosition;
 
                 if (this.apAmplitudeControl.Value >= this.lrAmplitudeControl.Value)
                 {
-                    double amplitude = (double)this.apAmplitudeControl.Value * (minSlope * 220.0 / minTime);
+                    double amplitude = (double)this.apAmplitudeControl.Value * (interval * 220.0 / maxDelta);
 
                     if (!IsWithinTolerance((double)this.apAmplitudeControl.Value, amplitude, 0.5))
                     {
@@ -713,7 +713,7 @@ namespace MotionControl
                 }
                 else
                 {
-                    double amplitude = (double)this.lrAmplitudeControl.Value * (minSlope * 220.0 / minTime);
+                    double amplitude = (double)this.lrAmplitudeControl.Value * (interval * 220.0 / maxDelta);
 
                     if (!IsWithinTolerance((double)this.lrAmplitudeControl.Value, amplitude, 0.5))
                     {
@@ -1001,12 +1001,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.GaWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double cycleTime = motion.CalculatedSamples * minTime / 32.0;
+                double cycleTime = motion.CalculatedSamples * maxDelta / 32.0;
 
                 if (!IsWithinTolerance((double)this.gaCycleTimeControl.Value, cycleTime, 0.05))
                 {
@@ -1035,12 +1035,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.GaWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double amplitude = (double)this.gaAmplitudeControl.Value * (minSlope * 32.0 / minTime);
+                double amplitude = (double)this.gaAmplitudeControl.Value * (interval * 32.0 / maxDelta);
 
                 if (!IsWithinTolerance((double)this.gaAmplitudeControl.Value, amplitude, 0.5))
                 {
