@@ -136,8 +136,8 @@ namespace MotionControl
                 motion;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             motion = MotionFactory.Create(this.MainForm.IsWaveform);
             motion.Amplitude = (double)this.isAmplitudeControl.Value;
@@ -151,13 +151,13 @@ namespace MotionControl
             }
 
             // When the peak slope exceeds 32, the cycle time is stretched so the peak drops to 32:
-            // result = samples * tMaxV / 32. For example, 400 samples with tMaxV 0.4 give 160 / 32
+            // result = samples * maxDelta / 32. For example, 400 samples with maxDelta 0.4 give 160 / 32
             // = 5.0. The new value is only written when it is outside the 0.05 tolerance, which
             // keeps the control from being rewritten by rounding noise alone.
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > 32.0)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > 32.0)
             {
                 double
-                    result = ((motion.CalculatedSamples * tMaxV) / 32.0);
+                    result = ((motion.CalculatedSamples * maxDelta) / 32.0);
 
                 // Check tolerance
                 if (!IsWithinTolerance((double)this.isCycleTimeControl.Value, result, 0.05))
@@ -195,8 +195,8 @@ namespace MotionControl
                 motion;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             motion = MotionFactory.Create(this.MainForm.IsWaveform);
             motion.Amplitude = (double)this.isAmplitudeControl.Value;
@@ -209,13 +209,13 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > 32.0)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > 32.0)
             {
-                // This scales the amplitude down by the ratio ignoreSlope * 32 / tMaxV and leaves
+                // This scales the amplitude down by the ratio interval * 32 / maxDelta and leaves
                 // the cycle time as it is. The 0.5 tolerance is wider than the 0.05 used for cycle
                 // time, so small amplitude differences are left alone.
                 double
-                    result = (double)this.isAmplitudeControl.Value * (ignoreSlope * 32.0 / tMaxV);
+                    result = (double)this.isAmplitudeControl.Value * (interval * 32.0 / maxDelta);
 
                 // Check tolerance
                 if (!IsWithinTolerance((double)this.isAmplitudeControl.Value, result, 0.5))
@@ -316,8 +316,8 @@ namespace MotionControl
                 maxSpeed = 220.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             double
                 result;
@@ -351,9 +351,9 @@ namespace MotionControl
                                                     motionLR,
                                                     (double)this.MainForm.RotStartPosition,
                                                     (double)this.MainForm.RotTargetDistance);
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
-                result = (motion.CalculatedSamples * tMaxV / maxSpeed);
+                result = (motion.CalculatedSamples * maxDelta / maxSpeed);
 
                 // Check tolerance
                 if (!IsWithinTolerance((double)this.apCycleTimeControl.Value, result, 0.05))
@@ -418,8 +418,8 @@ namespace MotionControl
                 maxSpeed = 220.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             double result;
 
@@ -449,7 +449,7 @@ namespace MotionControl
                                                     motionLR,
                                                     (double)this.MainForm.RotStartPosition,
                                                     (double)this.MainForm.RotTargetDistance);
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
                 double
                     beta = (double)this.MainForm.RotStartPosition;
@@ -458,7 +458,7 @@ namespace MotionControl
                 // from it through the start angle beta, so the two keep their geometric ratio.
                 if (this.apAmplitudeControl.Value >= this.lrAmplitudeControl.Value)
                 {
-                    result = ((double)this.apAmplitudeControl.Value * (ignoreSlope * maxSpeed / tMaxV));
+                    result = ((double)this.apAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
 
                     // Check tolerance
                     if (!IsWithinTolerance((double)this.apAmplitudeControl.Value, result, 0.5))
@@ -469,7 +469,7 @@ namespace MotionControl
                 }
                 else
                 {
-                    result = ((double)this.lrAmplitudeControl.Value * (ignoreSlope * maxSpeed / tMaxV));
+                    result = ((double)this.lrAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
                     // Check tolerance
                     if (!IsWithinTolerance((double)this.lrAmplitudeControl.Value, result, 0.5))
                     {
@@ -551,8 +551,8 @@ namespace MotionControl
                 maxSpeed = 32.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             double
                 result;
@@ -569,10 +569,10 @@ namespace MotionControl
             }
 
             // The surrogate is a single axis and uses the same limit of 32 as IS. Its cycle time
-            // is raised to samples * tMaxV / 32 when the peak slope is too high.
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            // is raised to samples * maxDelta / 32 when the peak slope is too high.
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
-                result = (motion.CalculatedSamples * tMaxV / maxSpeed);
+                result = (motion.CalculatedSamples * maxDelta / maxSpeed);
 
                 // Check tolerance
                 if (!IsWithinTolerance((double)this.gaCycleTimeControl.Value, result, 0.05))
@@ -607,8 +607,8 @@ namespace MotionControl
                 maxSpeed = 32.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             motion = MotionFactory.Create(this.MainForm.GaWaveform);
             motion.Amplitude = (double)this.gaAmplitudeControl.Value;
@@ -621,10 +621,10 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.GaWaveformName]);
             }
 
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
                 double
-                    result = (double)this.gaAmplitudeControl.Value * (ignoreSlope * maxSpeed / tMaxV);
+                    result = (double)this.gaAmplitudeControl.Value * (interval * maxSpeed / maxDelta);
 
                 // Check tolerance
                 if (!IsWithinTolerance((double)this.gaAmplitudeControl.Value, result, 0.5))
