@@ -225,7 +225,7 @@ namespace MotionControl
         private void UpdateIsCycleTime()
         {
             MotionBase motion;
-            double maxV, maxA;
+            double maxDelta, interval;
             double maxSlope;
 
 
@@ -241,14 +241,14 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(MainForm.Data[MainForm.IsWaveformName]);
             }
 
-            // Scans one full cycle. maxV and maxA come back with the peak.
-            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxV, out maxA);
+            // Scans one full cycle. maxDelta comes back as the largest step, interval as the sample spacing.
+            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval);
 
             if (maxSlope > 32)
             {
                 // Rescales the cycle time so the peak reaches 32. For example, 200 calculated
-                // samples with maxV 0.8 gives 200 × 0.8 / 32 = 5.
-                double adjustedCycleTime = motion.CalculatedSamples * maxV / 32;
+                // samples with maxDelta 0.8 gives 200 × 0.8 / 32 = 5.
+                double adjustedCycleTime = motion.CalculatedSamples * maxDelta / 32;
 
                 // Values within 0.05 of the target are left alone. This avoids rewriting a nearly
                 // equal value, which would raise ValueChanged and start another round of syncing.
@@ -318,7 +318,7 @@ namespace MotionControl
         private void UpdateApLrAmplitude()
         {
             MotionBase motion;
-            double maxV, maxA;
+            double maxDelta, interval;
             double maxSlope;
 
             MotionBase motionAP = MotionFactory.Create(MainForm.ApWaveform);
@@ -349,16 +349,16 @@ namespace MotionControl
                 (double)MainForm.RotTargetDistance);
 
 
-            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxV, out maxA);
+            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval);
             if (maxSlope > 220)
             {
                 double rotStartPos = (double)MainForm.RotStartPosition;
                 // A tie counts as AP-dominant, so AP is scaled and LR is derived from it.
                 if (apAmplitudeControl.Value >= lrAmplitudeControl.Value)
                 {
-                    // Scale factor maxA × 220 / maxV. For example, AP 4 with maxA 1 and maxV 440
+                    // Scale factor interval × 220 / maxDelta. For example, AP 4 with interval 1 and maxDelta 440
                     // gives 4 × 0.5 = 2.
-                    double newAp = (double)apAmplitudeControl.Value * (maxA * 220 / maxV);
+                    double newAp = (double)apAmplitudeControl.Value * (interval * 220 / maxDelta);
                     // Changes under 0.5 are skipped, so repeated passes do not nudge the value
                     // back and forth.
                     if (!IsWithinTolerance((double)apAmplitudeControl.Value, newAp, 0.5))
@@ -371,7 +371,7 @@ namespace MotionControl
                 }
                 else
                 {
-                    double newLr = (double)lrAmplitudeControl.Value * (maxA * 220 / maxV);
+                    double newLr = (double)lrAmplitudeControl.Value * (interval * 220 / maxDelta);
                     if (!IsWithinTolerance((double)lrAmplitudeControl.Value, newLr, 0.5))
                     {
                         lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(newLr, 2), MainForm.Rod4DCT);
@@ -434,7 +434,7 @@ namespace MotionControl
         private void UpdateIsAmplitude()
         {
             MotionBase motion;
-            double maxV, maxA;
+            double maxDelta, interval;
             double maxSlope;
 
             motion = MotionFactory.Create(MainForm.IsWaveform);
@@ -448,12 +448,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(MainForm.Data[MainForm.IsWaveformName]);
             }
 
-            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxV, out maxA);
+            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval);
             if (maxSlope > 32)
             {
-                // Factor maxA × 32 / maxV. For example, amplitude 10 with maxA 1 and maxV 40 gives
+                // Factor interval × 32 / maxDelta. For example, amplitude 10 with interval 1 and maxDelta 40 gives
                 // 10 × 0.8 = 8.
-                double adjustedAmplitude = (double)isAmplitudeControl.Value * (maxA * 32 / maxV);
+                double adjustedAmplitude = (double)isAmplitudeControl.Value * (interval * 32 / maxDelta);
 
                 if (!IsWithinTolerance((double)isAmplitudeControl.Value, adjustedAmplitude, 0.5))
                 {
@@ -740,7 +740,7 @@ namespace MotionControl
         private void UpdateApLrCycleTime()
         {
             MotionBase motion;
-            double maxV, maxA;
+            double maxDelta, interval;
             double maxSlope;
             double rotStartPos, rotTargetDist;
             rotStartPos = (double)MainForm.RotStartPosition;
@@ -770,11 +770,11 @@ namespace MotionControl
             motion = MotionFactory.CreateRotational(motionAP, motionLR, rotStartPos, rotTargetDist);
 
 
-            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxV, out maxA);
+            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval);
             if (maxSlope > 220)
             {
-                // For example, 300 calculated samples with maxV 2.2 gives 300 × 2.2 / 220 = 3.
-                double adjustedCycleTime = motion.CalculatedSamples * maxV / 220;
+                // For example, 300 calculated samples with maxDelta 2.2 gives 300 × 2.2 / 220 = 3.
+                double adjustedCycleTime = motion.CalculatedSamples * maxDelta / 220;
 
                 if (!IsWithinTolerance((double)apCycleTimeControl.Value, adjustedCycleTime, 0.05))
                 {
@@ -888,7 +888,7 @@ namespace MotionControl
         private void UpdateGaCycleTime()
         {
             MotionBase motion;
-            double maxV, maxA;
+            double maxDelta, interval;
             double maxSlope;
 
 
@@ -904,11 +904,11 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(MainForm.Data[MainForm.GaWaveformName]);
             }
 
-            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxV, out maxA);
+            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval);
 
             if (maxSlope > 32)
             {
-                double adjustedCycleTime = motion.CalculatedSamples * maxV / 32;
+                double adjustedCycleTime = motion.CalculatedSamples * maxDelta / 32;
 
                 if (!IsWithinTolerance((double)gaCycleTimeControl.Value, adjustedCycleTime, 0.05))
                 {
@@ -935,7 +935,7 @@ namespace MotionControl
         private void UpdateGaAmplitude()
         {
             MotionBase motion;
-            double maxV, maxA;
+            double maxDelta, interval;
             double maxSlope;
 
 
@@ -950,10 +950,10 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(MainForm.Data[MainForm.GaWaveformName]);
             }
 
-            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxV, out maxA);
+            maxSlope = motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval);
             if (maxSlope > 32)
             {
-                double adjustedAmplitude = (double)gaAmplitudeControl.Value * (maxA * 32 / maxV);
+                double adjustedAmplitude = (double)gaAmplitudeControl.Value * (interval * 32 / maxDelta);
 
                 if (!IsWithinTolerance((double)gaAmplitudeControl.Value, adjustedAmplitude, 0.5))
                 {
