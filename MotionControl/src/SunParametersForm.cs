@@ -716,11 +716,11 @@ namespace MotionControl
             // AP and LR are derived from the normalized IS value, not from the values stored in
             // MainForm. This keeps the three axes geometrically consistent.
             decimal
-                apA = DynamicSunAmplitudeRange.APValueFromISValue(this.isAmplitudeControl.Value,
+                apAmplitude = DynamicSunAmplitudeRange.APValueFromISValue(this.isAmplitudeControl.Value,
                                                                   this.MainForm.PLAPAngle,
                                                                   this.MainForm.PLLATAngle);
             decimal
-                lrA = DynamicSunAmplitudeRange.LATValueFromISValue(this.isAmplitudeControl.Value,
+                lrAmplitude = DynamicSunAmplitudeRange.LATValueFromISValue(this.isAmplitudeControl.Value,
                                                                    this.MainForm.PLAPAngle,
                                                                    this.MainForm.PLLATAngle);
 
@@ -728,11 +728,11 @@ namespace MotionControl
             // Here the maximum is set before the value, so that the normalized AP value is not
             // clamped against an old maximum.
             this.apAmplitudeControl.Maximum = DynamicSunApAmplitudeRange.GetMaximum(this.MainForm.PLAPAngle);
-            this.apAmplitudeControl.Value = DynamicSunApAmplitudeRange.Normalize(apA, this.MainForm.PLAPAngle);
+            this.apAmplitudeControl.Value = DynamicSunApAmplitudeRange.Normalize(apAmplitude, this.MainForm.PLAPAngle);
 
             this.lrCycleTimeControl.Value = IsCycleTimeRange.Normalize(this.MainForm.LrCycleTime);
             this.lrAmplitudeControl.Maximum = DynamicSunLrAmplitudeRange.GetMaximum(this.MainForm.PLLATAngle);
-            this.lrAmplitudeControl.Value = DynamicSunLrAmplitudeRange.Normalize(lrA, this.MainForm.PLLATAngle);
+            this.lrAmplitudeControl.Value = DynamicSunLrAmplitudeRange.Normalize(lrAmplitude, this.MainForm.PLLATAngle);
 
             this.gaCycleTimeControl.Value = GaCycleTimeRange.Normalize(this.MainForm.GaCycleTime);
 
