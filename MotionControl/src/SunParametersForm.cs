@@ -151,18 +151,18 @@ namespace MotionControl
             }
 
             // When the peak slope exceeds 32, the cycle time is stretched so the peak drops to 32:
-            // result = samples * maxDelta / 32. For example, 400 samples with maxDelta 0.4 give 160 / 32
+            // minCycleTime = samples * maxDelta / 32. For example, 400 samples with maxDelta 0.4 give 160 / 32
             // = 5.0. The new value is only written when it is outside the 0.05 tolerance, which
             // keeps the control from being rewritten by rounding noise alone.
             if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > 32.0)
             {
                 double
-                    result = ((motion.CalculatedSamples * maxDelta) / 32.0);
+                    minCycleTime = ((motion.CalculatedSamples * maxDelta) / 32.0);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.isCycleTimeControl.Value, result, 0.05))
+                if (!IsWithinTolerance((double)this.isCycleTimeControl.Value, minCycleTime, 0.05))
                 {
-                    this.isCycleTimeControl.Value = IsCycleTimeRange.Normalize((decimal)Math.Round(result, 3));
+                    this.isCycleTimeControl.Value = IsCycleTimeRange.Normalize((decimal)Math.Round(minCycleTime, 3));
                 }
             }
         }
@@ -215,12 +215,12 @@ namespace MotionControl
                 // the cycle time as it is. The 0.5 tolerance is wider than the 0.05 used for cycle
                 // time, so small amplitude differences are left alone.
                 double
-                    result = (double)this.isAmplitudeControl.Value * (interval * 32.0 / maxDelta);
+                    maxIsAmplitude = (double)this.isAmplitudeControl.Value * (interval * 32.0 / maxDelta);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.isAmplitudeControl.Value, result, 0.5))
+                if (!IsWithinTolerance((double)this.isAmplitudeControl.Value, maxIsAmplitude, 0.5))
                 {
-                    this.isAmplitudeControl.Value = DynamicSunAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.PLLATAngle);
+                    this.isAmplitudeControl.Value = DynamicSunAmplitudeRange.Normalize((decimal)Math.Round(maxIsAmplitude, 2), this.MainForm.PLLATAngle);
                 }
             }
         }
@@ -320,7 +320,7 @@ namespace MotionControl
                 interval = 0.0;
 
             double
-                result;
+                minCycleTime;
 
             motionAP = MotionFactory.Create(this.MainForm.ApWaveform);
             motionAP.Amplitude = (double)this.apAmplitudeControl.Value;
@@ -353,12 +353,12 @@ namespace MotionControl
                                                     (double)this.MainForm.RotTargetDistance);
             if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
-                result = (motion.CalculatedSamples * maxDelta / maxSpeed);
+                minCycleTime = (motion.CalculatedSamples * maxDelta / maxSpeed);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.apCycleTimeControl.Value, result, 0.05))
+                if (!IsWithinTolerance((double)this.apCycleTimeControl.Value, minCycleTime, 0.05))
                 {
-                    this.apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize((decimal)Math.Round(result, 3));
+                    this.apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize((decimal)Math.Round(minCycleTime, 3));
                     // LR is given the same cycle time as AP so that the two axes stay in step.
                     this.lrCycleTimeControl.Value = this.apCycleTimeControl.Value;
                 }
@@ -421,7 +421,7 @@ namespace MotionControl
                 maxDelta = 0.0,
                 interval = 0.0;
 
-            double result;
+            double maxAmplitude;
 
             motionAP = MotionFactory.Create(this.MainForm.ApWaveform);
             motionAP.Amplitude = (double)this.apAmplitudeControl.Value;
@@ -458,22 +458,22 @@ namespace MotionControl
                 // from it through the start angle beta, so the two keep their geometric ratio.
                 if (this.apAmplitudeControl.Value >= this.lrAmplitudeControl.Value)
                 {
-                    result = ((double)this.apAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
+                    maxAmplitude = ((double)this.apAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
 
                     // Check tolerance
-                    if (!IsWithinTolerance((double)this.apAmplitudeControl.Value, result, 0.5))
+                    if (!IsWithinTolerance((double)this.apAmplitudeControl.Value, maxAmplitude, 0.5))
                     {
-                        this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+                        this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(maxAmplitude, 2), this.MainForm.Rod4DCT);
                         this.UpdateLrAmplitude(beta);
                     }
                 }
                 else
                 {
-                    result = ((double)this.lrAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
+                    maxAmplitude = ((double)this.lrAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
                     // Check tolerance
-                    if (!IsWithinTolerance((double)this.lrAmplitudeControl.Value, result, 0.5))
+                    if (!IsWithinTolerance((double)this.lrAmplitudeControl.Value, maxAmplitude, 0.5))
                     {
-                        this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+                        this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(maxAmplitude, 2), this.MainForm.Rod4DCT);
                         this.UpdateApAmplitude(beta);
                     }
                 }
@@ -483,51 +483,51 @@ namespace MotionControl
         private void UpdateApAmplitude(double beta)
         {
             double
-                result;
+                newApAmplitude;
 
             // At 0 degrees and at ±90 degrees, the derived amplitude is set to 0. This also keeps
             // Tan from being used at 90 degrees, where it diverges.
             if ((beta == 0.0) || (Math.Abs(beta) == 90.0))
             {
-                result = 0.0;
+                newApAmplitude = 0.0;
             }
             else if (Math.Abs(beta) < 90.0)
             {
                 // Below 90 degrees, AP = LR * tan(|beta|). For example, LR 4 at 45 degrees gives
                 // AP 4.00.
-                result = Math.Round((double)this.lrAmplitudeControl.Value * Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
+                newApAmplitude = Math.Round((double)this.lrAmplitudeControl.Value * Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
             }
             else
             {
                 // Above 90 degrees, the angle is measured from 90 and the ratio is inverted. For
                 // example, LR 4 at 135 degrees gives 4 / tan(45) = 4.00.
-                result = Math.Round((double)this.lrAmplitudeControl.Value / Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
+                newApAmplitude = Math.Round((double)this.lrAmplitudeControl.Value / Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
             }
 
-            this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+            this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(newApAmplitude, 2), this.MainForm.Rod4DCT);
         }
 
         private void UpdateLrAmplitude(double beta)
         {
             double
-                result;
+                newLrAmplitude;
 
             if ((beta == 0.0) || (Math.Abs(beta) == 90.0))
             {
-                result = 0.0;
+                newLrAmplitude = 0.0;
             }
             else if (Math.Abs(beta) < 90.0)
             {
                 // This is the inverse of UpdateApAmplitude: LR = AP / tan(|beta|) below 90
                 // degrees, and AP * tan(|beta| - 90) above 90 degrees.
-                result = Math.Round((double)this.apAmplitudeControl.Value / Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
+                newLrAmplitude = Math.Round((double)this.apAmplitudeControl.Value / Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
             }
             else
             {
-                result = Math.Round((double)this.apAmplitudeControl.Value * Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
+                newLrAmplitude = Math.Round((double)this.apAmplitudeControl.Value * Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
             }
 
-            this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+            this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(newLrAmplitude, 2), this.MainForm.Rod4DCT);
         }
         #endregion
 
@@ -555,7 +555,7 @@ namespace MotionControl
                 interval = 0.0;
 
             double
-                result;
+                minCycleTime;
 
             motion = MotionFactory.Create(this.MainForm.GaWaveform);
             motion.Amplitude = (double)this.gaAmplitudeControl.Value;
@@ -572,12 +572,12 @@ namespace MotionControl
             // is raised to samples * maxDelta / 32 when the peak slope is too high.
             if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
-                result = (motion.CalculatedSamples * maxDelta / maxSpeed);
+                minCycleTime = (motion.CalculatedSamples * maxDelta / maxSpeed);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.gaCycleTimeControl.Value, result, 0.05))
+                if (!IsWithinTolerance((double)this.gaCycleTimeControl.Value, minCycleTime, 0.05))
                 {
-                    this.gaCycleTimeControl.Value = GaCycleTimeRange.Normalize((decimal)Math.Round(result, 3));
+                    this.gaCycleTimeControl.Value = GaCycleTimeRange.Normalize((decimal)Math.Round(minCycleTime, 3));
                 }
             }
         }
@@ -624,12 +624,12 @@ namespace MotionControl
             if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
                 double
-                    result = (double)this.gaAmplitudeControl.Value * (interval * maxSpeed / maxDelta);
+                    maxGaAmplitude = (double)this.gaAmplitudeControl.Value * (interval * maxSpeed / maxDelta);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.gaAmplitudeControl.Value, result, 0.5))
+                if (!IsWithinTolerance((double)this.gaAmplitudeControl.Value, maxGaAmplitude, 0.5))
                 {
-                    this.gaAmplitudeControl.Value = GaAmplitudeRange.Normalize((decimal)Math.Round(result, 2));
+                    this.gaAmplitudeControl.Value = GaAmplitudeRange.Normalize((decimal)Math.Round(maxGaAmplitude, 2));
                 }
             }
         }
