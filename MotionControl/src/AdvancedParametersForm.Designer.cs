@@ -48,7 +48,7 @@ namespace MotionControl
         private WaveformControl gaWaveformControl;
         private TabPage gatingTabPage;
         private StartPositionControl gateOffAmplitudeControl;
-        private StartPositionControl gateOnAmplitudeConrol;
+        private StartPositionControl gateOnAmplitudeControl;
         private RadioButton rbGateOffDecreasing;
         private RadioButton rbGateOffIncreasing;
         private RadioButton rbGateOnDecreasing;
@@ -122,7 +122,7 @@ namespace MotionControl
             this.isStartPositionControl.Amplitude = this.isAmplitudeControl.Maximum;
             this.isStartPositionControl.ValueChanged += new EventHandler(this.isStartPositionControl_ValueChanged);
 
-            this.gateOnAmplitudeConrol.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
+            this.gateOnAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
             this.gateOffAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOffControl_ValueChanged);
 
             this.apWaveformControl.SetDataSource(itemSource);
@@ -304,7 +304,7 @@ namespace MotionControl
         }
         private void amplitudeGateOnControl_ValueChanged(object sender, EventArgs e)
         {
-            this.MainForm.GateOnAmplitude = this.gateOnAmplitudeConrol.Value;
+            this.MainForm.GateOnAmplitude = this.gateOnAmplitudeControl.Value;
         }
         private void amplitudeGateOffControl_ValueChanged(object sender, EventArgs e)
         {
@@ -1190,7 +1190,7 @@ namespace MotionControl
             // gating tab
             this.cbGatingOn.Checked = this.MainForm.GatingEnabled;
             this.cbInvertGating.Checked = this.MainForm.InvertGating;
-            this.gateOnAmplitudeConrol.Value = this.MainForm.GateOnAmplitude;
+            this.gateOnAmplitudeControl.Value = this.MainForm.GateOnAmplitude;
             this.gateOffAmplitudeControl.Value = this.MainForm.GateOffAmplitude;
             bool isIncreasing = this.MainForm.GateOnIncreasing;
             this.rbGateOnIncreasing.Checked = isIncreasing;
@@ -1278,7 +1278,7 @@ namespace MotionControl
             this.cbInvertGating = new System.Windows.Forms.CheckBox();
             this.cbGatingOn = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.gateOnAmplitudeConrol = new MotionControl.Classes.Controls.StartPositionControl();
+            this.gateOnAmplitudeControl = new MotionControl.Classes.Controls.StartPositionControl();
             this.rbGateOnIncreasing = new System.Windows.Forms.RadioButton();
             this.rbGateOnDecreasing = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -1845,7 +1845,7 @@ namespace MotionControl
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.gateOnAmplitudeConrol);
+            this.groupBox2.Controls.Add(this.gateOnAmplitudeControl);
             this.groupBox2.Controls.Add(this.rbGateOnIncreasing);
             this.groupBox2.Controls.Add(this.rbGateOnDecreasing);
             this.groupBox2.Location = new System.Drawing.Point(7, 79);
@@ -1857,21 +1857,21 @@ namespace MotionControl
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Gate On";
             // 
-            // gateOnAmplitudeConrol
+            // gateOnAmplitudeControl
             // 
-            this.gateOnAmplitudeConrol.Amplitude = new decimal(new int[] {
+            this.gateOnAmplitudeControl.Amplitude = new decimal(new int[] {
             25,
             0,
             0,
             0});
-            this.gateOnAmplitudeConrol.BackColor = System.Drawing.SystemColors.Window;
-            this.gateOnAmplitudeConrol.LabelText = "Amplitude";
-            this.gateOnAmplitudeConrol.Location = new System.Drawing.Point(3, 23);
-            this.gateOnAmplitudeConrol.Margin = new System.Windows.Forms.Padding(0);
-            this.gateOnAmplitudeConrol.Name = "gateOnAmplitudeConrol";
-            this.gateOnAmplitudeConrol.Size = new System.Drawing.Size(310, 64);
-            this.gateOnAmplitudeConrol.TabIndex = 0;
-            this.gateOnAmplitudeConrol.Value = new decimal(new int[] {
+            this.gateOnAmplitudeControl.BackColor = System.Drawing.SystemColors.Window;
+            this.gateOnAmplitudeControl.LabelText = "Amplitude";
+            this.gateOnAmplitudeControl.Location = new System.Drawing.Point(3, 23);
+            this.gateOnAmplitudeControl.Margin = new System.Windows.Forms.Padding(0);
+            this.gateOnAmplitudeControl.Name = "gateOnAmplitudeConrol";
+            this.gateOnAmplitudeControl.Size = new System.Drawing.Size(310, 64);
+            this.gateOnAmplitudeControl.TabIndex = 0;
+            this.gateOnAmplitudeControl.Value = new decimal(new int[] {
             0,
             0,
             0,
