@@ -122,8 +122,8 @@ namespace MotionControl
             this.isStartPositionControl.Amplitude = this.isAmplitudeControl.Maximum;
             this.isStartPositionControl.ValueChanged += new EventHandler(this.isStartPositionControl_ValueChanged);
 
-            this.gateOnAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
-            this.gateOffAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOffControl_ValueChanged);
+            this.gateOnAmplitudeControl.ValueChanged += new EventHandler(gateOnAmplitudeControl_ValueChanged);
+            this.gateOffAmplitudeControl.ValueChanged += new EventHandler(gateOffAmplitudeControl_ValueChanged);
 
             this.apWaveformControl.SetDataSource(itemSource);
             this.apWaveformControl.SelectedValueChanged += new EventHandler(this.apWaveformControl_SelectedValueChanged);
@@ -302,11 +302,11 @@ namespace MotionControl
             this.isAmplitudeControl.Maximum =
                 IsAmplitudeRange.Maximum - Math.Abs(this.isStartPositionControl.Value);
         }
-        private void amplitudeGateOnControl_ValueChanged(object sender, EventArgs e)
+        private void gateOnAmplitudeControl_ValueChanged(object sender, EventArgs e)
         {
             this.MainForm.GateOnAmplitude = this.gateOnAmplitudeControl.Value;
         }
-        private void amplitudeGateOffControl_ValueChanged(object sender, EventArgs e)
+        private void gateOffAmplitudeControl_ValueChanged(object sender, EventArgs e)
         {
             this.MainForm.GateOffAmplitude = this.gateOffAmplitudeControl.Value;
         }
@@ -1224,7 +1224,7 @@ namespace MotionControl
             this.MainForm.GatingEnabled = this.cbGatingOn.Checked;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cbInvertGating_CheckedChanged(object sender, EventArgs e)
         {
             this.MainForm.InvertGating = this.cbInvertGating.Checked;
         }
@@ -1829,7 +1829,7 @@ namespace MotionControl
             this.cbInvertGating.TabIndex = 10;
             this.cbInvertGating.Text = "Invert";
             this.cbInvertGating.UseVisualStyleBackColor = true;
-            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.cbInvertGating_CheckedChanged);
             // 
             // cbGatingOn
             // 
