@@ -34,15 +34,15 @@ namespace MotionControl
 
             // This one list instance is handed to all four waveform controls, so they show the
             // same built-in choices. Custom entries are added only in UpdateParameters.
-            List<MotionTypeItem> isMotionTypeList = new List<MotionTypeItem>();
+            List<MotionTypeItem> itemSource = new List<MotionTypeItem>();
 
-            isMotionTypeList.Add(new MotionTypeItem("Sin", MotionType.Sin));
-            isMotionTypeList.Add(new MotionTypeItem("Cos4", MotionType.Cos4));
-            isMotionTypeList.Add(new MotionTypeItem("Cos6", MotionType.Cos6));
-            isMotionTypeList.Add(new MotionTypeItem("Sawtooth", MotionType.Sawtooth));
-            isMotionTypeList.Add(new MotionTypeItem("Sharkfin", MotionType.Sharkfin));
+            itemSource.Add(new MotionTypeItem("Sin", MotionType.Sin));
+            itemSource.Add(new MotionTypeItem("Cos4", MotionType.Cos4));
+            itemSource.Add(new MotionTypeItem("Cos6", MotionType.Cos6));
+            itemSource.Add(new MotionTypeItem("Sawtooth", MotionType.Sawtooth));
+            itemSource.Add(new MotionTypeItem("Sharkfin", MotionType.Sharkfin));
 
-            isWaveformControl.SetDataSource(isMotionTypeList);
+            isWaveformControl.SetDataSource(itemSource);
             isWaveformControl.SelectedValueChanged += isWaveformControl_SelectedValueChanged;
 
             isAmplitudeControl.Minimum = DynamicSunAmplitudeRange.Minimum;
@@ -65,7 +65,7 @@ namespace MotionControl
 
 
 
-            apWaveformControl.SetDataSource(isMotionTypeList);
+            apWaveformControl.SetDataSource(itemSource);
             apWaveformControl.SelectedValueChanged += apWaveformControl_SelectedValueChanged;
 
             apAmplitudeControl.Minimum = DynamicSunApAmplitudeRange.Minimum;
@@ -85,7 +85,7 @@ namespace MotionControl
 
 
 
-            lrWaveformControl.SetDataSource(isMotionTypeList);
+            lrWaveformControl.SetDataSource(itemSource);
             lrWaveformControl.SelectedValueChanged += lrWaveformControl_SelectedValueChanged;
 
             lrAmplitudeControl.Minimum = DynamicSunLrAmplitudeRange.Minimum;
@@ -103,7 +103,7 @@ namespace MotionControl
             lrStartPositionControl.ValueChanged += lrStartPositionControl_ValueChanged;
 
 
-            gaWaveformControl.SetDataSource(isMotionTypeList);
+            gaWaveformControl.SetDataSource(itemSource);
             gaWaveformControl.SelectedValueChanged += gaWaveformControl_SelectedValueChanged;
 
             // The surrogate axis uses fixed limits that do not depend on any tilt angle.
@@ -1024,18 +1024,18 @@ namespace MotionControl
         /// </summary>
         public override void UpdateParameters(bool dontRecalc)
         {
-            List<MotionTypeItem> isMotionTypeList = new List<MotionTypeItem>();
+            List<MotionTypeItem> itemSource = new List<MotionTypeItem>();
 
-            isMotionTypeList.Add(new MotionTypeItem("Sin", MotionType.Sin));
-            isMotionTypeList.Add(new MotionTypeItem("Cos4", MotionType.Cos4));
-            isMotionTypeList.Add(new MotionTypeItem("Cos6", MotionType.Cos6));
-            isMotionTypeList.Add(new MotionTypeItem("Sawtooth", MotionType.Sawtooth));
-            isMotionTypeList.Add(new MotionTypeItem("Sharkfin", MotionType.Sharkfin));
+            itemSource.Add(new MotionTypeItem("Sin", MotionType.Sin));
+            itemSource.Add(new MotionTypeItem("Cos4", MotionType.Cos4));
+            itemSource.Add(new MotionTypeItem("Cos6", MotionType.Cos6));
+            itemSource.Add(new MotionTypeItem("Sawtooth", MotionType.Sawtooth));
+            itemSource.Add(new MotionTypeItem("Sharkfin", MotionType.Sharkfin));
 
             // Each loaded data set becomes a selectable custom waveform, keyed by its name.
             foreach (string name in MainForm.Data.Keys)
             {
-                isMotionTypeList.Add(new MotionTypeItem(name, MotionType.Custom));
+                itemSource.Add(new MotionTypeItem(name, MotionType.Custom));
             }
 
             var isAmplitude = MainForm.IsAmplitude;
@@ -1069,7 +1069,7 @@ namespace MotionControl
 
             // Selecting the waveform raises the sync handler, which copies the choice to AP and
             // LR. The checks below then skip a second SetDataSource when the names already match.
-            isWaveformControl.SetDataSource(isMotionTypeList, customWaveformName);
+            isWaveformControl.SetDataSource(itemSource, customWaveformName);
 
             // Written again because the waveform handler may have changed cycle time or amplitude
             // through its slope checks.
@@ -1083,7 +1083,7 @@ namespace MotionControl
 
             if (apWaveformControl.SelectedName != customWaveformName)
             {
-                apWaveformControl.SetDataSource(isMotionTypeList, customWaveformName);
+                apWaveformControl.SetDataSource(itemSource, customWaveformName);
             }
 
             apCycleTimeControl.Value = RotCycleTimeRange.Normalize(MainForm.ApCycleTime);
@@ -1091,13 +1091,13 @@ namespace MotionControl
 
             if (lrWaveformControl.SelectedName != customWaveformName)
             {
-                lrWaveformControl.SetDataSource(isMotionTypeList, customWaveformName);
+                lrWaveformControl.SetDataSource(itemSource, customWaveformName);
             }
 
             lrCycleTimeControl.Value = RotCycleTimeRange.Normalize(MainForm.LrCycleTime);
             lrPhaseShiftControl.Value = dontRecalc ? lrPhaseShift : MainForm.LrPhaseShift;
 
-            gaWaveformControl.SetDataSource(isMotionTypeList, MainForm.GaWaveformName);
+            gaWaveformControl.SetDataSource(itemSource, MainForm.GaWaveformName);
 
             var gaPhaseShift = MainForm.GaPhaseShift;
             var gaStartPosition = MainForm.GaStartPosition;
