@@ -48,7 +48,7 @@ namespace MotionControl
         private WaveformControl gaWaveformControl;
         private TabPage gatingTabPage;
         private StartPositionControl gateOffAmplitudeControl;
-        private StartPositionControl gateOnAmplitudeConrol;
+        private StartPositionControl gateOnAmplitudeControl;
         private RadioButton rbGateOffDecreasing;
         private RadioButton rbGateOffIncreasing;
         private RadioButton rbGateOnDecreasing;
@@ -122,8 +122,8 @@ namespace MotionControl
             this.isStartPositionControl.Amplitude = this.isAmplitudeControl.Maximum;
             this.isStartPositionControl.ValueChanged += new EventHandler(this.isStartPositionControl_ValueChanged);
 
-            this.gateOnAmplitudeConrol.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
-            this.gateOffAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOffControl_ValueChanged);
+            this.gateOnAmplitudeControl.ValueChanged += new EventHandler(gateOnAmplitudeControl_ValueChanged);
+            this.gateOffAmplitudeControl.ValueChanged += new EventHandler(gateOffAmplitudeControl_ValueChanged);
 
             this.apWaveformControl.SetDataSource(itemSource);
             this.apWaveformControl.SelectedValueChanged += new EventHandler(this.apWaveformControl_SelectedValueChanged);
@@ -230,12 +230,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double cycleTime = motion.CalculatedSamples * minTime / 32.0;
+                double cycleTime = motion.CalculatedSamples * maxDelta / 32.0;
 
                 if (!IsWithinTolerance((double)this.isCycleTimeControl.Value, cycleTime, 0.05))
                 {
@@ -265,12 +265,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double amplitude = (double)this.isAmplitudeControl.Value * (minSlope * 32.0 / minTime);
+                double amplitude = (double)this.isAmplitudeControl.Value * (interval * 32.0 / maxDelta);
 
                 if (!IsWithinTolerance((double)this.isAmplitudeControl.Value, amplitude, 0.5))
                 {
@@ -302,11 +302,11 @@ namespace MotionControl
             this.isAmplitudeControl.Maximum =
                 IsAmplitudeRange.Maximum - Math.Abs(this.isStartPositionControl.Value);
         }
-        private void amplitudeGateOnControl_ValueChanged(object sender, EventArgs e)
+        private void gateOnAmplitudeControl_ValueChanged(object sender, EventArgs e)
         {
-            this.MainForm.GateOnAmplitude = this.gateOnAmplitudeConrol.Value;
+            this.MainForm.GateOnAmplitude = this.gateOnAmplitudeControl.Value;
         }
-        private void amplitudeGateOffControl_ValueChanged(object sender, EventArgs e)
+        private void gateOffAmplitudeControl_ValueChanged(object sender, EventArgs e)
         {
             this.MainForm.GateOffAmplitude = this.gateOffAmplitudeControl.Value;
         }
@@ -523,12 +523,12 @@ namespace MotionControl
 
             MotionBase motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)this.MainForm.RotStartPosition, (double)this.MainForm.RotTargetDistance);
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 220.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 220.0)
             {
-                double cycleTime = motion.CalculatedSamples * minTime / 220.0;
+                double cycleTime = motion.CalculatedSamples * maxDelta / 220.0;
 
                 if (!IsWithinTolerance((double)this.apCycleTimeControl.Value, cycleTime, 0.05))
                 {
@@ -693,17 +693,17 @@ namespace MotionControl
                 (double)this.MainForm.RotStartPosition,
                 (double)this.MainForm.RotTargetDistance);
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) >
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) >
                 220.0)
             {
                 double beta = (double)this.MainForm.RotStartPosition;
 
                 if (this.apAmplitudeControl.Value >= this.lrAmplitudeControl.Value)
                 {
-                    double amplitude = (double)this.apAmplitudeControl.Value * (minSlope * 220.0 / minTime);
+                    double amplitude = (double)this.apAmplitudeControl.Value * (interval * 220.0 / maxDelta);
 
                     if (!IsWithinTolerance((double)this.apAmplitudeControl.Value, amplitude, 0.5))
                     {
@@ -713,7 +713,7 @@ namespace MotionControl
                 }
                 else
                 {
-                    double amplitude = (double)this.lrAmplitudeControl.Value * (minSlope * 220.0 / minTime);
+                    double amplitude = (double)this.lrAmplitudeControl.Value * (interval * 220.0 / maxDelta);
 
                     if (!IsWithinTolerance((double)this.lrAmplitudeControl.Value, amplitude, 0.5))
                     {
@@ -1001,12 +1001,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.GaWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double cycleTime = motion.CalculatedSamples * minTime / 32.0;
+                double cycleTime = motion.CalculatedSamples * maxDelta / 32.0;
 
                 if (!IsWithinTolerance((double)this.gaCycleTimeControl.Value, cycleTime, 0.05))
                 {
@@ -1035,12 +1035,12 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.GaWaveformName]);
             }
 
-            double minTime;
-            double minSlope;
+            double maxDelta;
+            double interval;
 
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minTime, out minSlope) > 32.0)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
             {
-                double amplitude = (double)this.gaAmplitudeControl.Value * (minSlope * 32.0 / minTime);
+                double amplitude = (double)this.gaAmplitudeControl.Value * (interval * 32.0 / maxDelta);
 
                 if (!IsWithinTolerance((double)this.gaAmplitudeControl.Value, amplitude, 0.5))
                 {
@@ -1190,7 +1190,7 @@ namespace MotionControl
             // gating tab
             this.cbGatingOn.Checked = this.MainForm.GatingEnabled;
             this.cbInvertGating.Checked = this.MainForm.InvertGating;
-            this.gateOnAmplitudeConrol.Value = this.MainForm.GateOnAmplitude;
+            this.gateOnAmplitudeControl.Value = this.MainForm.GateOnAmplitude;
             this.gateOffAmplitudeControl.Value = this.MainForm.GateOffAmplitude;
             bool isIncreasing = this.MainForm.GateOnIncreasing;
             this.rbGateOnIncreasing.Checked = isIncreasing;
@@ -1224,7 +1224,7 @@ namespace MotionControl
             this.MainForm.GatingEnabled = this.cbGatingOn.Checked;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cbInvertGating_CheckedChanged(object sender, EventArgs e)
         {
             this.MainForm.InvertGating = this.cbInvertGating.Checked;
         }
@@ -1278,7 +1278,7 @@ namespace MotionControl
             this.cbInvertGating = new System.Windows.Forms.CheckBox();
             this.cbGatingOn = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.gateOnAmplitudeConrol = new MotionControl.Classes.Controls.StartPositionControl();
+            this.gateOnAmplitudeControl = new MotionControl.Classes.Controls.StartPositionControl();
             this.rbGateOnIncreasing = new System.Windows.Forms.RadioButton();
             this.rbGateOnDecreasing = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -1829,7 +1829,7 @@ namespace MotionControl
             this.cbInvertGating.TabIndex = 10;
             this.cbInvertGating.Text = "Invert";
             this.cbInvertGating.UseVisualStyleBackColor = true;
-            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.cbInvertGating_CheckedChanged);
             // 
             // cbGatingOn
             // 
@@ -1845,7 +1845,7 @@ namespace MotionControl
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.gateOnAmplitudeConrol);
+            this.groupBox2.Controls.Add(this.gateOnAmplitudeControl);
             this.groupBox2.Controls.Add(this.rbGateOnIncreasing);
             this.groupBox2.Controls.Add(this.rbGateOnDecreasing);
             this.groupBox2.Location = new System.Drawing.Point(7, 79);
@@ -1857,21 +1857,21 @@ namespace MotionControl
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Gate On";
             // 
-            // gateOnAmplitudeConrol
+            // gateOnAmplitudeControl
             // 
-            this.gateOnAmplitudeConrol.Amplitude = new decimal(new int[] {
+            this.gateOnAmplitudeControl.Amplitude = new decimal(new int[] {
             25,
             0,
             0,
             0});
-            this.gateOnAmplitudeConrol.BackColor = System.Drawing.SystemColors.Window;
-            this.gateOnAmplitudeConrol.LabelText = "Amplitude";
-            this.gateOnAmplitudeConrol.Location = new System.Drawing.Point(3, 23);
-            this.gateOnAmplitudeConrol.Margin = new System.Windows.Forms.Padding(0);
-            this.gateOnAmplitudeConrol.Name = "gateOnAmplitudeConrol";
-            this.gateOnAmplitudeConrol.Size = new System.Drawing.Size(310, 64);
-            this.gateOnAmplitudeConrol.TabIndex = 0;
-            this.gateOnAmplitudeConrol.Value = new decimal(new int[] {
+            this.gateOnAmplitudeControl.BackColor = System.Drawing.SystemColors.Window;
+            this.gateOnAmplitudeControl.LabelText = "Amplitude";
+            this.gateOnAmplitudeControl.Location = new System.Drawing.Point(3, 23);
+            this.gateOnAmplitudeControl.Margin = new System.Windows.Forms.Padding(0);
+            this.gateOnAmplitudeControl.Name = "gateOnAmplitudeConrol";
+            this.gateOnAmplitudeControl.Size = new System.Drawing.Size(310, 64);
+            this.gateOnAmplitudeControl.TabIndex = 0;
+            this.gateOnAmplitudeControl.Value = new decimal(new int[] {
             0,
             0,
             0,

@@ -136,8 +136,8 @@ namespace MotionControl
                 motion;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             motion = MotionFactory.Create(this.MainForm.IsWaveform);
             motion.Amplitude = (double)this.isAmplitudeControl.Value;
@@ -151,18 +151,18 @@ namespace MotionControl
             }
 
             // When the peak slope exceeds 32, the cycle time is stretched so the peak drops to 32:
-            // result = samples * tMaxV / 32. For example, 400 samples with tMaxV 0.4 give 160 / 32
+            // minCycleTime = samples * maxDelta / 32. For example, 400 samples with maxDelta 0.4 give 160 / 32
             // = 5.0. The new value is only written when it is outside the 0.05 tolerance, which
             // keeps the control from being rewritten by rounding noise alone.
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > 32.0)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > 32.0)
             {
                 double
-                    result = ((motion.CalculatedSamples * tMaxV) / 32.0);
+                    minCycleTime = ((motion.CalculatedSamples * maxDelta) / 32.0);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.isCycleTimeControl.Value, result, 0.05))
+                if (!IsWithinTolerance((double)this.isCycleTimeControl.Value, minCycleTime, 0.05))
                 {
-                    this.isCycleTimeControl.Value = IsCycleTimeRange.Normalize((decimal)Math.Round(result, 3));
+                    this.isCycleTimeControl.Value = IsCycleTimeRange.Normalize((decimal)Math.Round(minCycleTime, 3));
                 }
             }
         }
@@ -195,8 +195,8 @@ namespace MotionControl
                 motion;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             motion = MotionFactory.Create(this.MainForm.IsWaveform);
             motion.Amplitude = (double)this.isAmplitudeControl.Value;
@@ -209,18 +209,18 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > 32.0)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > 32.0)
             {
-                // This scales the amplitude down by the ratio ignoreSlope * 32 / tMaxV and leaves
+                // This scales the amplitude down by the ratio interval * 32 / maxDelta and leaves
                 // the cycle time as it is. The 0.5 tolerance is wider than the 0.05 used for cycle
                 // time, so small amplitude differences are left alone.
                 double
-                    result = (double)this.isAmplitudeControl.Value * (ignoreSlope * 32.0 / tMaxV);
+                    maxIsAmplitude = (double)this.isAmplitudeControl.Value * (interval * 32.0 / maxDelta);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.isAmplitudeControl.Value, result, 0.5))
+                if (!IsWithinTolerance((double)this.isAmplitudeControl.Value, maxIsAmplitude, 0.5))
                 {
-                    this.isAmplitudeControl.Value = DynamicSunAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.PLLATAngle);
+                    this.isAmplitudeControl.Value = DynamicSunAmplitudeRange.Normalize((decimal)Math.Round(maxIsAmplitude, 2), this.MainForm.PLLATAngle);
                 }
             }
         }
@@ -316,11 +316,11 @@ namespace MotionControl
                 maxSpeed = 220.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             double
-                result;
+                minCycleTime;
 
             motionAP = MotionFactory.Create(this.MainForm.ApWaveform);
             motionAP.Amplitude = (double)this.apAmplitudeControl.Value;
@@ -351,14 +351,14 @@ namespace MotionControl
                                                     motionLR,
                                                     (double)this.MainForm.RotStartPosition,
                                                     (double)this.MainForm.RotTargetDistance);
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
-                result = (motion.CalculatedSamples * tMaxV / maxSpeed);
+                minCycleTime = (motion.CalculatedSamples * maxDelta / maxSpeed);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.apCycleTimeControl.Value, result, 0.05))
+                if (!IsWithinTolerance((double)this.apCycleTimeControl.Value, minCycleTime, 0.05))
                 {
-                    this.apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize((decimal)Math.Round(result, 3));
+                    this.apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize((decimal)Math.Round(minCycleTime, 3));
                     // LR is given the same cycle time as AP so that the two axes stay in step.
                     this.lrCycleTimeControl.Value = this.apCycleTimeControl.Value;
                 }
@@ -418,10 +418,10 @@ namespace MotionControl
                 maxSpeed = 220.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
-            double result;
+            double maxAmplitude;
 
             motionAP = MotionFactory.Create(this.MainForm.ApWaveform);
             motionAP.Amplitude = (double)this.apAmplitudeControl.Value;
@@ -449,7 +449,7 @@ namespace MotionControl
                                                     motionLR,
                                                     (double)this.MainForm.RotStartPosition,
                                                     (double)this.MainForm.RotTargetDistance);
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
                 double
                     beta = (double)this.MainForm.RotStartPosition;
@@ -458,22 +458,22 @@ namespace MotionControl
                 // from it through the start angle beta, so the two keep their geometric ratio.
                 if (this.apAmplitudeControl.Value >= this.lrAmplitudeControl.Value)
                 {
-                    result = ((double)this.apAmplitudeControl.Value * (ignoreSlope * maxSpeed / tMaxV));
+                    maxAmplitude = ((double)this.apAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
 
                     // Check tolerance
-                    if (!IsWithinTolerance((double)this.apAmplitudeControl.Value, result, 0.5))
+                    if (!IsWithinTolerance((double)this.apAmplitudeControl.Value, maxAmplitude, 0.5))
                     {
-                        this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+                        this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(maxAmplitude, 2), this.MainForm.Rod4DCT);
                         this.UpdateLrAmplitude(beta);
                     }
                 }
                 else
                 {
-                    result = ((double)this.lrAmplitudeControl.Value * (ignoreSlope * maxSpeed / tMaxV));
+                    maxAmplitude = ((double)this.lrAmplitudeControl.Value * (interval * maxSpeed / maxDelta));
                     // Check tolerance
-                    if (!IsWithinTolerance((double)this.lrAmplitudeControl.Value, result, 0.5))
+                    if (!IsWithinTolerance((double)this.lrAmplitudeControl.Value, maxAmplitude, 0.5))
                     {
-                        this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+                        this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(maxAmplitude, 2), this.MainForm.Rod4DCT);
                         this.UpdateApAmplitude(beta);
                     }
                 }
@@ -483,51 +483,51 @@ namespace MotionControl
         private void UpdateApAmplitude(double beta)
         {
             double
-                result;
+                newApAmplitude;
 
             // At 0 degrees and at ±90 degrees, the derived amplitude is set to 0. This also keeps
             // Tan from being used at 90 degrees, where it diverges.
             if ((beta == 0.0) || (Math.Abs(beta) == 90.0))
             {
-                result = 0.0;
+                newApAmplitude = 0.0;
             }
             else if (Math.Abs(beta) < 90.0)
             {
                 // Below 90 degrees, AP = LR * tan(|beta|). For example, LR 4 at 45 degrees gives
                 // AP 4.00.
-                result = Math.Round((double)this.lrAmplitudeControl.Value * Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
+                newApAmplitude = Math.Round((double)this.lrAmplitudeControl.Value * Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
             }
             else
             {
                 // Above 90 degrees, the angle is measured from 90 and the ratio is inverted. For
                 // example, LR 4 at 135 degrees gives 4 / tan(45) = 4.00.
-                result = Math.Round((double)this.lrAmplitudeControl.Value / Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
+                newApAmplitude = Math.Round((double)this.lrAmplitudeControl.Value / Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
             }
 
-            this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+            this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(newApAmplitude, 2), this.MainForm.Rod4DCT);
         }
 
         private void UpdateLrAmplitude(double beta)
         {
             double
-                result;
+                newLrAmplitude;
 
             if ((beta == 0.0) || (Math.Abs(beta) == 90.0))
             {
-                result = 0.0;
+                newLrAmplitude = 0.0;
             }
             else if (Math.Abs(beta) < 90.0)
             {
                 // This is the inverse of UpdateApAmplitude: LR = AP / tan(|beta|) below 90
                 // degrees, and AP * tan(|beta| - 90) above 90 degrees.
-                result = Math.Round((double)this.apAmplitudeControl.Value / Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
+                newLrAmplitude = Math.Round((double)this.apAmplitudeControl.Value / Math.Tan(Math.Abs(beta) * Math.PI / 180.0), 2);
             }
             else
             {
-                result = Math.Round((double)this.apAmplitudeControl.Value * Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
+                newLrAmplitude = Math.Round((double)this.apAmplitudeControl.Value * Math.Tan((Math.Abs(beta) - 90.0) * Math.PI / 180.0), 2);
             }
 
-            this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(result, 2), this.MainForm.Rod4DCT);
+            this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(newLrAmplitude, 2), this.MainForm.Rod4DCT);
         }
         #endregion
 
@@ -551,11 +551,11 @@ namespace MotionControl
                 maxSpeed = 32.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             double
-                result;
+                minCycleTime;
 
             motion = MotionFactory.Create(this.MainForm.GaWaveform);
             motion.Amplitude = (double)this.gaAmplitudeControl.Value;
@@ -569,15 +569,15 @@ namespace MotionControl
             }
 
             // The surrogate is a single axis and uses the same limit of 32 as IS. Its cycle time
-            // is raised to samples * tMaxV / 32 when the peak slope is too high.
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            // is raised to samples * maxDelta / 32 when the peak slope is too high.
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
-                result = (motion.CalculatedSamples * tMaxV / maxSpeed);
+                minCycleTime = (motion.CalculatedSamples * maxDelta / maxSpeed);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.gaCycleTimeControl.Value, result, 0.05))
+                if (!IsWithinTolerance((double)this.gaCycleTimeControl.Value, minCycleTime, 0.05))
                 {
-                    this.gaCycleTimeControl.Value = GaCycleTimeRange.Normalize((decimal)Math.Round(result, 3));
+                    this.gaCycleTimeControl.Value = GaCycleTimeRange.Normalize((decimal)Math.Round(minCycleTime, 3));
                 }
             }
         }
@@ -607,8 +607,8 @@ namespace MotionControl
                 maxSpeed = 32.0;
 
             double
-                tMaxV = 0.0,
-                ignoreSlope = 0.0;
+                maxDelta = 0.0,
+                interval = 0.0;
 
             motion = MotionFactory.Create(this.MainForm.GaWaveform);
             motion.Amplitude = (double)this.gaAmplitudeControl.Value;
@@ -621,15 +621,15 @@ namespace MotionControl
                 ((MotionCustom)motion).Load(this.MainForm.Data[this.MainForm.GaWaveformName]);
             }
 
-            if ((motion.GetMaxSlope(0, motion.CycleTime, out tMaxV, out ignoreSlope)) > maxSpeed)
+            if ((motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval)) > maxSpeed)
             {
                 double
-                    result = (double)this.gaAmplitudeControl.Value * (ignoreSlope * maxSpeed / tMaxV);
+                    maxGaAmplitude = (double)this.gaAmplitudeControl.Value * (interval * maxSpeed / maxDelta);
 
                 // Check tolerance
-                if (!IsWithinTolerance((double)this.gaAmplitudeControl.Value, result, 0.5))
+                if (!IsWithinTolerance((double)this.gaAmplitudeControl.Value, maxGaAmplitude, 0.5))
                 {
-                    this.gaAmplitudeControl.Value = GaAmplitudeRange.Normalize((decimal)Math.Round(result, 2));
+                    this.gaAmplitudeControl.Value = GaAmplitudeRange.Normalize((decimal)Math.Round(maxGaAmplitude, 2));
                 }
             }
         }
@@ -716,11 +716,11 @@ namespace MotionControl
             // AP and LR are derived from the normalized IS value, not from the values stored in
             // MainForm. This keeps the three axes geometrically consistent.
             decimal
-                apA = DynamicSunAmplitudeRange.APValueFromISValue(this.isAmplitudeControl.Value,
+                apAmplitude = DynamicSunAmplitudeRange.APValueFromISValue(this.isAmplitudeControl.Value,
                                                                   this.MainForm.PLAPAngle,
                                                                   this.MainForm.PLLATAngle);
             decimal
-                lrA = DynamicSunAmplitudeRange.LATValueFromISValue(this.isAmplitudeControl.Value,
+                lrAmplitude = DynamicSunAmplitudeRange.LATValueFromISValue(this.isAmplitudeControl.Value,
                                                                    this.MainForm.PLAPAngle,
                                                                    this.MainForm.PLLATAngle);
 
@@ -728,11 +728,11 @@ namespace MotionControl
             // Here the maximum is set before the value, so that the normalized AP value is not
             // clamped against an old maximum.
             this.apAmplitudeControl.Maximum = DynamicSunApAmplitudeRange.GetMaximum(this.MainForm.PLAPAngle);
-            this.apAmplitudeControl.Value = DynamicSunApAmplitudeRange.Normalize(apA, this.MainForm.PLAPAngle);
+            this.apAmplitudeControl.Value = DynamicSunApAmplitudeRange.Normalize(apAmplitude, this.MainForm.PLAPAngle);
 
             this.lrCycleTimeControl.Value = IsCycleTimeRange.Normalize(this.MainForm.LrCycleTime);
             this.lrAmplitudeControl.Maximum = DynamicSunLrAmplitudeRange.GetMaximum(this.MainForm.PLLATAngle);
-            this.lrAmplitudeControl.Value = DynamicSunLrAmplitudeRange.Normalize(lrA, this.MainForm.PLLATAngle);
+            this.lrAmplitudeControl.Value = DynamicSunLrAmplitudeRange.Normalize(lrAmplitude, this.MainForm.PLLATAngle);
 
             this.gaCycleTimeControl.Value = GaCycleTimeRange.Normalize(this.MainForm.GaCycleTime);
 
