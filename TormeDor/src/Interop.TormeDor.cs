@@ -29,54 +29,53 @@ namespace TormeDor {
         /// </summary>
         public int m_dwCookie;
         public void OnReceiveChannel5() {
-            // Casting to object makes this a plain reference check rather than the delegate
-            // equality operator. With no handler set, the notification is dropped silently.
-            if ((object)m_OnReceiveChannel5Delegate != null) {
+            // With no handler set, the notification is dropped silently.
+            if (m_OnReceiveChannel5Delegate != null) {
                 m_OnReceiveChannel5Delegate();
             }
         }
         public void OnReceiveChannel6() {
-            if ((object)m_OnReceiveChannel6Delegate != null) {
+            if (m_OnReceiveChannel6Delegate != null) {
                 m_OnReceiveChannel6Delegate();
             }
         }
         public void OnReceiveChannel7() {
-            if ((object)m_OnReceiveChannel7Delegate != null) {
+            if (m_OnReceiveChannel7Delegate != null) {
                 m_OnReceiveChannel7Delegate();
             }
         }
         public void OnReceiveChannel9() {
-            if ((object)m_OnReceiveChannel9Delegate != null) {
+            if (m_OnReceiveChannel9Delegate != null) {
                 m_OnReceiveChannel9Delegate();
             }
         }
         public void OnBufferOverrunChannel5() {
-            if ((object)m_OnBufferOverrunChannel5Delegate != null) {
+            if (m_OnBufferOverrunChannel5Delegate != null) {
                 m_OnBufferOverrunChannel5Delegate();
             }
         }
         public void OnBufferOverrunChannel6() {
-            if ((object)m_OnBufferOverrunChannel6Delegate != null) {
+            if (m_OnBufferOverrunChannel6Delegate != null) {
                 m_OnBufferOverrunChannel6Delegate();
             }
         }
         public void OnBufferOverrunChannel7() {
-            if ((object)m_OnBufferOverrunChannel7Delegate != null) {
+            if (m_OnBufferOverrunChannel7Delegate != null) {
                 m_OnBufferOverrunChannel7Delegate();
             }
         }
         public void OnBufferOverrunChannel9() {
-            if ((object)m_OnBufferOverrunChannel9Delegate != null) {
+            if (m_OnBufferOverrunChannel9Delegate != null) {
                 m_OnBufferOverrunChannel9Delegate();
             }
         }
         public void OnReceiveChannel0() {
-            if ((object)m_OnReceiveChannel0Delegate != null) {
+            if (m_OnReceiveChannel0Delegate != null) {
                 m_OnReceiveChannel0Delegate();
             }
         }
         public void OnBufferOverrunChannel0() {
-            if ((object)m_OnBufferOverrunChannel0Delegate != null) {
+            if (m_OnBufferOverrunChannel0Delegate != null) {
                 m_OnBufferOverrunChannel0Delegate();
             }
         }
@@ -84,12 +83,12 @@ namespace TormeDor {
         /// Both arguments are passed on unchanged; neither the text nor the number is checked.
         /// </summary>
         public void OnProgress(string a, short b) {
-            if ((object)m_OnProgressDelegate != null) {
+            if (m_OnProgressDelegate != null) {
                 m_OnProgressDelegate(a, b);
             }
         }
         public void OnMessage(string a) {
-            if ((object)m_OnMessageDelegate != null) {
+            if (m_OnMessageDelegate != null) {
                 m_OnMessageDelegate(a);
             }
         }
