@@ -82,14 +82,14 @@ namespace TormeDor {
         /// <summary>
         /// Both arguments are passed on unchanged; neither the text nor the number is checked.
         /// </summary>
-        public void OnProgress(string a, short b) {
+        public void OnProgress(string description, short percentage) {
             if (m_OnProgressDelegate != null) {
-                m_OnProgressDelegate(a, b);
+                m_OnProgressDelegate(description, percentage);
             }
         }
-        public void OnMessage(string a) {
+        public void OnMessage(string message) {
             if (m_OnMessageDelegate != null) {
-                m_OnMessageDelegate(a);
+                m_OnMessageDelegate(message);
             }
         }
         /// <summary>
