@@ -115,14 +115,14 @@ namespace MotionControl
             }
 
             // 008PLX angle values
-            decimal toParseV;
-            decimal toParseH;
+            decimal verticalAngle;
+            decimal horizontalAngle;
             // The AP key feeds the vertical control and the LAT key feeds the horizontal one. A
             // missing or unparsable value gives 0 degrees.
-            decimal.TryParse(this.settingsKey.GetValue("008PLAPAngleOption", 0).ToString(), out toParseV);
-            decimal.TryParse(this.settingsKey.GetValue("008PLLATAngleOption", 0).ToString(), out toParseH);
-            this.verticalDegrees.Value = toParseV;
-            this.horizontalDegrees.Value = toParseH;
+            decimal.TryParse(this.settingsKey.GetValue("008PLAPAngleOption", 0).ToString(), out verticalAngle);
+            decimal.TryParse(this.settingsKey.GetValue("008PLLATAngleOption", 0).ToString(), out horizontalAngle);
+            this.verticalDegrees.Value = verticalAngle;
+            this.horizontalDegrees.Value = horizontalAngle;
         }
 
         private void rodStandardRadioButton_CheckedChanged(object sender, EventArgs e)
@@ -189,19 +189,19 @@ namespace MotionControl
             this.MainForm.RotTargetSize = targetSize;
 
             // save the ga simulation multiplier values
-            int GaSimulationMultiplier = this.gaSimulationChestRadioButton.Checked ? 1 : -1;
-            this.settingsKey.SetValue("GaSimulationMultiplier", GaSimulationMultiplier, RegistryValueKind.DWord);
-            this.MainForm.GaSimulationMultiplier = GaSimulationMultiplier;
+            int gaSimulationMultiplier = this.gaSimulationChestRadioButton.Checked ? 1 : -1;
+            this.settingsKey.SetValue("GaSimulationMultiplier", gaSimulationMultiplier, RegistryValueKind.DWord);
+            this.MainForm.GaSimulationMultiplier = gaSimulationMultiplier;
 
             // save the 008PLX angle values
-            decimal toInputV = this.verticalDegrees.Value;
-            decimal toInputH = this.horizontalDegrees.Value;
+            decimal verticalAngle = this.verticalDegrees.Value;
+            decimal horizontalAngle = this.horizontalDegrees.Value;
             // Saved as strings so the constructor can read them back with decimal.TryParse, like
             // the other decimal settings.
-            this.settingsKey.SetValue("008PLAPAngleOption", toInputV.ToString(), RegistryValueKind.String);
-            this.settingsKey.SetValue("008PLLATAngleOption", toInputH.ToString(), RegistryValueKind.String);
-            this.MainForm.PLAPAngle = toInputV;
-            this.MainForm.PLLATAngle = toInputH;
+            this.settingsKey.SetValue("008PLAPAngleOption", verticalAngle.ToString(), RegistryValueKind.String);
+            this.settingsKey.SetValue("008PLLATAngleOption", horizontalAngle.ToString(), RegistryValueKind.String);
+            this.MainForm.PLAPAngle = verticalAngle;
+            this.MainForm.PLLATAngle = horizontalAngle;
 
             // The event is raised only after Close, so handlers run once the dialog has closed and
             // all values are already saved and pushed to the main window.
