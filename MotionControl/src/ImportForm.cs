@@ -411,7 +411,7 @@ namespace MotionControl
         {
             get
             {
-                List<double> temp = new List<double>();
+                List<double> columnValues = new List<double>();
                 // Rows holding DBNull are skipped, so the list can be shorter than the table and
                 // later rows shift earlier in time.
                 foreach (DataRow row in importTable.Rows)
@@ -421,10 +421,10 @@ namespace MotionControl
                         // The combo box shows 1-based column numbers while its SelectedIndex is
                         // the 0-based column index. Each value is multiplied by invert (+1 or -1)
                         // and by ScaleFactor.
-                        temp.Add((double)row[columnComboBox.SelectedIndex] * invert * ScaleFactor);
+                        columnValues.Add((double)row[columnComboBox.SelectedIndex] * invert * ScaleFactor);
                     }
                 }
-                return temp;
+                return columnValues;
             }
         }
 
@@ -434,9 +434,9 @@ namespace MotionControl
         }
         #endregion
 
-        public ImportForm(DynamicPhantomModel typeMotion, decimal horizontalAngle)
+        public ImportForm(DynamicPhantomModel motionType, decimal horizontalAngle)
         {
-            _motionType = typeMotion;
+            _motionType = motionType;
             _horizontalAngle = horizontalAngle;
             // The fields are set and the handlers are attached only after InitializeComponent.
             // This keeps the designer's initial Value assignments from triggering redraws before a
@@ -571,7 +571,7 @@ namespace MotionControl
         /// </summary>
         private List<double> Normalize(List<double> data)
         {
-            List<double> temp = new List<double>();
+            List<double> normalized = new List<double>();
             double max = double.NaN;
             double min = double.NaN;
             foreach (double d in data)
@@ -589,18 +589,18 @@ namespace MotionControl
                 {
                     min = d;
                 }
-                temp.Add(d);
+                normalized.Add(d);
             }
             double range = Math.Abs(max - min);
             // This is a side effect: every call overwrites amplitude with half the raw range.
             // After OK it therefore holds the half-range of the final selection, because
             // okButton_Click calls Normalize last.
             amplitude = range / 2;
-            for (int i = 0; i < temp.Count; ++i)
+            for (int i = 0; i < normalized.Count; ++i)
             {
-                temp[i] = (range == 0) ? 0 : ((temp[i] - min) / range) * 2 - 1;
+                normalized[i] = (range == 0) ? 0 : ((normalized[i] - min) / range) * 2 - 1;
             }
-            return temp;
+            return normalized;
         }
 
         /// <summary>
@@ -610,12 +610,12 @@ namespace MotionControl
         /// </summary>
         private List<double> Smooth(List<double> data)
         {
-            List<double> temp = new List<double>();
+            List<double> smoothed = new List<double>();
             // When the data is too short for even one full window, an unsmoothed copy of the same
             // length is returned instead.
             if (smoothing >= (data.Count - smoothing))
             {
-                temp = data.GetRange(0, data.Count);
+                smoothed = data.GetRange(0, data.Count);
             }
             else
             {
@@ -627,10 +627,10 @@ namespace MotionControl
                         sum += data[j];
                     }
                     sum = sum / ((smoothing * 2) + 1);
-                    temp.Add(sum);
+                    smoothed.Add(sum);
                 }
             }
-            return temp;
+            return smoothed;
         }
 
         /// <summary>
