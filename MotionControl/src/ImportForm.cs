@@ -810,7 +810,7 @@ namespace MotionControl
             // example, first 1.0, last 0.4 and largest step 0.2 gives 3 steps of 0.2.
             int bridgeSteps = (int)Math.Ceiling(Math.Abs((firstValue - lastValue) / (maxSlope * SampleRate)));
             double bridgeStep = (firstValue - lastValue) / bridgeSteps;
-            List<double> leadIn, leadOut, result;
+            List<double> leadIn, leadOut;
             // Only bridgeSteps - 1 points are added, because the final step lands on the first
             // sample once the waveform repeats. In the example above this appends 0.6 and 0.8, and
             // the loop then continues at 1.0.
@@ -830,9 +830,7 @@ namespace MotionControl
             // Smooth drops smoothing samples from each end, and this range drops another smoothing
             // from each end. A selection of length L grows to L + 4 * smoothing, shrinks to L + 2
             // * smoothing, and returns to L, one output per looped sample.
-            result = Normalize(selection.GetRange(smoothing, selection.Count - 2 * smoothing));
-
-            selectedData = result;
+            selectedData = Normalize(selection.GetRange(smoothing, selection.Count - 2 * smoothing));
 
             name = nameTextBox.Text.Trim();
             this.Close();

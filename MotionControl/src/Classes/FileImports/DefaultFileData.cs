@@ -150,8 +150,7 @@ namespace MotionControl.Classes.FileImports
         {
             DataTable table = new DataTable(tableName);
 
-            List<string> data = FindData();
-            foreach (string line in data)
+            foreach (string line in FindData())
             {
                 string[] parsed = ParseLine(line);
 
