@@ -135,9 +135,9 @@ namespace MotionControl.Classes.FileImports
         /// </summary>
         protected List<string> FindData()
         {
-            foreach (string mark in DataMarkers)
+            foreach (string marker in DataMarkers)
             {
-                List<string> dataList = EverythingAfter(mark);
+                List<string> dataList = EverythingAfter(marker);
 
                 if (dataList.Count > 0)
                     return dataList;
@@ -216,17 +216,17 @@ namespace MotionControl.Classes.FileImports
         /// The marker line itself is left out and everything after it is kept, including any later
         /// marker lines.
         /// </summary>
-        protected List<string> EverythingAfter(string match)
+        protected List<string> EverythingAfter(string marker)
         {
             List<string> linesAfter = new List<string>();
-            bool kickOff = false;
+            bool markerFound = false;
 
             foreach (string line in contents)
             {
-                if (kickOff)
+                if (markerFound)
                     linesAfter.Add(line);
-                else if (line.Contains(match))
-                    kickOff = true;
+                else if (line.Contains(marker))
+                    markerFound = true;
             }
 
             return linesAfter;
