@@ -277,7 +277,7 @@ namespace TrioMotion.TrioPC_NET
         private void Update()
         {
             double t = clock.Elapsed.TotalSeconds;
-            int flag = (int)vr[0] & LoopSyncBit;
+            int loopSyncFlag = (int)vr[0] & LoopSyncBit;
 
             if (state == MoveStart && t >= MoveStartTime)
             {
@@ -290,7 +290,7 @@ namespace TrioMotion.TrioPC_NET
                     cycles = (int)Math.Min(Math.Floor((t - StartSyncTime) / cycleTime), loops);
 
                 state = (cycles >= loops) ? Idle : Running;
-                flag = (cycles % 2 == 1) ? LoopSyncBit : 0;
+                loopSyncFlag = (cycles % 2 == 1) ? LoopSyncBit : 0;
                 if (vr[34] == 1 && cycles > 0)
                 {
                     vr[56] = cycles;
@@ -301,7 +301,7 @@ namespace TrioMotion.TrioPC_NET
             if (state == Idle)
                 clock.Reset();
 
-            vr[0] = state | flag;
+            vr[0] = state | loopSyncFlag;
         }
         #endregion
     }
