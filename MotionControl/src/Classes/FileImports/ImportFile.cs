@@ -38,8 +38,6 @@ namespace MotionControl.Classes.FileImports
             this.filename = filename;
 
             string[] lines = File.ReadAllLines(filename);
-            //first line contains header info, so we don't need it.
-            string headerLine = lines.Length > 0 ? lines[0] : null;
 
             importedData = new DefaultFileData(lines);
         }
