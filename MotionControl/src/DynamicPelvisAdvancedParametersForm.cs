@@ -171,23 +171,23 @@ namespace MotionControl
 
 			MotionBase motion = MotionFactory.CreateDynamicPelvisRotational(isMotion, apMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-			double velocity = 0.0d;
+			double maxDelta = 0.0d;
 
-			double time = 0.0d;
+			double interval = 0.0d;
 			// A peak slope above 32 means the combined motion would move faster than the drive
 			// allows, so the cycle time is stretched until the peak speed falls to 32. Nothing
 			// changes when the limit is not exceeded.
-			if (motion.GetMaxSlope(0.0d, motion.CycleTime, out velocity, out time) > 32.0d)
+			if (motion.GetMaxSlope(0.0d, motion.CycleTime, out maxDelta, out interval) > 32.0d)
 			{
-				// Worked example: 1000 calculated samples and a peak slope of 0.064 give 1000 *
+				// Worked example: 1000 calculated samples and a maxDelta of 0.064 give 1000 *
 				// 0.064 / 32 = 2.0 as the new cycle time. The result is rounded to three places
 				// and clamped to the cycle time range.
-				double maxSmTime = motion.CalculatedSamples * velocity / 32.0d;
+				double newCycleTime = motion.CalculatedSamples * maxDelta / 32.0d;
 				// Differences of 0.05 or less are ignored, so small rounding gaps do not keep
 				// rewriting the cycle time.
-				if (!IsWithinTolerance((double)isCycleTimeControl.Value, maxSmTime, 0.05d))
+				if (!IsWithinTolerance((double)isCycleTimeControl.Value, newCycleTime, 0.05d))
 				{
-					isCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize((decimal)Math.Round(maxSmTime, 3));
+					isCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize((decimal)Math.Round(newCycleTime, 3));
 					// The AP cycle time is copied from the IS control after normalising, so both
 					// axes keep the same cycle time.
 					apCycleTimeControl.Value = isCycleTimeControl.Value;
@@ -275,23 +275,23 @@ namespace MotionControl
 
 			MotionBase motion = MotionFactory.CreateDynamicPelvisRotational(isMotion, apMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-			double velocity = 0.0d;
+			double maxDelta = 0.0d;
 
-			double time = 0.0d;
+			double interval = 0.0d;
 			// Here the speed limit is met by scaling down the larger of the two amplitudes instead
 			// of changing the cycle time. The other amplitude is then recomputed from the start
 			// angle, so their ratio stays tan(beta).
-			if (motion.GetMaxSlope(0.0d, motion.CycleTime, out velocity, out time) > 32.0d)
+			if (motion.GetMaxSlope(0.0d, motion.CycleTime, out maxDelta, out interval) > 32.0d)
 			{
 				double beta = (double)MainForm.RotStartPosition;
 
 				if (isAmplitudeControl.Value >= apAmplitudeControl.Value)
 				{
-					// The scale factor is time * 32 / velocity. Worked example: time 0.5 and
-					// velocity 40 give 0.4, so an amplitude of 10 becomes 4. A velocity of zero
+					// The scale factor is interval * 32 / maxDelta. Worked example: interval 0.5
+					// and maxDelta 40 give 0.4, so an amplitude of 10 becomes 4. A maxDelta of zero
 					// cannot reach this branch, because the peak slope must be above 32 to get
 					// here.
-					double isAmplitude = (double)isAmplitudeControl.Value * (time * 32.0d / velocity);
+					double isAmplitude = (double)isAmplitudeControl.Value * (interval * 32.0d / maxDelta);
 					// Changes of 0.5 or less are skipped, so rounding noise does not reset the
 					// amplitude.
 					if (!IsWithinTolerance((double)isAmplitudeControl.Value, isAmplitude, 0.5d))
@@ -302,7 +302,7 @@ namespace MotionControl
 				}
 				else
 				{
-					double apAmplitude = (double)apAmplitudeControl.Value * (time * 32.0d / velocity);
+					double apAmplitude = (double)apAmplitudeControl.Value * (interval * 32.0d / maxDelta);
 					if (!IsWithinTolerance((double)apAmplitudeControl.Value, apAmplitude, 0.5d))
 					{
 						apAmplitudeControl.Value = DynamicPelvisApAmplitudeRange.Normalize(isAmplitudeControl.Value, (decimal)apAmplitude, MainForm.RotTargetDistance);

@@ -92,7 +92,7 @@ namespace MotionControl
 		private void UpdateIsApCycleTime()
 		{
 			MotionBase motion;
-			double maxSlope = 0, minSlope = 0, newCycleTime;
+			double maxDelta = 0, interval = 0, newCycleTime;
 
 			var isMotion = MotionFactory.Create(MainForm.IsWaveform);
 			isMotion.Amplitude = (double)isAmplitudeControl.Value;
@@ -122,11 +122,11 @@ namespace MotionControl
 
 			// Reduces the combined motion to its steepest slope; 32.0 is the slope limit both
 			// cycle-time and amplitude correction use, so keep the two in step.
-			if (motion.GetMaxSlope(0, motion.CycleTime, out maxSlope, out minSlope) > 32.0)
+			if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
 			{
 				// Stretches the cycle in proportion to the excess slope, e.g. 100 samples with
-				// maxSlope 40 gives 100 * 40 / 32 = 125.
-				newCycleTime = motion.CalculatedSamples * maxSlope / 32.0;
+				// maxDelta 40 gives 100 * 40 / 32 = 125.
+				newCycleTime = motion.CalculatedSamples * maxDelta / 32.0;
 				// The tolerance stops a rewrite for a change under 0.05, so repeated edits do not
 				// keep nudging the cycle time.
 				if (!IsWithinTolerance((double)isCycleTimeControl.Value, newCycleTime, 0.05))
@@ -203,7 +203,7 @@ namespace MotionControl
 		private void UpdateIsApAmplitude()
 		{
 			MotionBase motion;
-			double maxSlope = 0, minSlope = 0;
+			double maxDelta = 0, interval = 0;
 			double beta;
 
 			var isMotion = MotionFactory.Create(MainForm.IsWaveform);
@@ -232,7 +232,7 @@ namespace MotionControl
 			motion = MotionFactory.CreateDynamicPelvisRotational(isMotion, apMotion,
 				(double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-			if (motion.GetMaxSlope(0, motion.CycleTime, out maxSlope, out minSlope) > 32.0)
+			if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 32.0)
 			{
 				// The stored start angle is held fixed so that scaling one amplitude keeps the
 				// is/ap ratio.
@@ -245,8 +245,8 @@ namespace MotionControl
 					var isAmp = (double)isAmplitudeControl.Value;
 					// Scale factor from the slope extremes the motion reports; it is applied only
 					// when it moves the amplitude by more than 0.5.
-					var ap = (minSlope * 32.0 / maxSlope);
-					isAmp = isAmp * ap;
+					var scale = (interval * 32.0 / maxDelta);
+					isAmp = isAmp * scale;
 
 					if (!IsWithinTolerance((double)isAmplitudeControl.Value, isAmp, 0.5))
 					{
@@ -258,8 +258,8 @@ namespace MotionControl
 				else
 				{
 					var apAmp = (double)apAmplitudeControl.Value;
-					var ap = (minSlope * 32.0 / maxSlope);
-					apAmp = apAmp * ap;
+					var scale = (interval * 32.0 / maxDelta);
+					apAmp = apAmp * scale;
 
 					if (!IsWithinTolerance((double)apAmplitudeControl.Value, apAmp, 0.5))
 					{
