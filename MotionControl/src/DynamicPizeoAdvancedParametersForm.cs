@@ -176,8 +176,8 @@ namespace MotionControl
         private void UpdateIsCycleTime()
         {
             MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            double maxDelta = 0;
+            double interval = 0;
 
             m = MotionFactory.Create(MainForm.IsWaveform);
             m.Amplitude = (double)isAmplitudeControl.Value;
@@ -185,13 +185,13 @@ namespace MotionControl
             if (MainForm.IsWaveform == MotionType.Custom && !string.IsNullOrEmpty(MainForm.IsWaveformName) && MainForm.Data.ContainsKey(MainForm.IsWaveformName))
                 ((MotionCustom)m).Load(MainForm.Data[MainForm.IsWaveformName]);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlope)
+            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlope)
             {
-                // GetMaxSlope reports the shortest sample spacing in minimumDistanceRef, so
-                // stretching the cycle to samples × spacing / MaxSlope brings the steepest step
-                // down to the limit. For example, 400 samples with a spacing of 0.4 gives 400 ×
+                // GetMaxSlope reports the largest step between two samples in maxDelta, so
+                // stretching the cycle to samples × maxDelta / MaxSlope brings the steepest step
+                // down to the limit. For example, 400 samples with a maxDelta of 0.4 gives 400 ×
                 // 0.4 / 32 = 5 seconds.
-                double cycleTime = m.CalculatedSamples * minimumDistanceRef / MaxSlope;
+                double cycleTime = m.CalculatedSamples * maxDelta / MaxSlope;
                 // The cycle time is only rewritten when it is more than 0.05 away from the
                 // computed value. Setting it raises isCycleTimeControl_ValueChanged, which calls
                 // UpdateIsAmplitude, so the tolerance is what stops the two corrections from
@@ -212,8 +212,8 @@ namespace MotionControl
         private void UpdateIsAmplitude()
         {
             MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            double maxDelta = 0;
+            double interval = 0;
 
             m = MotionFactory.Create(MainForm.IsWaveform);
             m.Amplitude = (double)isAmplitudeControl.Value;
@@ -221,12 +221,12 @@ namespace MotionControl
             if (MainForm.IsWaveform == MotionType.Custom && !string.IsNullOrEmpty(MainForm.IsWaveformName) && MainForm.Data.ContainsKey(MainForm.IsWaveformName))
                 ((MotionCustom)m).Load(MainForm.Data[MainForm.IsWaveformName]);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlope)
+            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlope)
             {
-                // This scales the amplitude by maximumDistanceRef × MaxSlope / minimumDistanceRef
+                // This scales the amplitude by interval × MaxSlope / maxDelta
                 // to pull the steepest step back under MaxSlope. If the ratio is 0.8, an amplitude
                 // of 10 becomes 8.
-                double amplitude = (double)isAmplitudeControl.Value * (maximumDistanceRef * MaxSlope / minimumDistanceRef);
+                double amplitude = (double)isAmplitudeControl.Value * (interval * MaxSlope / maxDelta);
                 // The wider 0.5 tolerance leaves small overshoots alone, so that changing the
                 // amplitude here does not bounce back into UpdateIsCycleTime through the amplitude
                 // ValueChanged handler.
@@ -366,8 +366,8 @@ namespace MotionControl
         private void UpdateApLrCycleTime()
         {
             MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            double maxDelta = 0;
+            double interval = 0;
             double cycleTime;
 
             MotionBase ap = MotionFactory.Create(apWaveformControl.SelectedValue);
@@ -389,12 +389,12 @@ namespace MotionControl
             // the combination is not.
             m = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlopeRTIP)
+            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
                 // This is the rotational counterpart of UpdateIsCycleTime, checked against
                 // MaxSlopeRTIP on the combined AP/LR motion. The new cycle time is written to both
                 // axes because the two cycle times are kept equal.
-                cycleTime = m.CalculatedSamples * minimumDistanceRef / MaxSlopeRTIP;
+                cycleTime = m.CalculatedSamples * maxDelta / MaxSlopeRTIP;
                 if (!IsWithinTolerance((double)apCycleTimeControl.Value, cycleTime, 0.05))
                 {
                     apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize((decimal)Math.Round(cycleTime, 3));
@@ -471,8 +471,8 @@ namespace MotionControl
         private void UpdateApLrAmplitude()
         {
             MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            double maxDelta = 0;
+            double interval = 0;
             double amplitude;
 
             MotionBase ap = MotionFactory.Create(apWaveformControl.SelectedValue);
@@ -491,7 +491,7 @@ namespace MotionControl
 
             m = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlopeRTIP)
+            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
                 // The angle is read from MainForm.RotStartPosition, not from the control, so it is
                 // the last value stored by the start-position handlers.
@@ -501,7 +501,7 @@ namespace MotionControl
                 // matches the start position.
                 if (apAmplitudeControl.Value >= lrAmplitudeControl.Value)
                 {
-                    amplitude = (double)apAmplitudeControl.Value * (maximumDistanceRef * MaxSlopeRTIP / minimumDistanceRef);
+                    amplitude = (double)apAmplitudeControl.Value * (interval * MaxSlopeRTIP / maxDelta);
                     if (!IsWithinTolerance((double)apAmplitudeControl.Value, amplitude, 0.5))
                     {
                         apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(amplitude, 2), MainForm.Rod4DCT);
@@ -510,7 +510,7 @@ namespace MotionControl
                 }
                 else
                 {
-                    amplitude = (double)lrAmplitudeControl.Value * (maximumDistanceRef * MaxSlopeRTIP / minimumDistanceRef);
+                    amplitude = (double)lrAmplitudeControl.Value * (interval * MaxSlopeRTIP / maxDelta);
                     if (!IsWithinTolerance((double)lrAmplitudeControl.Value, amplitude, 0.5))
                     {
                         lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(amplitude, 2), MainForm.Rod4DCT);

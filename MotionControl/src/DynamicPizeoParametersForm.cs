@@ -186,14 +186,14 @@ namespace MotionControl
                 ((MotionCustom)isMotion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            double minIsSlope;
-            double maxIsSlope;
+            double maxDelta;
+            double interval;
 
             // Check max slope
-            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out minIsSlope, out maxIsSlope) > 32)
+            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out maxDelta, out interval) > 32)
             {
                 // Calculate and set new cycle time
-                var newCycleTime = (double)isMotion.CalculatedSamples * minIsSlope / 32;
+                var newCycleTime = (double)isMotion.CalculatedSamples * maxDelta / 32;
 
                 // The tolerance skips changes of 0.05 or less. Each assignment fires ValueChanged
                 // again, so this keeps near-equal results from starting another round.
@@ -248,14 +248,14 @@ namespace MotionControl
                 ((MotionCustom)isMotion).Load(this.MainForm.Data[this.MainForm.IsWaveformName]);
             }
 
-            double minIsSlope;
-            double maxIsSlope;
+            double maxDelta;
+            double interval;
 
             // Check max slope
-            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out minIsSlope, out maxIsSlope) > 32)
+            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out maxDelta, out interval) > 32)
             {
                 // Calculate and set new amplitude
-                var newAmplitude = (double)this.isAmplitudeControl.Value * (maxIsSlope * 32 / minIsSlope);
+                var newAmplitude = (double)this.isAmplitudeControl.Value * (interval * 32 / maxDelta);
                 // Changes of 0.5 or less are skipped, so repeated ValueChanged events settle.
                 if (!this.IsWithinTolerance((double)this.isAmplitudeControl.Value, newAmplitude, 0.5))
                 {
@@ -315,14 +315,14 @@ namespace MotionControl
 
             MotionBase motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)this.MainForm.RotStartPosition, (double)this.MainForm.RotTargetDistance);
 
-            double minSlope;
-            double maxSlope;
+            double maxDelta;
+            double interval;
 
             // Check max slope
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minSlope, out maxSlope) > 220)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 220)
             {
                 // Calculate and set new cycle time
-                var newCycleTime = motion.CalculatedSamples * minSlope / 220;
+                var newCycleTime = motion.CalculatedSamples * maxDelta / 220;
 
                 // Update cycle time control
                 if (!this.IsWithinTolerance((double)this.apCycleTimeControl.Value, newCycleTime, 0.05))
@@ -437,11 +437,11 @@ namespace MotionControl
 
             MotionBase motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)(this.MainForm.RotStartPosition), (double)this.MainForm.RotTargetDistance);
 
-            double minSlope;
-            double maxSlope;
+            double maxDelta;
+            double interval;
 
             // Check max slope
-            if (motion.GetMaxSlope(0, motion.CycleTime, out minSlope, out maxSlope) > 220)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > 220)
             {
                 // The angle is read before any amplitude is assigned. That assignment fires the
                 // amplitude handler, which recomputes RotStartPosition from the changed pair.
@@ -451,7 +451,7 @@ namespace MotionControl
                 if (this.apAmplitudeControl.Value >= this.lrAmplitudeControl.Value)
                 {
                     // Calculate and set new A/P amplitude
-                    var newApAmplitude = (double)this.apAmplitudeControl.Value * (maxSlope * 220 / minSlope);
+                    var newApAmplitude = (double)this.apAmplitudeControl.Value * (interval * 220 / maxDelta);
                     if (!this.IsWithinTolerance((double)this.apAmplitudeControl.Value, newApAmplitude, 0.5))
                     {
                         this.apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(newApAmplitude, 2), this.MainForm.Rod4DCT);
@@ -461,7 +461,7 @@ namespace MotionControl
                 else
                 {
                     // Calculate and set new Lr amplitude
-                    var newLrAmplitude = (double)this.lrAmplitudeControl.Value * (maxSlope * 220 / minSlope);
+                    var newLrAmplitude = (double)this.lrAmplitudeControl.Value * (interval * 220 / maxDelta);
                     if (!this.IsWithinTolerance((double)this.lrAmplitudeControl.Value, newLrAmplitude, 0.5))
                     {
                         this.lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(newLrAmplitude, 2), this.MainForm.Rod4DCT);
