@@ -210,25 +210,25 @@ namespace MotionControl
         /// </summary>
         private void UpdateGaCycleTimeAndAmplitude()
         {
-            MotionBase gaMotionType;
-            double fMax, tMax;
+            MotionBase gaMotion;
+            double maxDelta, interval;
 
-            gaMotionType = MotionFactory.Create(MainForm.GaWaveform);
-            gaMotionType.Amplitude = (double)gaAmplitudeControl.Value;
-            gaMotionType.CycleTime = (double)gaCycleTimeControl.Value;
+            gaMotion = MotionFactory.Create(MainForm.GaWaveform);
+            gaMotion.Amplitude = (double)gaAmplitudeControl.Value;
+            gaMotion.CycleTime = (double)gaCycleTimeControl.Value;
             // For a Custom waveform, the recorded samples are loaded only when MainForm.Data holds
             // an entry under the waveform name. Otherwise the motion is built from its generated
             // shape alone.
             if (MainForm.GaWaveform == MotionType.Custom && !string.IsNullOrEmpty(MainForm.GaWaveformName) && MainForm.Data.ContainsKey(MainForm.GaWaveformName))
             {
-                ((MotionCustom)gaMotionType).Load(MainForm.Data[MainForm.GaWaveformName]);
+                ((MotionCustom)gaMotion).Load(MainForm.Data[MainForm.GaWaveformName]);
             }
 
-            if (gaMotionType.GetMaxSlope(0, gaMotionType.CycleTime, out fMax, out tMax) > 32d)
+            if (gaMotion.GetMaxSlope(0, gaMotion.CycleTime, out maxDelta, out interval) > 32d)
             {
-                // New cycle time = CalculatedSamples * fMax / 32. For example, 120 samples with
-                // fMax 0.8 gives 120 * 0.8 / 32 = 3 seconds.
-                var gaCycleTime = gaMotionType.CalculatedSamples * fMax / 32d;
+                // New cycle time = CalculatedSamples * maxDelta / 32. For example, 120 samples with
+                // maxDelta 0.8 gives 120 * 0.8 / 32 = 3 seconds.
+                var gaCycleTime = gaMotion.CalculatedSamples * maxDelta / 32d;
                 if (!IsWithinTolerance((double)gaCycleTimeControl.Value, gaCycleTime, 0.05))
                 {
                     // The result is rounded to 3 decimals and clamped to the surrogate cycle time
@@ -339,12 +339,12 @@ namespace MotionControl
         private void cardiacCycleTimeControl_ValueChanged(object sender, EventArgs e)
         {
             var cycleTime = cardiacCycleTimeControl.Value;
-            var currentBPM = CardiacDataCache.BPM;
-            var currentCTBPM = bpmCtrl.Value;
-            var calculatedBPM = (int)Math.Round(decimal.Divide(currentBPM, cycleTime));
+            var referenceBPM = CardiacDataCache.BPM;
+            var currentBPM = bpmCtrl.Value;
+            var calculatedBPM = (int)Math.Round(decimal.Divide(referenceBPM, cycleTime));
             // The comparison stops the loop with bpmCtrl_ValueChanged, because each handler sets
             // the other control only when the values differ.
-            if (currentCTBPM != calculatedBPM)
+            if (currentBPM != calculatedBPM)
             {
                 bpmCtrl.Value = calculatedBPM;
             }
@@ -364,13 +364,13 @@ namespace MotionControl
         private void bpmCtrl_ValueChanged(object sender, EventArgs e)
         {
             var bpm = bpmCtrl.Value;
-            var currentBPM = cardiacCycleTimeControl.Value;
+            var currentCycleTime = cardiacCycleTimeControl.Value;
             // Cycle time = reference BPM / BPM. For example, 60 / 75 = 0.8 seconds. This value is
             // not rounded, so it can differ slightly from the cycle time that produced the BPM.
-            var calculatedBPM = decimal.Divide((decimal)CardiacDataCache.BPM, (decimal)bpm);
-            if (currentBPM != calculatedBPM)
+            var calculatedCycleTime = decimal.Divide((decimal)CardiacDataCache.BPM, (decimal)bpm);
+            if (currentCycleTime != calculatedCycleTime)
             {
-                cardiacCycleTimeControl.Value = calculatedBPM;
+                cardiacCycleTimeControl.Value = calculatedCycleTime;
             }
 
             MainForm.BeatsPerMinute = bpm;
