@@ -35,9 +35,9 @@ namespace MotionControl
                 using (RegistryKey companyKey = softwareKey.CreateSubKey(Application.CompanyName))
                 using (settingsKey = companyKey.CreateSubKey(Application.ProductName))
                 {
-                    decimal number = 0;
-                    decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out number);
-                    return number;
+                    decimal targetDistance = 0;
+                    decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out targetDistance);
+                    return targetDistance;
                 }
             }
         }
@@ -289,14 +289,14 @@ namespace MotionControl
             MainForm.ApWaveform = apWaveformControl.SelectedValue;
             MainForm.ApWaveformName = apWaveformControl.SelectedName;
 
-            string axis = MainForm.ApWaveformName;
+            string customWaveformName = MainForm.ApWaveformName;
             // For a custom waveform, amplitude and cycle time come from the loaded data. The cycle
             // time is the sample rate × the sample count; for example, 0.01 × 400 = 4 seconds.
-            if (MainForm.ApWaveform == MotionType.Custom && !string.IsNullOrEmpty(axis) && MainForm.Data.ContainsKey(axis))
+            if (MainForm.ApWaveform == MotionType.Custom && !string.IsNullOrEmpty(customWaveformName) && MainForm.Data.ContainsKey(customWaveformName))
             { 
-                apAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[axis];
+                apAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[customWaveformName];
 
-                apCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[axis] * MainForm.Data[axis].Count;
+                apCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[customWaveformName] * MainForm.Data[customWaveformName].Count;
             }
 
             UpdateApLrCycleTime();
@@ -315,12 +315,12 @@ namespace MotionControl
             MainForm.LrWaveformName = lrWaveformControl.SelectedName;
             
             // update the cycle time control
-            string axis = MainForm.LrWaveformName;
-            if (MainForm.LrWaveform == MotionType.Custom && !string.IsNullOrEmpty(axis) && MainForm.Data.ContainsKey(axis))
+            string customWaveformName = MainForm.LrWaveformName;
+            if (MainForm.LrWaveform == MotionType.Custom && !string.IsNullOrEmpty(customWaveformName) && MainForm.Data.ContainsKey(customWaveformName))
             { 
-                lrAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[axis];
+                lrAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[customWaveformName];
                 
-                lrCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[axis] * MainForm.Data[axis].Count;
+                lrCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[customWaveformName] * MainForm.Data[customWaveformName].Count;
             }
 
             UpdateApLrCycleTime();
@@ -718,9 +718,9 @@ namespace MotionControl
             motionTypes.Add(new MotionTypeItem("Sharkfin", MotionType.Sharkfin));
             // Every entry in MainForm.Data is offered as a custom waveform under its own key,
             // after the five built-in types.
-            foreach (string axis in MainForm.Data.Keys)
+            foreach (string name in MainForm.Data.Keys)
             {
-                motionTypes.Add(new MotionTypeItem(axis, MotionType.Custom));
+                motionTypes.Add(new MotionTypeItem(name, MotionType.Custom));
             }
 
             // The stored values are captured before any control is set, because setting a control

@@ -106,9 +106,9 @@ namespace MotionControl
                 using (RegistryKey companyKey = this.softwareKey.CreateSubKey(Application.CompanyName))
                 using (this.settingsKey = companyKey.CreateSubKey(Application.ProductName))
                 {
-                    decimal rtd = 0;
-                    decimal.TryParse(this.settingsKey.GetValue("RotTargetDistance", 0).ToString(), out rtd);
-                    return rtd;
+                    decimal targetDistance = 0;
+                    decimal.TryParse(this.settingsKey.GetValue("RotTargetDistance", 0).ToString(), out targetDistance);
+                    return targetDistance;
                 }
             }
         }
