@@ -825,7 +825,7 @@ namespace MotionControl
             MainForm.GatingEnabled = cbGatingOn.Checked;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cbInvertGating_CheckedChanged(object sender, EventArgs e)
         {
             MainForm.InvertGating = cbInvertGating.Checked;
         }
@@ -1178,7 +1178,7 @@ namespace MotionControl
             this.cbInvertGating.TabIndex = 10;
             this.cbInvertGating.Text = "Invert";
             this.cbInvertGating.UseVisualStyleBackColor = true;
-            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.cbInvertGating_CheckedChanged);
             // 
             // cbGatingOn
             // 
