@@ -80,7 +80,7 @@ namespace MotionControl
             isStartPositionControl.Amplitude = isAmplitudeControl.Maximum;
             isStartPositionControl.ValueChanged += new EventHandler(isStartPositionControl_ValueChanged);
 
-            gateOnAmplitudeConrol.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
+            gateOnAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
             gateOffAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOffControl_ValueChanged);
 
             // antero posterior controls
@@ -263,7 +263,7 @@ namespace MotionControl
 
         void amplitudeGateOnControl_ValueChanged(object sender, EventArgs e)
         {
-            MainForm.GateOnAmplitude = gateOnAmplitudeConrol.Value;
+            MainForm.GateOnAmplitude = gateOnAmplitudeControl.Value;
         }
 
         void amplitudeGateOffControl_ValueChanged(object sender, EventArgs e)
@@ -786,7 +786,7 @@ namespace MotionControl
 
             cbGatingOn.Checked = MainForm.GatingEnabled;
             cbInvertGating.Checked = MainForm.InvertGating;
-            gateOnAmplitudeConrol.Value = MainForm.GateOnAmplitude;
+            gateOnAmplitudeControl.Value = MainForm.GateOnAmplitude;
             gateOffAmplitudeControl.Value = MainForm.GateOffAmplitude;
 
             // Both radio buttons are set explicitly, because only the Increasing buttons have
@@ -871,7 +871,7 @@ namespace MotionControl
             this.cbInvertGating = new System.Windows.Forms.CheckBox();
             this.cbGatingOn = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.gateOnAmplitudeConrol = new MotionControl.Classes.Controls.StartPositionControl();
+            this.gateOnAmplitudeControl = new MotionControl.Classes.Controls.StartPositionControl();
             this.rbGateOnIncreasing = new System.Windows.Forms.RadioButton();
             this.rbGateOnDecreasing = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -1194,7 +1194,7 @@ namespace MotionControl
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.gateOnAmplitudeConrol);
+            this.groupBox2.Controls.Add(this.gateOnAmplitudeControl);
             this.groupBox2.Controls.Add(this.rbGateOnIncreasing);
             this.groupBox2.Controls.Add(this.rbGateOnDecreasing);
             this.groupBox2.Location = new System.Drawing.Point(7, 79);
@@ -1206,17 +1206,17 @@ namespace MotionControl
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Gate On";
             // 
-            // gateOnAmplitudeConrol
+            // gateOnAmplitudeControl
             // 
-            this.gateOnAmplitudeConrol.Amplitude = new decimal(new int[] { 25, 0, 0, 0 });
-            this.gateOnAmplitudeConrol.BackColor = System.Drawing.SystemColors.Window;
-            this.gateOnAmplitudeConrol.LabelText = "Amplitude";
-            this.gateOnAmplitudeConrol.Location = new System.Drawing.Point(3, 23);
-            this.gateOnAmplitudeConrol.Margin = new System.Windows.Forms.Padding(0);
-            this.gateOnAmplitudeConrol.Name = "gateOnAmplitudeConrol";
-            this.gateOnAmplitudeConrol.Size = new System.Drawing.Size(310, 64);
-            this.gateOnAmplitudeConrol.TabIndex = 0;
-            this.gateOnAmplitudeConrol.Value = new decimal(new int[] { 0, 0, 0, 0 });
+            this.gateOnAmplitudeControl.Amplitude = new decimal(new int[] { 25, 0, 0, 0 });
+            this.gateOnAmplitudeControl.BackColor = System.Drawing.SystemColors.Window;
+            this.gateOnAmplitudeControl.LabelText = "Amplitude";
+            this.gateOnAmplitudeControl.Location = new System.Drawing.Point(3, 23);
+            this.gateOnAmplitudeControl.Margin = new System.Windows.Forms.Padding(0);
+            this.gateOnAmplitudeControl.Name = "gateOnAmplitudeConrol";
+            this.gateOnAmplitudeControl.Size = new System.Drawing.Size(310, 64);
+            this.gateOnAmplitudeControl.TabIndex = 0;
+            this.gateOnAmplitudeControl.Value = new decimal(new int[] { 0, 0, 0, 0 });
             // 
             // rbGateOnIncreasing
             // 
@@ -1345,7 +1345,7 @@ namespace MotionControl
         private ResearchModeControl lrResearchModeControl;
         private System.Windows.Forms.TabPage gatingTabPage;
         private StartPositionControl gateOffAmplitudeControl;
-        private StartPositionControl gateOnAmplitudeConrol;
+        private StartPositionControl gateOnAmplitudeControl;
         private System.Windows.Forms.RadioButton rbGateOffDecreasing;
         private System.Windows.Forms.RadioButton rbGateOffIncreasing;
         private System.Windows.Forms.RadioButton rbGateOnDecreasing;
