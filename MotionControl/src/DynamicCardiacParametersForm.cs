@@ -33,13 +33,13 @@ namespace MotionControl
         private TabPage IsTabPage;
         private AmplitudeControl isAmplitudeControl;
         private GroupBox gbView;
-        private RadioButton rcCenter;
+        private RadioButton rbCenter;
         private RadioButton rbApex;
         private RadioButton rbAorta;
         private GroupBox gbIncludeBreathing;
         private Label lblBCTSec;
         private GroupBox gbCombinedCycleTime;
-        private RadioButton rbCombinedCycleTimeCieling;
+        private RadioButton rbCombinedCycleTimeCeiling;
         private RadioButton rbCombinedCycleTimeFloor;
         private Label lblBCT;
         private NumericUpDown nudBreathingCycleTime;
@@ -122,7 +122,7 @@ namespace MotionControl
             isAmplitudeControlCombined.Enabled = false;
             nudBreathingCycleTime.Enabled = false;
             rbCombinedCycleTimeFloor.Enabled = false;
-            rbCombinedCycleTimeCieling.Enabled = false;
+            rbCombinedCycleTimeCeiling.Enabled = false;
             lblSignal.Enabled = false;
             lblBCT.Enabled = false;
             lblBCTSec.Enabled = false;
@@ -382,7 +382,7 @@ namespace MotionControl
             this.cmbSignal.Enabled = cbBreathing.Checked;
             this.nudBreathingCycleTime.Enabled = cbBreathing.Checked;
             this.rbCombinedCycleTimeFloor.Enabled = cbBreathing.Checked;
-            this.rbCombinedCycleTimeCieling.Enabled = cbBreathing.Checked;
+            this.rbCombinedCycleTimeCeiling.Enabled = cbBreathing.Checked;
             this.gbCombinedCycleTime.Enabled = cbBreathing.Checked;
             this.lblSignal.Enabled = cbBreathing.Checked;
             this.lblBCT.Enabled = cbBreathing.Checked;
@@ -448,7 +448,7 @@ namespace MotionControl
             }
         }
 
-        private void rbCombinedCycleTimeCieling_CheckedChanged(object sender, EventArgs e)
+        private void rbCombinedCycleTimeCeiling_CheckedChanged(object sender, EventArgs e)
         {
             if (cbBreathing.Checked)
             {
@@ -574,19 +574,19 @@ namespace MotionControl
                 decimal fIntervals = Convert.ToDecimal(floor);
                 decimal cIntervals = Convert.ToDecimal(ceiling);
                 decimal fCalculation = decimal.Divide(cycleTime, fIntervals);
-                rbCombinedCycleTimeCieling.Text = fCalculation.ToString("#.000") + " sec";
+                rbCombinedCycleTimeCeiling.Text = fCalculation.ToString("#.000") + " sec";
                 decimal cCalculation = decimal.Divide(cycleTime, cIntervals);
                 rbCombinedCycleTimeFloor.Text = cCalculation.ToString("#.000") + " sec";
                 // When the ratio is already whole, both choices are equal, so the ceiling is
                 // disabled and the floor is forced.
                 if (fCalculation == cCalculation)
                 {
-                    rbCombinedCycleTimeCieling.Enabled = false;
+                    rbCombinedCycleTimeCeiling.Enabled = false;
                     rbCombinedCycleTimeFloor.Checked = true;
                 }
                 else
                 {
-                    rbCombinedCycleTimeCieling.Enabled = true;
+                    rbCombinedCycleTimeCeiling.Enabled = true;
                 }
                 #endregion
             }
@@ -605,15 +605,15 @@ namespace MotionControl
                 decimal fCalculation = fIntervals * cycleTime;
                 decimal cCalculation = cIntervals * cycleTime;
                 rbCombinedCycleTimeFloor.Text = fCalculation.ToString("#.000") + " sec";
-                rbCombinedCycleTimeCieling.Text = cCalculation.ToString("#.000") + " sec";
+                rbCombinedCycleTimeCeiling.Text = cCalculation.ToString("#.000") + " sec";
                 if (floor == ceiling)
                 {
-                    rbCombinedCycleTimeCieling.Enabled = false;
+                    rbCombinedCycleTimeCeiling.Enabled = false;
                     rbCombinedCycleTimeFloor.Checked = true;
                 }
                 else
                 {
-                    rbCombinedCycleTimeCieling.Enabled = true;
+                    rbCombinedCycleTimeCeiling.Enabled = true;
                 }
                 #endregion
             }
@@ -654,7 +654,7 @@ namespace MotionControl
             {
                 return (double)(rbCombinedCycleTimeFloor.Checked
                     ? Convert.ToDecimal(rbCombinedCycleTimeFloor.Text.Substring(0, rbCombinedCycleTimeFloor.Text.IndexOf(" ")))
-                    : Convert.ToDecimal(rbCombinedCycleTimeCieling.Text.Substring(0, rbCombinedCycleTimeCieling.Text.IndexOf(" "))));
+                    : Convert.ToDecimal(rbCombinedCycleTimeCeiling.Text.Substring(0, rbCombinedCycleTimeCeiling.Text.IndexOf(" "))));
             }
 
             double cycleTimeCurrent = 0;
@@ -729,7 +729,7 @@ namespace MotionControl
             this.cbBreathing.Checked = isBreathingCombinedWithCardiac;
             this.rbAorta.Checked = (MainForm.IsCardiacView == CardiacIsView.Aorta);
             this.rbApex.Checked = (MainForm.IsCardiacView == CardiacIsView.Apex);
-            this.rcCenter.Checked = (MainForm.IsCardiacView == CardiacIsView.Center);
+            this.rbCenter.Checked = (MainForm.IsCardiacView == CardiacIsView.Center);
         }
 
         private void ParametersForm_LocationChanged(object sender, EventArgs e)
@@ -997,7 +997,7 @@ namespace MotionControl
             this.isAmplitudeControlCombined = new AmplitudeControl();
             this.lblBCTSec = new Label();
             this.gbCombinedCycleTime = new GroupBox();
-            this.rbCombinedCycleTimeCieling = new RadioButton();
+            this.rbCombinedCycleTimeCeiling = new RadioButton();
             this.rbCombinedCycleTimeFloor = new RadioButton();
             this.lblBCT = new Label();
             this.nudBreathingCycleTime = new NumericUpDown();
@@ -1005,7 +1005,7 @@ namespace MotionControl
             this.cmbSignal = new ComboBox();
             this.cbBreathing = new CheckBox();
             this.gbView = new GroupBox();
-            this.rcCenter = new RadioButton();
+            this.rbCenter = new RadioButton();
             this.rbApex = new RadioButton();
             this.rbAorta = new RadioButton();
             this.isAmplitudeControl = new AmplitudeControl();
@@ -1267,7 +1267,7 @@ namespace MotionControl
             //
             // gbCombinedCycleTime
             //
-            this.gbCombinedCycleTime.Controls.Add(this.rbCombinedCycleTimeCieling);
+            this.gbCombinedCycleTime.Controls.Add(this.rbCombinedCycleTimeCeiling);
             this.gbCombinedCycleTime.Controls.Add(this.rbCombinedCycleTimeFloor);
             this.gbCombinedCycleTime.Location = new System.Drawing.Point(12, 228);
             this.gbCombinedCycleTime.Margin = new System.Windows.Forms.Padding(4);
@@ -1278,17 +1278,17 @@ namespace MotionControl
             this.gbCombinedCycleTime.TabStop = false;
             this.gbCombinedCycleTime.Text = "Actual Breathing Cycle Time:";
             //
-            // rbCombinedCycleTimeCieling
+            // rbCombinedCycleTimeCeiling
             //
-            this.rbCombinedCycleTimeCieling.AutoSize = true;
-            this.rbCombinedCycleTimeCieling.Location = new System.Drawing.Point(137, 25);
-            this.rbCombinedCycleTimeCieling.Margin = new System.Windows.Forms.Padding(4);
-            this.rbCombinedCycleTimeCieling.Name = "rbCombinedCycleTimeCieling";
-            this.rbCombinedCycleTimeCieling.Size = new System.Drawing.Size(91, 21);
-            this.rbCombinedCycleTimeCieling.TabIndex = 1;
-            this.rbCombinedCycleTimeCieling.Text = "4.000 sec";
-            this.rbCombinedCycleTimeCieling.UseVisualStyleBackColor = true;
-            this.rbCombinedCycleTimeCieling.CheckedChanged += new System.EventHandler(this.rbCombinedCycleTimeCieling_CheckedChanged);
+            this.rbCombinedCycleTimeCeiling.AutoSize = true;
+            this.rbCombinedCycleTimeCeiling.Location = new System.Drawing.Point(137, 25);
+            this.rbCombinedCycleTimeCeiling.Margin = new System.Windows.Forms.Padding(4);
+            this.rbCombinedCycleTimeCeiling.Name = "rbCombinedCycleTimeCieling";
+            this.rbCombinedCycleTimeCeiling.Size = new System.Drawing.Size(91, 21);
+            this.rbCombinedCycleTimeCeiling.TabIndex = 1;
+            this.rbCombinedCycleTimeCeiling.Text = "4.000 sec";
+            this.rbCombinedCycleTimeCeiling.UseVisualStyleBackColor = true;
+            this.rbCombinedCycleTimeCeiling.CheckedChanged += new System.EventHandler(this.rbCombinedCycleTimeCeiling_CheckedChanged);
             //
             // rbCombinedCycleTimeFloor
             //
@@ -1363,7 +1363,7 @@ namespace MotionControl
             //
             // gbView
             //
-            this.gbView.Controls.Add(this.rcCenter);
+            this.gbView.Controls.Add(this.rbCenter);
             this.gbView.Controls.Add(this.rbApex);
             this.gbView.Controls.Add(this.rbAorta);
             this.gbView.Location = new System.Drawing.Point(8, 107);
@@ -1375,17 +1375,17 @@ namespace MotionControl
             this.gbView.TabStop = false;
             this.gbView.Text = " Heart Region ";
             //
-            // rcCenter
+            // rbCenter
             //
-            this.rcCenter.AutoSize = true;
-            this.rcCenter.Location = new System.Drawing.Point(284, 31);
-            this.rcCenter.Margin = new System.Windows.Forms.Padding(4);
-            this.rcCenter.Name = "rcCenter";
-            this.rcCenter.Size = new System.Drawing.Size(71, 21);
-            this.rcCenter.TabIndex = 88;
-            this.rcCenter.Text = "Center";
-            this.rcCenter.UseVisualStyleBackColor = true;
-            this.rcCenter.CheckedChanged += new System.EventHandler(this.ViewChanged);
+            this.rbCenter.AutoSize = true;
+            this.rbCenter.Location = new System.Drawing.Point(284, 31);
+            this.rbCenter.Margin = new System.Windows.Forms.Padding(4);
+            this.rbCenter.Name = "rcCenter";
+            this.rbCenter.Size = new System.Drawing.Size(71, 21);
+            this.rbCenter.TabIndex = 88;
+            this.rbCenter.Text = "Center";
+            this.rbCenter.UseVisualStyleBackColor = true;
+            this.rbCenter.CheckedChanged += new System.EventHandler(this.ViewChanged);
             //
             // rbApex
             //

@@ -112,7 +112,7 @@ namespace MotionControl.Tests
             Assert.Equal("2 Seconds", FormDriver.Field<Label>(parameters, "lblCustomCardiacDuration").Text);
             Assert.Equal(new[] { 2m, 2m, 2m }, new[] { form.IsCycleTime, form.ApCycleTime, form.EcgCycleTime });
 
-            foreach (var region in new[] { ("rbAorta", 0), ("rcCenter", 59), ("rbApex", 10) })
+            foreach (var region in new[] { ("rbAorta", 0), ("rbCenter", 59), ("rbApex", 10) })
             {
                 FormDriver.Field<RadioButton>(parameters, region.Item1).Checked = true;
                 List<double> data = ((MotionDataBase)form.IsMotion).Data;
