@@ -175,23 +175,23 @@ namespace MotionControl
 
         private void UpdateIsCycleTime()
         {
-            MotionBase m;
+            MotionBase isMotion;
             double maxDelta = 0;
             double interval = 0;
 
-            m = MotionFactory.Create(MainForm.IsWaveform);
-            m.Amplitude = (double)isAmplitudeControl.Value;
-            m.CycleTime = (double)isCycleTimeControl.Value;
+            isMotion = MotionFactory.Create(MainForm.IsWaveform);
+            isMotion.Amplitude = (double)isAmplitudeControl.Value;
+            isMotion.CycleTime = (double)isCycleTimeControl.Value;
             if (MainForm.IsWaveform == MotionType.Custom && !string.IsNullOrEmpty(MainForm.IsWaveformName) && MainForm.Data.ContainsKey(MainForm.IsWaveformName))
-                ((MotionCustom)m).Load(MainForm.Data[MainForm.IsWaveformName]);
+                ((MotionCustom)isMotion).Load(MainForm.Data[MainForm.IsWaveformName]);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlope)
+            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out maxDelta, out interval) > MaxSlope)
             {
                 // GetMaxSlope reports the largest step between two samples in maxDelta, so
                 // stretching the cycle to samples × maxDelta / MaxSlope brings the steepest step
                 // down to the limit. For example, 400 samples with a maxDelta of 0.4 gives 400 ×
                 // 0.4 / 32 = 5 seconds.
-                double cycleTime = m.CalculatedSamples * maxDelta / MaxSlope;
+                double cycleTime = isMotion.CalculatedSamples * maxDelta / MaxSlope;
                 // The cycle time is only rewritten when it is more than 0.05 away from the
                 // computed value. Setting it raises isCycleTimeControl_ValueChanged, which calls
                 // UpdateIsAmplitude, so the tolerance is what stops the two corrections from
@@ -211,17 +211,17 @@ namespace MotionControl
 
         private void UpdateIsAmplitude()
         {
-            MotionBase m;
+            MotionBase isMotion;
             double maxDelta = 0;
             double interval = 0;
 
-            m = MotionFactory.Create(MainForm.IsWaveform);
-            m.Amplitude = (double)isAmplitudeControl.Value;
-            m.CycleTime = (double)isCycleTimeControl.Value;
+            isMotion = MotionFactory.Create(MainForm.IsWaveform);
+            isMotion.Amplitude = (double)isAmplitudeControl.Value;
+            isMotion.CycleTime = (double)isCycleTimeControl.Value;
             if (MainForm.IsWaveform == MotionType.Custom && !string.IsNullOrEmpty(MainForm.IsWaveformName) && MainForm.Data.ContainsKey(MainForm.IsWaveformName))
-                ((MotionCustom)m).Load(MainForm.Data[MainForm.IsWaveformName]);
+                ((MotionCustom)isMotion).Load(MainForm.Data[MainForm.IsWaveformName]);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlope)
+            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out maxDelta, out interval) > MaxSlope)
             {
                 // This scales the amplitude by interval × MaxSlope / maxDelta
                 // to pull the steepest step back under MaxSlope. If the ratio is 0.8, an amplitude
@@ -365,7 +365,7 @@ namespace MotionControl
 
         private void UpdateApLrCycleTime()
         {
-            MotionBase m;
+            MotionBase motion;
             double maxDelta = 0;
             double interval = 0;
             double cycleTime;
@@ -387,14 +387,14 @@ namespace MotionControl
             // The check is made on the rotational motion built from both axes, using the stored
             // start position and target distance. Either axis alone can be within the limit while
             // the combination is not.
-            m = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
+            motion = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
                 // This is the rotational counterpart of UpdateIsCycleTime, checked against
                 // MaxSlopeRTIP on the combined AP/LR motion. The new cycle time is written to both
                 // axes because the two cycle times are kept equal.
-                cycleTime = m.CalculatedSamples * maxDelta / MaxSlopeRTIP;
+                cycleTime = motion.CalculatedSamples * maxDelta / MaxSlopeRTIP;
                 if (!IsWithinTolerance((double)apCycleTimeControl.Value, cycleTime, 0.05))
                 {
                     apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize((decimal)Math.Round(cycleTime, 3));
@@ -470,7 +470,7 @@ namespace MotionControl
 
         private void UpdateApLrAmplitude()
         {
-            MotionBase m;
+            MotionBase motion;
             double maxDelta = 0;
             double interval = 0;
             double amplitude;
@@ -489,9 +489,9 @@ namespace MotionControl
             if (lrWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(lrWaveformControl.SelectedName) && MainForm.Data.ContainsKey(lrWaveformControl.SelectedName))
                 ((MotionCustom)lr).Load(MainForm.Data[lrWaveformControl.SelectedName]);
 
-            m = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
+            motion = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
                 // The angle is read from MainForm.RotStartPosition, not from the control, so it is
                 // the last value stored by the start-position handlers.
