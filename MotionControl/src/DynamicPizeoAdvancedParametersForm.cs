@@ -258,7 +258,7 @@ namespace MotionControl
         {
             // Start position and amplitude share one travel range. For example, a range maximum of
             // 20 with a start of −5 leaves an amplitude of up to 15.
-            isAmplitudeControl.Maximum = DynamicPizeoAmplitudeRange.Maximum - (decimal)Math.Abs(isStartPositionControl.Value);
+            isAmplitudeControl.Maximum = DynamicPizeoAmplitudeRange.Maximum - Math.Abs(isStartPositionControl.Value);
         }
 
         void amplitudeGateOnControl_ValueChanged(object sender, EventArgs e)
