@@ -313,17 +313,17 @@ namespace MotionControl
 		/// </summary>
 		public override void UpdateParameters(bool dontRecalc)
 		{
-			var isWfa = MainForm.IsAmplitude;
-			var isWct = MainForm.IsCycleTime;
-			var apWfa = MainForm.ApAmplitude;
-			var apWct = MainForm.ApCycleTime;
+			var isAmplitude = MainForm.IsAmplitude;
+			var isCycleTime = MainForm.IsCycleTime;
+			var apAmplitude = MainForm.ApAmplitude;
+			var apCycleTime = MainForm.ApCycleTime;
 
 			// Each value goes through its range before reaching a control, so values stored out of
 			// range cannot reach them.
-			isCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize(isWct);
-			isAmplitudeControl.Value = DynamicPelvisIsAmplitudeRange.Normalize(isWfa);
-			apCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize(apWct);
-			apAmplitudeControl.Value = DynamicPelvisApAmplitudeRange.Normalize(apWfa);
+			isCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize(isCycleTime);
+			isAmplitudeControl.Value = DynamicPelvisIsAmplitudeRange.Normalize(isAmplitude);
+			apCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize(apCycleTime);
+			apAmplitudeControl.Value = DynamicPelvisApAmplitudeRange.Normalize(apAmplitude);
 		}
 		#endregion
 
