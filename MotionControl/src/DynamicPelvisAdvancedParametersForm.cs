@@ -503,24 +503,24 @@ namespace MotionControl
 
 			decimal rotStartPosition = MainForm.RotStartPosition;
 
-			List<MotionTypeItem> sm = new List<MotionTypeItem>();
-			sm.Add(new MotionTypeItem("Continuous Drift", MotionType.ContinuousDrift));
-			sm.Add(new MotionTypeItem("Transient Excursion", MotionType.TransientExcursion));
-			sm.Add(new MotionTypeItem("Persistent Excursion", MotionType.PersistentExcursion));
-			sm.Add(new MotionTypeItem("High-Frequency Excursion", MotionType.HighFrequencyExcursion));
-			sm.Add(new MotionTypeItem("Irregular Movement", MotionType.IrregularMovement));
+			List<MotionTypeItem> motionTypeItems = new List<MotionTypeItem>();
+			motionTypeItems.Add(new MotionTypeItem("Continuous Drift", MotionType.ContinuousDrift));
+			motionTypeItems.Add(new MotionTypeItem("Transient Excursion", MotionType.TransientExcursion));
+			motionTypeItems.Add(new MotionTypeItem("Persistent Excursion", MotionType.PersistentExcursion));
+			motionTypeItems.Add(new MotionTypeItem("High-Frequency Excursion", MotionType.HighFrequencyExcursion));
+			motionTypeItems.Add(new MotionTypeItem("Irregular Movement", MotionType.IrregularMovement));
 			// Each stored custom data set is added as a Custom waveform under its own key name.
 			// SetDataSource then selects the saved name.
 			foreach (string name in MainForm.Data.Keys)
-				sm.Add(new MotionTypeItem(name, MotionType.Custom));
+				motionTypeItems.Add(new MotionTypeItem(name, MotionType.Custom));
 
-			isWaveformControl.SetDataSource(sm, isWaveformName);
+			isWaveformControl.SetDataSource(motionTypeItems, isWaveformName);
 			isCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize(isCycleTime);
 			isAmplitudeControl.Value = DynamicPelvisIsAmplitudeRange.Normalize(isAmplitude);
 			isPhaseShiftControl.Value = isPhaseShift;
 			isDynamicPelvisRotStartPositionControl.SetRotationalParameters(isWaveform, isWaveformName, isAmplitude, isCycleTime, isPhaseShift, apWaveform, apWaveformName, apAmplitude, apCycleTime, apPhaseShift, MainForm.RotTargetDistance, MainForm.RotTargetSize, MainForm.Data);
 
-			apWaveformControl.SetDataSource(sm, apWaveformName);
+			apWaveformControl.SetDataSource(motionTypeItems, apWaveformName);
 			apCycleTimeControl.Value = DynamicPelvisRotCycleTimeRange.Normalize(apCycleTime);
 			apAmplitudeControl.Value = DynamicPelvisApAmplitudeRange.Normalize(apAmplitude);
 			apPhaseShiftControl.Value = apPhaseShift;
