@@ -568,9 +568,9 @@ namespace MotionControl
             if (CardiacDataCache.IsCustom && cycleTime > nudBreathingCycleTime.Value)
             {
                 #region Set floor and ceiling text
-                double fBase = (double)decimal.Divide(cycleTime, nudBreathingCycleTime.Value);
-                double floor = Math.Floor(fBase);
-                double ceiling = Math.Ceiling(fBase);
+                double ratio = (double)decimal.Divide(cycleTime, nudBreathingCycleTime.Value);
+                double floor = Math.Floor(ratio);
+                double ceiling = Math.Ceiling(ratio);
                 decimal fIntervals = Convert.ToDecimal(floor);
                 decimal cIntervals = Convert.ToDecimal(ceiling);
                 decimal fCalculation = decimal.Divide(cycleTime, fIntervals);
@@ -597,9 +597,9 @@ namespace MotionControl
                 // desired 4 s with a 0.8 s heartbeat gives 5 cycles, or 4.000 s; with 0.9 s it
                 // gives 4.44, so 3.600 or 4.500 s. If the desired time is shorter than one cycle,
                 // the floor is 0 and the floor option reads 0 seconds.
-                double fBase = (double)decimal.Divide(nudBreathingCycleTime.Value, cycleTime);
-                double floor = Math.Floor(fBase);
-                double ceiling = Math.Ceiling(fBase);
+                double ratio = (double)decimal.Divide(nudBreathingCycleTime.Value, cycleTime);
+                double floor = Math.Floor(ratio);
+                double ceiling = Math.Ceiling(ratio);
                 decimal fIntervals = Convert.ToDecimal(floor);
                 decimal cIntervals = Convert.ToDecimal(ceiling);
                 decimal fCalculation = fIntervals * cycleTime;
@@ -661,9 +661,9 @@ namespace MotionControl
             if (cbBreathing.Checked)
             {
                 #region Set floor and ceiling text
-                double fBase = (double)decimal.Divide(nudBreathingCycleTime.Value, cycleTime);
-                double floor = Math.Floor(fBase);
-                double ceiling = Math.Ceiling(fBase);
+                double ratio = (double)decimal.Divide(nudBreathingCycleTime.Value, cycleTime);
+                double floor = Math.Floor(ratio);
+                double ceiling = Math.Ceiling(ratio);
                 decimal fRound = Math.Round((Convert.ToDecimal(floor) * cycleTime), 3);
                 decimal cRound = Math.Round((Convert.ToDecimal(ceiling) * cycleTime), 3);
                 cycleTimeCurrent = (rbCombinedCycleTimeFloor.Checked)
