@@ -564,8 +564,7 @@ namespace MotionControl
                 // store a second time.
                 lrRotStartPositionControl.ValueChanged -= new EventHandler(lrRotStartPositionControl_ValueChanged);
                 // SetRotationalParameters is called before Value is assigned, presumably so the
-                // control validates the new value against the current motion. The order is kept as
-                // it stands.
+                // control validates the new value against the current motion.
                 lrRotStartPositionControl.SetRotationalParameters(apWaveformControl.SelectedValue, apWaveformControl.SelectedName, apAmplitudeControl.Value, apCycleTimeControl.Value, apPhaseShiftControl.Value, lrWaveformControl.SelectedValue, lrWaveformControl.SelectedName, lrAmplitudeControl.Value, lrCycleTimeControl.Value, lrPhaseShiftControl.Value, MainForm.RotTargetDistance, MainForm.RotTargetSize, MainForm.Data);
                 lrRotStartPositionControl.Value = apRotStartPositionControl.Value;
                 lrRotStartPositionControl.ValueChanged += new EventHandler(lrRotStartPositionControl_ValueChanged);
