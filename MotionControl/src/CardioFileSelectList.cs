@@ -89,21 +89,21 @@ namespace MotionControl
             if(!Directory.Exists(folder))
                 return;
 
-            DirectoryInfo info = new DirectoryInfo(folder);
+            DirectoryInfo directory = new DirectoryInfo(folder);
             // Lists the top folder only, and "*.*" takes every file whatever its extension.
-            FileInfo[] fileInfo = info.GetFiles(fileType);
+            FileInfo[] files = directory.GetFiles(fileType);
 
-            var tmpList = new List<string>();
-            foreach (FileInfo fi in fileInfo)
+            var fileNames = new List<string>();
+            foreach (FileInfo fi in files)
             {
-                tmpList.Add(fi.Name);
+                fileNames.Add(fi.Name);
             }
 
-            if(tmpList.Count > 0)
+            if(fileNames.Count > 0)
 			{
                 // Uses the default string comparison, so the order follows the current culture.
-                tmpList.Sort();
-				foreach ( string file in tmpList )
+                fileNames.Sort();
+				foreach ( string file in fileNames )
                 {
                     lsb.Items.Add(file);
                 }
