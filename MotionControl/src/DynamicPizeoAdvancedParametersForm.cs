@@ -370,24 +370,24 @@ namespace MotionControl
             double interval = 0;
             double cycleTime;
 
-            MotionBase ap = MotionFactory.Create(apWaveformControl.SelectedValue);
-            ap.Amplitude = (double)apAmplitudeControl.Value;
-            ap.CycleTime = (double)apCycleTimeControl.Value;
-            ap.PhaseShift = (double)apPhaseShiftControl.Value;
+            MotionBase apMotion = MotionFactory.Create(apWaveformControl.SelectedValue);
+            apMotion.Amplitude = (double)apAmplitudeControl.Value;
+            apMotion.CycleTime = (double)apCycleTimeControl.Value;
+            apMotion.PhaseShift = (double)apPhaseShiftControl.Value;
             if (apWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(apWaveformControl.SelectedName) && MainForm.Data.ContainsKey(apWaveformControl.SelectedName))
-                ((MotionCustom)ap).Load(MainForm.Data[apWaveformControl.SelectedName]);
+                ((MotionCustom)apMotion).Load(MainForm.Data[apWaveformControl.SelectedName]);
 
-            MotionBase lr = MotionFactory.Create(lrWaveformControl.SelectedValue);
-            lr.Amplitude = (double)lrAmplitudeControl.Value;
-            lr.CycleTime = (double)lrCycleTimeControl.Value;
-            lr.PhaseShift = (double)lrPhaseShiftControl.Value;
+            MotionBase lrMotion = MotionFactory.Create(lrWaveformControl.SelectedValue);
+            lrMotion.Amplitude = (double)lrAmplitudeControl.Value;
+            lrMotion.CycleTime = (double)lrCycleTimeControl.Value;
+            lrMotion.PhaseShift = (double)lrPhaseShiftControl.Value;
             if (lrWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(lrWaveformControl.SelectedName) && MainForm.Data.ContainsKey(lrWaveformControl.SelectedName))
-                ((MotionCustom)lr).Load(MainForm.Data[lrWaveformControl.SelectedName]);
+                ((MotionCustom)lrMotion).Load(MainForm.Data[lrWaveformControl.SelectedName]);
 
             // The check is made on the rotational motion built from both axes, using the stored
             // start position and target distance. Either axis alone can be within the limit while
             // the combination is not.
-            motion = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
+            motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
             if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
@@ -475,21 +475,21 @@ namespace MotionControl
             double interval = 0;
             double amplitude;
 
-            MotionBase ap = MotionFactory.Create(apWaveformControl.SelectedValue);
-            ap.Amplitude = (double)apAmplitudeControl.Value;
-            ap.CycleTime = (double)apCycleTimeControl.Value;
-            ap.PhaseShift = (double)apPhaseShiftControl.Value;
+            MotionBase apMotion = MotionFactory.Create(apWaveformControl.SelectedValue);
+            apMotion.Amplitude = (double)apAmplitudeControl.Value;
+            apMotion.CycleTime = (double)apCycleTimeControl.Value;
+            apMotion.PhaseShift = (double)apPhaseShiftControl.Value;
             if (apWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(apWaveformControl.SelectedName) && MainForm.Data.ContainsKey(apWaveformControl.SelectedName))
-                ((MotionCustom)ap).Load(MainForm.Data[apWaveformControl.SelectedName]);
+                ((MotionCustom)apMotion).Load(MainForm.Data[apWaveformControl.SelectedName]);
 
-            MotionBase lr = MotionFactory.Create(lrWaveformControl.SelectedValue);
-            lr.Amplitude = (double)lrAmplitudeControl.Value;
-            lr.CycleTime = (double)lrCycleTimeControl.Value;
-            lr.PhaseShift = (double)lrPhaseShiftControl.Value;
+            MotionBase lrMotion = MotionFactory.Create(lrWaveformControl.SelectedValue);
+            lrMotion.Amplitude = (double)lrAmplitudeControl.Value;
+            lrMotion.CycleTime = (double)lrCycleTimeControl.Value;
+            lrMotion.PhaseShift = (double)lrPhaseShiftControl.Value;
             if (lrWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(lrWaveformControl.SelectedName) && MainForm.Data.ContainsKey(lrWaveformControl.SelectedName))
-                ((MotionCustom)lr).Load(MainForm.Data[lrWaveformControl.SelectedName]);
+                ((MotionCustom)lrMotion).Load(MainForm.Data[lrWaveformControl.SelectedName]);
 
-            motion = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
+            motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
             if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
