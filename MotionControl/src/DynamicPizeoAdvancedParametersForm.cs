@@ -35,9 +35,9 @@ namespace MotionControl
                 using (RegistryKey companyKey = softwareKey.CreateSubKey(Application.CompanyName))
                 using (settingsKey = companyKey.CreateSubKey(Application.ProductName))
                 {
-                    decimal number = 0;
-                    decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out number);
-                    return number;
+                    decimal targetDistance = 0;
+                    decimal.TryParse(settingsKey.GetValue("RotTargetDistance", 0).ToString(), out targetDistance);
+                    return targetDistance;
                 }
             }
         }
@@ -80,7 +80,7 @@ namespace MotionControl
             isStartPositionControl.Amplitude = isAmplitudeControl.Maximum;
             isStartPositionControl.ValueChanged += new EventHandler(isStartPositionControl_ValueChanged);
 
-            gateOnAmplitudeConrol.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
+            gateOnAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOnControl_ValueChanged);
             gateOffAmplitudeControl.ValueChanged += new EventHandler(amplitudeGateOffControl_ValueChanged);
 
             // antero posterior controls
@@ -175,23 +175,23 @@ namespace MotionControl
 
         private void UpdateIsCycleTime()
         {
-            MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            MotionBase isMotion;
+            double maxDelta = 0;
+            double interval = 0;
 
-            m = MotionFactory.Create(MainForm.IsWaveform);
-            m.Amplitude = (double)isAmplitudeControl.Value;
-            m.CycleTime = (double)isCycleTimeControl.Value;
+            isMotion = MotionFactory.Create(MainForm.IsWaveform);
+            isMotion.Amplitude = (double)isAmplitudeControl.Value;
+            isMotion.CycleTime = (double)isCycleTimeControl.Value;
             if (MainForm.IsWaveform == MotionType.Custom && !string.IsNullOrEmpty(MainForm.IsWaveformName) && MainForm.Data.ContainsKey(MainForm.IsWaveformName))
-                ((MotionCustom)m).Load(MainForm.Data[MainForm.IsWaveformName]);
+                ((MotionCustom)isMotion).Load(MainForm.Data[MainForm.IsWaveformName]);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlope)
+            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out maxDelta, out interval) > MaxSlope)
             {
-                // GetMaxSlope reports the shortest sample spacing in minimumDistanceRef, so
-                // stretching the cycle to samples × spacing / MaxSlope brings the steepest step
-                // down to the limit. For example, 400 samples with a spacing of 0.4 gives 400 ×
+                // GetMaxSlope reports the largest step between two samples in maxDelta, so
+                // stretching the cycle to samples × maxDelta / MaxSlope brings the steepest step
+                // down to the limit. For example, 400 samples with a maxDelta of 0.4 gives 400 ×
                 // 0.4 / 32 = 5 seconds.
-                double cycleTime = m.CalculatedSamples * minimumDistanceRef / MaxSlope;
+                double cycleTime = isMotion.CalculatedSamples * maxDelta / MaxSlope;
                 // The cycle time is only rewritten when it is more than 0.05 away from the
                 // computed value. Setting it raises isCycleTimeControl_ValueChanged, which calls
                 // UpdateIsAmplitude, so the tolerance is what stops the two corrections from
@@ -211,22 +211,22 @@ namespace MotionControl
 
         private void UpdateIsAmplitude()
         {
-            MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            MotionBase isMotion;
+            double maxDelta = 0;
+            double interval = 0;
 
-            m = MotionFactory.Create(MainForm.IsWaveform);
-            m.Amplitude = (double)isAmplitudeControl.Value;
-            m.CycleTime = (double)isCycleTimeControl.Value;
+            isMotion = MotionFactory.Create(MainForm.IsWaveform);
+            isMotion.Amplitude = (double)isAmplitudeControl.Value;
+            isMotion.CycleTime = (double)isCycleTimeControl.Value;
             if (MainForm.IsWaveform == MotionType.Custom && !string.IsNullOrEmpty(MainForm.IsWaveformName) && MainForm.Data.ContainsKey(MainForm.IsWaveformName))
-                ((MotionCustom)m).Load(MainForm.Data[MainForm.IsWaveformName]);
+                ((MotionCustom)isMotion).Load(MainForm.Data[MainForm.IsWaveformName]);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlope)
+            if (isMotion.GetMaxSlope(0, isMotion.CycleTime, out maxDelta, out interval) > MaxSlope)
             {
-                // This scales the amplitude by maximumDistanceRef × MaxSlope / minimumDistanceRef
+                // This scales the amplitude by interval × MaxSlope / maxDelta
                 // to pull the steepest step back under MaxSlope. If the ratio is 0.8, an amplitude
                 // of 10 becomes 8.
-                double amplitude = (double)isAmplitudeControl.Value * (maximumDistanceRef * MaxSlope / minimumDistanceRef);
+                double amplitude = (double)isAmplitudeControl.Value * (interval * MaxSlope / maxDelta);
                 // The wider 0.5 tolerance leaves small overshoots alone, so that changing the
                 // amplitude here does not bounce back into UpdateIsCycleTime through the amplitude
                 // ValueChanged handler.
@@ -258,12 +258,12 @@ namespace MotionControl
         {
             // Start position and amplitude share one travel range. For example, a range maximum of
             // 20 with a start of −5 leaves an amplitude of up to 15.
-            isAmplitudeControl.Maximum = DynamicPizeoAmplitudeRange.Maximum - (decimal)Math.Abs(isStartPositionControl.Value);
+            isAmplitudeControl.Maximum = DynamicPizeoAmplitudeRange.Maximum - Math.Abs(isStartPositionControl.Value);
         }
 
         void amplitudeGateOnControl_ValueChanged(object sender, EventArgs e)
         {
-            MainForm.GateOnAmplitude = gateOnAmplitudeConrol.Value;
+            MainForm.GateOnAmplitude = gateOnAmplitudeControl.Value;
         }
 
         void amplitudeGateOffControl_ValueChanged(object sender, EventArgs e)
@@ -289,14 +289,14 @@ namespace MotionControl
             MainForm.ApWaveform = apWaveformControl.SelectedValue;
             MainForm.ApWaveformName = apWaveformControl.SelectedName;
 
-            string axis = MainForm.ApWaveformName;
+            string customWaveformName = MainForm.ApWaveformName;
             // For a custom waveform, amplitude and cycle time come from the loaded data. The cycle
             // time is the sample rate × the sample count; for example, 0.01 × 400 = 4 seconds.
-            if (MainForm.ApWaveform == MotionType.Custom && !string.IsNullOrEmpty(axis) && MainForm.Data.ContainsKey(axis))
+            if (MainForm.ApWaveform == MotionType.Custom && !string.IsNullOrEmpty(customWaveformName) && MainForm.Data.ContainsKey(customWaveformName))
             { 
-                apAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[axis];
+                apAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[customWaveformName];
 
-                apCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[axis] * MainForm.Data[axis].Count;
+                apCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[customWaveformName] * MainForm.Data[customWaveformName].Count;
             }
 
             UpdateApLrCycleTime();
@@ -315,12 +315,12 @@ namespace MotionControl
             MainForm.LrWaveformName = lrWaveformControl.SelectedName;
             
             // update the cycle time control
-            string axis = MainForm.LrWaveformName;
-            if (MainForm.LrWaveform == MotionType.Custom && !string.IsNullOrEmpty(axis) && MainForm.Data.ContainsKey(axis))
+            string customWaveformName = MainForm.LrWaveformName;
+            if (MainForm.LrWaveform == MotionType.Custom && !string.IsNullOrEmpty(customWaveformName) && MainForm.Data.ContainsKey(customWaveformName))
             { 
-                lrAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[axis];
+                lrAmplitudeControl.Value = (decimal)MainForm.DataAmplitude[customWaveformName];
                 
-                lrCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[axis] * MainForm.Data[axis].Count;
+                lrCycleTimeControl.Value = (decimal)MainForm.DataSampleRate[customWaveformName] * MainForm.Data[customWaveformName].Count;
             }
 
             UpdateApLrCycleTime();
@@ -365,36 +365,36 @@ namespace MotionControl
 
         private void UpdateApLrCycleTime()
         {
-            MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            MotionBase motion;
+            double maxDelta = 0;
+            double interval = 0;
             double cycleTime;
 
-            MotionBase ap = MotionFactory.Create(apWaveformControl.SelectedValue);
-            ap.Amplitude = (double)apAmplitudeControl.Value;
-            ap.CycleTime = (double)apCycleTimeControl.Value;
-            ap.PhaseShift = (double)apPhaseShiftControl.Value;
+            MotionBase apMotion = MotionFactory.Create(apWaveformControl.SelectedValue);
+            apMotion.Amplitude = (double)apAmplitudeControl.Value;
+            apMotion.CycleTime = (double)apCycleTimeControl.Value;
+            apMotion.PhaseShift = (double)apPhaseShiftControl.Value;
             if (apWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(apWaveformControl.SelectedName) && MainForm.Data.ContainsKey(apWaveformControl.SelectedName))
-                ((MotionCustom)ap).Load(MainForm.Data[apWaveformControl.SelectedName]);
+                ((MotionCustom)apMotion).Load(MainForm.Data[apWaveformControl.SelectedName]);
 
-            MotionBase lr = MotionFactory.Create(lrWaveformControl.SelectedValue);
-            lr.Amplitude = (double)lrAmplitudeControl.Value;
-            lr.CycleTime = (double)lrCycleTimeControl.Value;
-            lr.PhaseShift = (double)lrPhaseShiftControl.Value;
+            MotionBase lrMotion = MotionFactory.Create(lrWaveformControl.SelectedValue);
+            lrMotion.Amplitude = (double)lrAmplitudeControl.Value;
+            lrMotion.CycleTime = (double)lrCycleTimeControl.Value;
+            lrMotion.PhaseShift = (double)lrPhaseShiftControl.Value;
             if (lrWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(lrWaveformControl.SelectedName) && MainForm.Data.ContainsKey(lrWaveformControl.SelectedName))
-                ((MotionCustom)lr).Load(MainForm.Data[lrWaveformControl.SelectedName]);
+                ((MotionCustom)lrMotion).Load(MainForm.Data[lrWaveformControl.SelectedName]);
 
             // The check is made on the rotational motion built from both axes, using the stored
             // start position and target distance. Either axis alone can be within the limit while
             // the combination is not.
-            m = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
+            motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlopeRTIP)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
                 // This is the rotational counterpart of UpdateIsCycleTime, checked against
                 // MaxSlopeRTIP on the combined AP/LR motion. The new cycle time is written to both
                 // axes because the two cycle times are kept equal.
-                cycleTime = m.CalculatedSamples * minimumDistanceRef / MaxSlopeRTIP;
+                cycleTime = motion.CalculatedSamples * maxDelta / MaxSlopeRTIP;
                 if (!IsWithinTolerance((double)apCycleTimeControl.Value, cycleTime, 0.05))
                 {
                     apCycleTimeControl.Value = DynamicPizeoRotCycleTimeRange.Normalize((decimal)Math.Round(cycleTime, 3));
@@ -470,28 +470,28 @@ namespace MotionControl
 
         private void UpdateApLrAmplitude()
         {
-            MotionBase m;
-            double minimumDistanceRef = 0;
-            double maximumDistanceRef = 0;
+            MotionBase motion;
+            double maxDelta = 0;
+            double interval = 0;
             double amplitude;
 
-            MotionBase ap = MotionFactory.Create(apWaveformControl.SelectedValue);
-            ap.Amplitude = (double)apAmplitudeControl.Value;
-            ap.CycleTime = (double)apCycleTimeControl.Value;
-            ap.PhaseShift = (double)apPhaseShiftControl.Value;
+            MotionBase apMotion = MotionFactory.Create(apWaveformControl.SelectedValue);
+            apMotion.Amplitude = (double)apAmplitudeControl.Value;
+            apMotion.CycleTime = (double)apCycleTimeControl.Value;
+            apMotion.PhaseShift = (double)apPhaseShiftControl.Value;
             if (apWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(apWaveformControl.SelectedName) && MainForm.Data.ContainsKey(apWaveformControl.SelectedName))
-                ((MotionCustom)ap).Load(MainForm.Data[apWaveformControl.SelectedName]);
+                ((MotionCustom)apMotion).Load(MainForm.Data[apWaveformControl.SelectedName]);
 
-            MotionBase lr = MotionFactory.Create(lrWaveformControl.SelectedValue);
-            lr.Amplitude = (double)lrAmplitudeControl.Value;
-            lr.CycleTime = (double)lrCycleTimeControl.Value;
-            lr.PhaseShift = (double)lrPhaseShiftControl.Value;
+            MotionBase lrMotion = MotionFactory.Create(lrWaveformControl.SelectedValue);
+            lrMotion.Amplitude = (double)lrAmplitudeControl.Value;
+            lrMotion.CycleTime = (double)lrCycleTimeControl.Value;
+            lrMotion.PhaseShift = (double)lrPhaseShiftControl.Value;
             if (lrWaveformControl.SelectedValue == MotionType.Custom && !string.IsNullOrEmpty(lrWaveformControl.SelectedName) && MainForm.Data.ContainsKey(lrWaveformControl.SelectedName))
-                ((MotionCustom)lr).Load(MainForm.Data[lrWaveformControl.SelectedName]);
+                ((MotionCustom)lrMotion).Load(MainForm.Data[lrWaveformControl.SelectedName]);
 
-            m = MotionFactory.CreateRotational(ap, lr, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
+            motion = MotionFactory.CreateRotational(apMotion, lrMotion, (double)MainForm.RotStartPosition, (double)MainForm.RotTargetDistance);
 
-            if (m.GetMaxSlope(0, m.CycleTime, out minimumDistanceRef, out maximumDistanceRef) > MaxSlopeRTIP)
+            if (motion.GetMaxSlope(0, motion.CycleTime, out maxDelta, out interval) > MaxSlopeRTIP)
             {
                 // The angle is read from MainForm.RotStartPosition, not from the control, so it is
                 // the last value stored by the start-position handlers.
@@ -501,7 +501,7 @@ namespace MotionControl
                 // matches the start position.
                 if (apAmplitudeControl.Value >= lrAmplitudeControl.Value)
                 {
-                    amplitude = (double)apAmplitudeControl.Value * (maximumDistanceRef * MaxSlopeRTIP / minimumDistanceRef);
+                    amplitude = (double)apAmplitudeControl.Value * (interval * MaxSlopeRTIP / maxDelta);
                     if (!IsWithinTolerance((double)apAmplitudeControl.Value, amplitude, 0.5))
                     {
                         apAmplitudeControl.Value = DynamicPizeoApAmplitudeRange.Normalize((decimal)Math.Round(amplitude, 2), MainForm.Rod4DCT);
@@ -510,7 +510,7 @@ namespace MotionControl
                 }
                 else
                 {
-                    amplitude = (double)lrAmplitudeControl.Value * (maximumDistanceRef * MaxSlopeRTIP / minimumDistanceRef);
+                    amplitude = (double)lrAmplitudeControl.Value * (interval * MaxSlopeRTIP / maxDelta);
                     if (!IsWithinTolerance((double)lrAmplitudeControl.Value, amplitude, 0.5))
                     {
                         lrAmplitudeControl.Value = DynamicPizeoLrAmplitudeRange.Normalize((decimal)Math.Round(amplitude, 2), MainForm.Rod4DCT);
@@ -564,8 +564,7 @@ namespace MotionControl
                 // store a second time.
                 lrRotStartPositionControl.ValueChanged -= new EventHandler(lrRotStartPositionControl_ValueChanged);
                 // SetRotationalParameters is called before Value is assigned, presumably so the
-                // control validates the new value against the current motion. The order is kept as
-                // it stands.
+                // control validates the new value against the current motion.
                 lrRotStartPositionControl.SetRotationalParameters(apWaveformControl.SelectedValue, apWaveformControl.SelectedName, apAmplitudeControl.Value, apCycleTimeControl.Value, apPhaseShiftControl.Value, lrWaveformControl.SelectedValue, lrWaveformControl.SelectedName, lrAmplitudeControl.Value, lrCycleTimeControl.Value, lrPhaseShiftControl.Value, MainForm.RotTargetDistance, MainForm.RotTargetSize, MainForm.Data);
                 lrRotStartPositionControl.Value = apRotStartPositionControl.Value;
                 lrRotStartPositionControl.ValueChanged += new EventHandler(lrRotStartPositionControl_ValueChanged);
@@ -718,9 +717,9 @@ namespace MotionControl
             motionTypes.Add(new MotionTypeItem("Sharkfin", MotionType.Sharkfin));
             // Every entry in MainForm.Data is offered as a custom waveform under its own key,
             // after the five built-in types.
-            foreach (string axis in MainForm.Data.Keys)
+            foreach (string name in MainForm.Data.Keys)
             {
-                motionTypes.Add(new MotionTypeItem(axis, MotionType.Custom));
+                motionTypes.Add(new MotionTypeItem(name, MotionType.Custom));
             }
 
             // The stored values are captured before any control is set, because setting a control
@@ -786,7 +785,7 @@ namespace MotionControl
 
             cbGatingOn.Checked = MainForm.GatingEnabled;
             cbInvertGating.Checked = MainForm.InvertGating;
-            gateOnAmplitudeConrol.Value = MainForm.GateOnAmplitude;
+            gateOnAmplitudeControl.Value = MainForm.GateOnAmplitude;
             gateOffAmplitudeControl.Value = MainForm.GateOffAmplitude;
 
             // Both radio buttons are set explicitly, because only the Increasing buttons have
@@ -825,7 +824,7 @@ namespace MotionControl
             MainForm.GatingEnabled = cbGatingOn.Checked;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cbInvertGating_CheckedChanged(object sender, EventArgs e)
         {
             MainForm.InvertGating = cbInvertGating.Checked;
         }
@@ -871,7 +870,7 @@ namespace MotionControl
             this.cbInvertGating = new System.Windows.Forms.CheckBox();
             this.cbGatingOn = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.gateOnAmplitudeConrol = new MotionControl.Classes.Controls.StartPositionControl();
+            this.gateOnAmplitudeControl = new MotionControl.Classes.Controls.StartPositionControl();
             this.rbGateOnIncreasing = new System.Windows.Forms.RadioButton();
             this.rbGateOnDecreasing = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -1178,7 +1177,7 @@ namespace MotionControl
             this.cbInvertGating.TabIndex = 10;
             this.cbInvertGating.Text = "Invert";
             this.cbInvertGating.UseVisualStyleBackColor = true;
-            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cbInvertGating.CheckedChanged += new System.EventHandler(this.cbInvertGating_CheckedChanged);
             // 
             // cbGatingOn
             // 
@@ -1194,7 +1193,7 @@ namespace MotionControl
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.gateOnAmplitudeConrol);
+            this.groupBox2.Controls.Add(this.gateOnAmplitudeControl);
             this.groupBox2.Controls.Add(this.rbGateOnIncreasing);
             this.groupBox2.Controls.Add(this.rbGateOnDecreasing);
             this.groupBox2.Location = new System.Drawing.Point(7, 79);
@@ -1206,17 +1205,17 @@ namespace MotionControl
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Gate On";
             // 
-            // gateOnAmplitudeConrol
+            // gateOnAmplitudeControl
             // 
-            this.gateOnAmplitudeConrol.Amplitude = new decimal(new int[] { 25, 0, 0, 0 });
-            this.gateOnAmplitudeConrol.BackColor = System.Drawing.SystemColors.Window;
-            this.gateOnAmplitudeConrol.LabelText = "Amplitude";
-            this.gateOnAmplitudeConrol.Location = new System.Drawing.Point(3, 23);
-            this.gateOnAmplitudeConrol.Margin = new System.Windows.Forms.Padding(0);
-            this.gateOnAmplitudeConrol.Name = "gateOnAmplitudeConrol";
-            this.gateOnAmplitudeConrol.Size = new System.Drawing.Size(310, 64);
-            this.gateOnAmplitudeConrol.TabIndex = 0;
-            this.gateOnAmplitudeConrol.Value = new decimal(new int[] { 0, 0, 0, 0 });
+            this.gateOnAmplitudeControl.Amplitude = new decimal(new int[] { 25, 0, 0, 0 });
+            this.gateOnAmplitudeControl.BackColor = System.Drawing.SystemColors.Window;
+            this.gateOnAmplitudeControl.LabelText = "Amplitude";
+            this.gateOnAmplitudeControl.Location = new System.Drawing.Point(3, 23);
+            this.gateOnAmplitudeControl.Margin = new System.Windows.Forms.Padding(0);
+            this.gateOnAmplitudeControl.Name = "gateOnAmplitudeConrol";
+            this.gateOnAmplitudeControl.Size = new System.Drawing.Size(310, 64);
+            this.gateOnAmplitudeControl.TabIndex = 0;
+            this.gateOnAmplitudeControl.Value = new decimal(new int[] { 0, 0, 0, 0 });
             // 
             // rbGateOnIncreasing
             // 
@@ -1345,7 +1344,7 @@ namespace MotionControl
         private ResearchModeControl lrResearchModeControl;
         private System.Windows.Forms.TabPage gatingTabPage;
         private StartPositionControl gateOffAmplitudeControl;
-        private StartPositionControl gateOnAmplitudeConrol;
+        private StartPositionControl gateOnAmplitudeControl;
         private System.Windows.Forms.RadioButton rbGateOffDecreasing;
         private System.Windows.Forms.RadioButton rbGateOffIncreasing;
         private System.Windows.Forms.RadioButton rbGateOnDecreasing;
