@@ -120,7 +120,7 @@ namespace MotionControl.Classes.Controls
       if (this.ValueChanged == null)
         return;
       // Subscribers receive null EventArgs, not EventArgs.Empty.
-      this.ValueChanged((object) this, (EventArgs) null);
+      this.ValueChanged(this, null);
     }
 
     protected override void Dispose(bool disposing)
@@ -203,12 +203,12 @@ namespace MotionControl.Classes.Controls
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = SystemColors.Window;
-      this.Controls.Add((Control) this.startPositionLabel);
-      this.Controls.Add((Control) this.startPositionMaxLabel);
-      this.Controls.Add((Control) this.startPositionUnitLabel);
-      this.Controls.Add((Control) this.startPositionMinLabel);
-      this.Controls.Add((Control) this.startPositionNumericUpDown);
-      this.Controls.Add((Control) this.startPositionTrackBar);
+      this.Controls.Add(this.startPositionLabel);
+      this.Controls.Add(this.startPositionMaxLabel);
+      this.Controls.Add(this.startPositionUnitLabel);
+      this.Controls.Add(this.startPositionMinLabel);
+      this.Controls.Add(this.startPositionNumericUpDown);
+      this.Controls.Add(this.startPositionTrackBar);
       this.Margin = new Padding(0);
       this.Name = "StartPositionControl";
       this.Size = new System.Drawing.Size(310, 63);

@@ -82,7 +82,7 @@ namespace MotionControl.Classes.Controls
         return;
       // GetRange binds a shallow copy, so later adds or removes on the caller's list do not show
       // in the box.
-      this.waveformComboBox.DataSource = (object) motionTypes.GetRange(0, motionTypes.Count);
+      this.waveformComboBox.DataSource = motionTypes.GetRange(0, motionTypes.Count);
     }
 
     public object GetDataSource()
@@ -110,7 +110,7 @@ namespace MotionControl.Classes.Controls
         if (index >= motionTypes.Count)
           index = 0;
       }
-      this.waveformComboBox.DataSource = (object) motionTypes.GetRange(0, motionTypes.Count);
+      this.waveformComboBox.DataSource = motionTypes.GetRange(0, motionTypes.Count);
       this.waveformComboBox.SelectedIndex = motionTypes.Count > 0 ? index : -1;
     }
 
@@ -118,7 +118,7 @@ namespace MotionControl.Classes.Controls
     {
       if (this.SelectedValueChanged == null)
         return;
-      this.SelectedValueChanged((object) this, (EventArgs) null);
+      this.SelectedValueChanged(this, null);
     }
 
     protected override void Dispose(bool disposing)
@@ -148,8 +148,8 @@ namespace MotionControl.Classes.Controls
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = SystemColors.Window;
-      this.Controls.Add((Control) this.waveformComboBox);
-      this.Controls.Add((Control) this.waveformLabel);
+      this.Controls.Add(this.waveformComboBox);
+      this.Controls.Add(this.waveformLabel);
       this.Margin = new Padding(0);
       this.Name = "WaveformControl";
       this.Size = new System.Drawing.Size(310, 37);
