@@ -106,10 +106,10 @@ namespace MotionControl.Classes.Controls
                 this.phaseShiftTrackBar.TickFrequency = 100;
                 this.phaseShiftMaxLabel.Text = "100";
                 this.phaseShiftMinLabel.Text = "-100";
-                decimal val = this.phaseShiftNumericUpDown.Value;
+                decimal seconds = this.phaseShiftNumericUpDown.Value;
                 this.phaseShiftNumericUpDown.Maximum = 100M;
                 this.phaseShiftNumericUpDown.Minimum = -100M;
-                this.phaseShiftNumericUpDown.Value = val / this.cycleTime * 100M;
+                this.phaseShiftNumericUpDown.Value = seconds / this.cycleTime * 100M;
                 this.phaseShiftUnitLabel.Text = "%";
                 this.phaseShiftSecLabel.Visible = true;
                 UpdatePhaseShift();
@@ -122,12 +122,12 @@ namespace MotionControl.Classes.Controls
                 // Bar limits follow cycle time in tenths: 4 s gives -40..40.
                 this.phaseShiftTrackBar.Maximum = (int)(this.cycleTime * 10.0M);
                 this.phaseShiftTrackBar.Minimum = (int)(this.cycleTime * -10.0M);
-                decimal val = this.phaseShiftNumericUpDown.Value;
+                decimal percent = this.phaseShiftNumericUpDown.Value;
                 this.phaseShiftNumericUpDown.Maximum = this.cycleTime;
                 this.phaseShiftNumericUpDown.Minimum = this.cycleTime * -1.0M;
                 // Converts percent to seconds before setting; -25% at 4 s gives -1 s, inside the
                 // new -4..4 range.
-                this.phaseShiftNumericUpDown.Value = this.cycleTime * (val / 100.0M);
+                this.phaseShiftNumericUpDown.Value = this.cycleTime * (percent / 100.0M);
                 this.phaseShiftUnitLabel.Text = "sec";
                 this.phaseShiftSecLabel.Visible = false;
                 UpdatePhaseShift();
