@@ -250,15 +250,15 @@ namespace MotionControl.Classes.Controls
             // At this point do a sliding window search for our closest match
             for (int i = 1; i < startPositionValues.Count; i++)
             {
-                decimal vi1 = startPositionValues[i - 1];
-                decimal vi2 = startPositionValues[i];
+                decimal lower = startPositionValues[i - 1];
+                decimal upper = startPositionValues[i];
 
-                // Window is between vi1 and vi2
-                if (value > vi1 && value <= vi2)
+                // Window is between lower and upper
+                if (value > lower && value <= upper)
                 {
                     // Snap to the closer of the two
-                    if (Math.Abs(vi1 - value) < Math.Abs(vi2 - value)) return vi1;
-                    else return vi2;
+                    if (Math.Abs(lower - value) < Math.Abs(upper - value)) return lower;
+                    else return upper;
                 }
             }
 

@@ -154,15 +154,15 @@ namespace MotionControl.Classes.Controls
             {
                 for (int i = 1; i < startPositionValues.Count; i++)
                 {
-                    decimal a = startPositionValues[i - 1];
-                    decimal b = startPositionValues[i];
+                    decimal lower = startPositionValues[i - 1];
+                    decimal upper = startPositionValues[i];
 
-                    if (value > a && value <= b)
+                    if (value > lower && value <= upper)
                     {
-                        if (Math.Abs(a - value) < Math.Abs(b - value))
-                            return a;
+                        if (Math.Abs(lower - value) < Math.Abs(upper - value))
+                            return lower;
                         else
-                            return b;
+                            return upper;
                     }
                 }
             }
