@@ -483,10 +483,10 @@ namespace MotionControl.Classes.Controls
             {
                 int max = startPositionCoverageValues[0];
                 int min = max;
-                foreach (int c in startPositionCoverageValues)
+                foreach (int value in startPositionCoverageValues)
                 {
-                    if (c > max) max = c;
-                    else if (c < min) min = c;
+                    if (value > max) max = value;
+                    else if (value < min) min = value;
                 }
 
                 if (coverage >= max - 3)

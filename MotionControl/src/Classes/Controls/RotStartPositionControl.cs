@@ -622,7 +622,7 @@ namespace MotionControl.Classes.Controls
         /// </summary>
         private Color GetCoverageColor(int coverage)
         {
-            Color c = Color.Black;
+            Color color = Color.Black;
 
             if (startPositionCoverageValues.Count <= 4)
             {
@@ -644,15 +644,15 @@ namespace MotionControl.Classes.Controls
                 // For example, with a best coverage of 97, anything at 94 or above is black.
                 if (coverage >= maxValue - 3)
                 {
-                    c = Color.Black;
+                    color = Color.Black;
                 }
                 else
                 {
-                    c = Color.Gray;
+                    color = Color.Gray;
                 }
             }
  
-            return c;
+            return color;
         }
 
         #region Public Methods
