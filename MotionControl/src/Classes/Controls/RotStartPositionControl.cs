@@ -528,33 +528,33 @@ namespace MotionControl.Classes.Controls
 
                 MotionPointList rot = rotGenerator.GetPoints(0, cycleTime, samples, false);
 
-                decimal rotRadius = rotTargetSize;
-                double count = 0;
-                double minimumRotTargetVolume;
+                decimal targetSize = rotTargetSize;
+                double coverageSum = 0;
+                double sphereMax;
                 double rotTargetVolume;
-                double angleA;
-                double angleC;
-                double angleC1;
-                double straightLineDistance1;
-                double straightLineDistance2;
-                double temp;
+                double rotation;
+                double xTarget;
+                double yTarget;
+                double yRocker;
+                double distXY;
+                double xRocker;
 
                 for (int i = 0; i < rot.Count; i++)
                 {
                     // This is the target position of the rotated motion, at rotTargetDistance
                     // along the momentary rotation angle rot[i].Y.
-                    angleA = rot[i].Y * (Math.PI / 180);
-                    angleC = (double)rotTargetDistance * Math.Sin(angleA);
-                    angleC1 = (double)rotTargetDistance * Math.Cos(angleA);
+                    rotation = rot[i].Y * (Math.PI / 180);
+                    xTarget = (double)rotTargetDistance * Math.Sin(rotation);
+                    yTarget = (double)rotTargetDistance * Math.Cos(rotation);
 
                     // This is the reference position: the linear ap and lr offsets plus
                     // rotTargetDistance along the start angle.
-                    angleA = (double)startPositionClipped * (Math.PI / 180);
-                    temp = lr[i].Y + ((double)rotTargetDistance * Math.Sin(angleA));
-                    straightLineDistance1 = ap[i].Y + ((double)rotTargetDistance * Math.Cos(angleA));
+                    rotation = (double)startPositionClipped * (Math.PI / 180);
+                    xRocker = lr[i].Y + ((double)rotTargetDistance * Math.Sin(rotation));
+                    yRocker = ap[i].Y + ((double)rotTargetDistance * Math.Cos(rotation));
 
                     // The value is the distance between the two points at this sample.
-                    straightLineDistance2 = Math.Abs(Math.Sqrt(Math.Pow((temp - angleC), 2) + Math.Pow((straightLineDistance1 - angleC1), 2)));
+                    distXY = Math.Abs(Math.Sqrt(Math.Pow((xRocker - xTarget), 2) + Math.Pow((yRocker - yTarget), 2)));
 
                     // rotTargetSize is snapped to the nearest 5 in the range 5..40, with the band
                     // edges at the midpoints 7.5, 12.5 and so on. Each band has its own cubic in
@@ -563,55 +563,55 @@ namespace MotionControl.Classes.Controls
                     // such spheres overlap, so from one diameter apart on it counts as zero.
                     if (rotTargetSize > 37.5M)
                     {
-                        rotRadius = 40;
-                        rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (0 * Math.Pow(straightLineDistance2, 2)) - (1256.63689 * straightLineDistance2) + 33510.32223;
+                        targetSize = 40;
+                        rotTargetVolume = (0.2618 * Math.Pow(distXY, 3)) + (0 * Math.Pow(distXY, 2)) - (1256.63689 * distXY) + 33510.32223;
                     }
                     else if (rotTargetSize > 32.5M)
                     {
-                        rotRadius = 35;
-                        rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (-0.00002 * Math.Pow(straightLineDistance2, 2)) + (-962.11221 * straightLineDistance2) + 22449.29705;
+                        targetSize = 35;
+                        rotTargetVolume = (0.2618 * Math.Pow(distXY, 3)) + (-0.00002 * Math.Pow(distXY, 2)) + (-962.11221 * distXY) + 22449.29705;
                     }
                     else if (rotTargetSize > 27.5M)
                     {
-                        rotRadius = 30;
-                        rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (-0.00004 * Math.Pow(straightLineDistance2, 2)) + (-706.85764 * straightLineDistance2) + 14137.16625;
+                        targetSize = 30;
+                        rotTargetVolume = (0.2618 * Math.Pow(distXY, 3)) + (-0.00004 * Math.Pow(distXY, 2)) + (-706.85764 * distXY) + 14137.16625;
                     }
                     else if (rotTargetSize > 22.5M)
                     {
-                        rotRadius = 25;
-                        rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (-0.00004 * Math.Pow(straightLineDistance2, 2)) + (-490.87324 * straightLineDistance2) + 8181.23026;
+                        targetSize = 25;
+                        rotTargetVolume = (0.2618 * Math.Pow(distXY, 3)) + (-0.00004 * Math.Pow(distXY, 2)) + (-490.87324 * distXY) + 8181.23026;
                     }
                     else if (rotTargetSize > 17.5M)
                     {
-                        rotRadius = 20;
-                        rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (-0.00004 * Math.Pow(straightLineDistance2, 2)) + (-314.15887 * straightLineDistance2) + 4188.79011;
+                        targetSize = 20;
+                        rotTargetVolume = (0.2618 * Math.Pow(distXY, 3)) + (-0.00004 * Math.Pow(distXY, 2)) + (-314.15887 * distXY) + 4188.79011;
                     }
                     else if (rotTargetSize > 12.5M)
                     {
-                        rotRadius = 15;
-                        rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (0 * Math.Pow(straightLineDistance2, 2)) + (-176.71451 * straightLineDistance2) + 1767.146;
+                        targetSize = 15;
+                        rotTargetVolume = (0.2618 * Math.Pow(distXY, 3)) + (0 * Math.Pow(distXY, 2)) + (-176.71451 * distXY) + 1767.146;
                     }
                     else if (rotTargetSize > 7.5M)
                     {
-                        rotRadius = 10;
-                        rotTargetVolume = (0.26179 * Math.Pow(straightLineDistance2, 3)) + (0.00005 * Math.Pow(straightLineDistance2, 2)) + (-78.53986 * straightLineDistance2) + 523.59889;
+                        targetSize = 10;
+                        rotTargetVolume = (0.26179 * Math.Pow(distXY, 3)) + (0.00005 * Math.Pow(distXY, 2)) + (-78.53986 * distXY) + 523.59889;
                     }
                     else
                     {
-                        rotRadius = 5;
-                        rotTargetVolume = (0.2618 * Math.Pow(straightLineDistance2, 3)) + (-0.00005 * Math.Pow(straightLineDistance2, 2)) + (-19.63477 * straightLineDistance2) + 65.44979;
+                        targetSize = 5;
+                        rotTargetVolume = (0.2618 * Math.Pow(distXY, 3)) + (-0.00005 * Math.Pow(distXY, 2)) + (-19.63477 * distXY) + 65.44979;
                     }
 
-                    count += (straightLineDistance2 < (double)rotRadius) ? rotTargetVolume : 0;
+                    coverageSum += (distXY < (double)targetSize) ? rotTargetVolume : 0;
                 }
 
-                // The reference volume is one full sphere of diameter rotRadius per sample. A
+                // The reference volume is one full sphere of diameter targetSize per sample. A
                 // motion that keeps the distance at zero for every sample therefore scores 100%.
-                minimumRotTargetVolume = (samples) * (4 * Math.PI * Math.Pow((double)rotRadius / 2, 3)) / 3;
+                sphereMax = (samples) * (4 * Math.PI * Math.Pow((double)targetSize / 2, 3)) / 3;
 
                 // Coverage is rounded to a whole percent and added in the same order as
                 // startPositionValues, so the two lists share indices.
-                startPositionCoverageValues.Add((int)Math.Round((count / minimumRotTargetVolume) * 100, 0));
+                startPositionCoverageValues.Add((int)Math.Round((coverageSum / sphereMax) * 100, 0));
             }
         }
 
