@@ -356,34 +356,34 @@ namespace MotionControl.Classes.Controls
         /// </summary>
         private void UpdateStartPositionCoverageValues()
         {
-            MotionControl.Classes.Motion.MotionBase ism = MotionFactory.Create(isWaveform);
-            ism.Amplitude = (double)isAmplitude;
-            ism.CycleTime = (double)isCycleTime;
-            ism.PhaseShift = (double)isPhaseShift;
+            MotionControl.Classes.Motion.MotionBase isMotion = MotionFactory.Create(isWaveform);
+            isMotion.Amplitude = (double)isAmplitude;
+            isMotion.CycleTime = (double)isCycleTime;
+            isMotion.PhaseShift = (double)isPhaseShift;
 
             // Custom waveform data is loaded only when a name is given and found in data. data is
             // read here without a null check.
-            if ((isWaveform == MotionType.Custom) && isWaveformName != null && data.ContainsKey(isWaveformName)) ((MotionCustom)ism).Load(data[isWaveformName]);
+            if ((isWaveform == MotionType.Custom) && isWaveformName != null && data.ContainsKey(isWaveformName)) ((MotionCustom)isMotion).Load(data[isWaveformName]);
 
-            MotionControl.Classes.Motion.MotionBase apm = MotionFactory.Create(apWaveform);
-            apm.Amplitude = (double)apAmplitude;
-            apm.CycleTime = (double)apCycleTime;
-            apm.PhaseShift = (double)apPhaseShift;
+            MotionControl.Classes.Motion.MotionBase apMotion = MotionFactory.Create(apWaveform);
+            apMotion.Amplitude = (double)apAmplitude;
+            apMotion.CycleTime = (double)apCycleTime;
+            apMotion.PhaseShift = (double)apPhaseShift;
 
-            if ((apWaveform == MotionType.Custom) && apWaveformName != null && data.ContainsKey(apWaveformName)) ((MotionCustom)apm).Load(data[apWaveformName]);
+            if ((apWaveform == MotionType.Custom) && apWaveformName != null && data.ContainsKey(apWaveformName)) ((MotionCustom)apMotion).Load(data[apWaveformName]);
 
-            int samples = (ism.CalculatedSamples > apm.CalculatedSamples) ? ism.CalculatedSamples : apm.CalculatedSamples;
+            int samples = (isMotion.CalculatedSamples > apMotion.CalculatedSamples) ? isMotion.CalculatedSamples : apMotion.CalculatedSamples;
 
-            double cycleTime = (ism.CycleTime < apm.CycleTime) ? ism.CycleTime : apm.CycleTime;
+            double cycleTime = (isMotion.CycleTime < apMotion.CycleTime) ? isMotion.CycleTime : apMotion.CycleTime;
 
-            MotionPointList listIsm = ism.GetPoints(0, cycleTime, samples, false);
-            MotionPointList listApm = apm.GetPoints(0, cycleTime, samples, false);
+            MotionPointList listIsm = isMotion.GetPoints(0, cycleTime, samples, false);
+            MotionPointList listApm = apMotion.GetPoints(0, cycleTime, samples, false);
 
             startPositionCoverageValues.Clear();
 
             foreach (decimal startPosition in startPositionValues)
             {
-                MotionPointList l = MotionFactory.CreateRotational(ism, apm, (double)startPosition, (double)rotTargetDistance).GetPoints(0, cycleTime, samples, false);
+                MotionPointList rot = MotionFactory.CreateRotational(isMotion, apMotion, (double)startPosition, (double)rotTargetDistance).GetPoints(0, cycleTime, samples, false);
 
                 decimal targetSize = rotTargetSize;
 
@@ -392,14 +392,14 @@ namespace MotionControl.Classes.Controls
                 double rotation;
                 double xRocker;
                 double yRocker;
-                double target;
+                double rotTargetVolume;
                 double distXY;
                 double coverageSum = 0;
 
-                for (int i = 0; i < l.Count; i++)
+                for (int i = 0; i < rot.Count; i++)
                 {
                     // The point's Y value is a rotation in degrees and is converted to radians.
-                    rotation = l[i].Y * Math.PI / 180;
+                    rotation = rot[i].Y * Math.PI / 180;
 
                     xTarget = (double)rotTargetDistance * Math.Sin(rotation);
                     yTarget = (double)rotTargetDistance * Math.Cos(rotation);
@@ -418,47 +418,47 @@ namespace MotionControl.Classes.Controls
                     if (rotTargetSize > 37.5m)
                     {
                         targetSize = 40m;
-                        target = 0.2618 * Math.Pow(distXY, 3) + 0.0000 * Math.Pow(distXY, 2) - 1256.63689 * distXY + 33510.32223;
+                        rotTargetVolume = 0.2618 * Math.Pow(distXY, 3) + 0.0000 * Math.Pow(distXY, 2) - 1256.63689 * distXY + 33510.32223;
                     }
                     else if (rotTargetSize > 32.5m)
                     {
                         targetSize = 35m;
-                        target = 0.2618 * Math.Pow(distXY, 3) - 0.0000200 * Math.Pow(distXY, 2) - 962.11221 * distXY + 22449.29705;
+                        rotTargetVolume = 0.2618 * Math.Pow(distXY, 3) - 0.0000200 * Math.Pow(distXY, 2) - 962.11221 * distXY + 22449.29705;
                     }
                     else if (rotTargetSize > 27.5m)
                     {
                         targetSize = 30m;
-                        target = 0.2618 * Math.Pow(distXY, 3) - 0.0000400 * Math.Pow(distXY, 2) - 706.85764 * distXY + 14137.16625;
+                        rotTargetVolume = 0.2618 * Math.Pow(distXY, 3) - 0.0000400 * Math.Pow(distXY, 2) - 706.85764 * distXY + 14137.16625;
                     }
                     else if (rotTargetSize > 22.5m)
                     {
                         targetSize = 25m;
-                        target = 0.2618 * Math.Pow(distXY, 3) - 0.0000400 * Math.Pow(distXY, 2) - 490.87324 * distXY + 8181.23026;
+                        rotTargetVolume = 0.2618 * Math.Pow(distXY, 3) - 0.0000400 * Math.Pow(distXY, 2) - 490.87324 * distXY + 8181.23026;
                     }
                     else if (rotTargetSize > 17.5m)
                     {
                         targetSize = 20m;
-                        target = 0.2618 * Math.Pow(distXY, 3) - 0.0000400 * Math.Pow(distXY, 2) - 314.15887 * distXY + 4188.79011;
+                        rotTargetVolume = 0.2618 * Math.Pow(distXY, 3) - 0.0000400 * Math.Pow(distXY, 2) - 314.15887 * distXY + 4188.79011;
                     }
                     else if (rotTargetSize > 12.5m)
                     {
                         targetSize = 15m;
-                        target = 0.2618 * Math.Pow(distXY, 3) + 0.0000 * Math.Pow(distXY, 2) - 176.71451 * distXY + 1767.146;
+                        rotTargetVolume = 0.2618 * Math.Pow(distXY, 3) + 0.0000 * Math.Pow(distXY, 2) - 176.71451 * distXY + 1767.146;
                     }
                     else if (rotTargetSize > 7.5m)
                     {
                         targetSize = 10m;
-                        target = 0.26179 * Math.Pow(distXY, 3) + 0.00005 * Math.Pow(distXY, 2) - 78.53986 * distXY + 523.59889;
+                        rotTargetVolume = 0.26179 * Math.Pow(distXY, 3) + 0.00005 * Math.Pow(distXY, 2) - 78.53986 * distXY + 523.59889;
                     }
                     else
                     {
                         targetSize = 5m;
-                        target = 0.2618 * Math.Pow(distXY, 3) - 0.0000500 * Math.Pow(distXY, 2) - 19.63477 * distXY + 65.44979;
+                        rotTargetVolume = 0.2618 * Math.Pow(distXY, 3) - 0.0000500 * Math.Pow(distXY, 2) - 19.63477 * distXY + 65.44979;
                     }
 
                     // The cubic is the overlap of two spheres of that size, which ends once they are
                     // one diameter apart.
-                    coverageSum += (distXY < (double)targetSize) ? target : 0;
+                    coverageSum += (distXY < (double)targetSize) ? rotTargetVolume : 0;
                 }
 
                 // The full-sphere volume of the chosen size, times the sample count. For example,
