@@ -91,8 +91,8 @@ namespace MotionControl.Classes.Controls
 
             // These must be set before the default call below, because the all-zero branch builds
             // its list from Minimum and Maximum.
-            minimum = -125;
-            maximum = 125;
+            minimum = RotStartPositionRange.Minimum;
+            maximum = RotStartPositionRange.Maximum;
 
             // Set default
             SetRotationalParameters(MotionType.Sin, null, 0, 0, 0, MotionType.Sin, null, 0, 0, 0, RotTargetDistanceRange.Minimum, RotTargetSizeRange.Minimum, null);
