@@ -467,7 +467,7 @@ namespace MotionControl.Classes.Controls
                 startPositionNumericUpDown.Minimum = startPositionValues[0];
                 startPositionNumericUpDown.Maximum = startPositionValues[startPositionValues.Count - 1];
                 // The label follows whatever index the track bar holds after its Maximum was
-                // reset, until line 617 moves the value.
+                // reset, until the last statement of this method moves the value.
                 startPositionCoverageLabel.Text = string.Format("{0}% coverage", startPositionCoverageValues[Math.Min(startPositionTrackBar.Value, startPositionTrackBar.Maximum)]);
             }
 
@@ -514,8 +514,8 @@ namespace MotionControl.Classes.Controls
 
             foreach (decimal startPosition in startPositionValues)
             {
-                // The generator gets the unclipped angle. Only the reference point at lines
-                // 685-687 uses the clipped one.
+                // The generator gets the unclipped angle. Only the reference point in the loop
+                // below uses the clipped one.
                 MotionBase rotGenerator = MotionFactory.CreateRotational(apMotion, lrMotion, (double)startPosition, (double)rotTargetDistance);
 
                 decimal startPositionClipped = startPosition;
