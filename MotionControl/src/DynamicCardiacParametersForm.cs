@@ -289,7 +289,7 @@ namespace MotionControl
             MainForm.IsAmplitude = isAmplitudeControl.Value;
             // Both I/S amplitudes are written every time, so MainForm keeps cardiac-only and
             // breathing amplitudes in step whichever one changed.
-            MainForm.isAmplitudeForBreathing = isAmplitudeControlCombined.Value;
+            MainForm.IsAmplitudeForBreathing = isAmplitudeControlCombined.Value;
         }
 
         private void isAmplitudeControlCombined_ValueChanged(object sender, EventArgs e)
@@ -301,7 +301,7 @@ namespace MotionControl
             EnableSetButton();
 
             MainForm.IsAmplitude = isAmplitudeControl.Value;
-            MainForm.isAmplitudeForBreathing = isAmplitudeControlCombined.Value;
+            MainForm.IsAmplitudeForBreathing = isAmplitudeControlCombined.Value;
 
             // While sync is on, the surrogate amplitude follows the breathing amplitude.
             if (cbSyncToBreathing.Checked)
@@ -391,8 +391,8 @@ namespace MotionControl
 
             // The breathing waveform and amplitude are copied even when breathing is turned off,
             // so MainForm always holds the latest selections.
-            MainForm.IsBreathingWaveForm = (MotionType)cmbSignal.SelectedValue;
-            MainForm.isAmplitudeForBreathing = this.isAmplitudeControlCombined.Value;
+            MainForm.IsBreathingWaveform = (MotionType)cmbSignal.SelectedValue;
+            MainForm.IsAmplitudeForBreathing = this.isAmplitudeControlCombined.Value;
 
             if (cbBreathing.Checked)
             {
@@ -416,7 +416,7 @@ namespace MotionControl
                 this.nudBreathingCycleTime.Value = (decimal)MainForm.DataSampleRate[MainForm.IsWaveformName] * MainForm.Data[MainForm.IsWaveformName].Count;
             }
 
-            MainForm.IsBreathingWaveForm = (MotionType)cmbSignal.SelectedValue;
+            MainForm.IsBreathingWaveform = (MotionType)cmbSignal.SelectedValue;
             this.UpdateCombinedCycleTime();
             this.UpdateIsCycleTime();
             EnableSetButton();
@@ -544,7 +544,7 @@ namespace MotionControl
             MainForm.LrCycleTime = cycleTime;
             MainForm.EcgCycleTime = cycleTime;
             MainForm.IsCycleTime = cycleTime;
-            MainForm.isCardiacCycleTime = cycleTime;
+            MainForm.IsCardiacCycleTime = cycleTime;
             MainForm.IsBreathingCombinedWithCardiac = cbBreathing.Checked;
 
             UpdateApLrAmplitude();
@@ -625,7 +625,7 @@ namespace MotionControl
             MainForm.ApCycleTime = cycleTime;
             MainForm.LrCycleTime = cycleTime;
             MainForm.EcgCycleTime = cycleTime;
-            MainForm.isCardiacCycleTime = cycleTime;
+            MainForm.IsCardiacCycleTime = cycleTime;
             MainForm.IsCycleTime = currentIsCycleTime;
             MainForm.IsBreathingCombinedWithCardiac = cbBreathing.Checked;
 
@@ -713,16 +713,16 @@ namespace MotionControl
             this.lrAmplitudeControl.Value = CardiacLATAmplitudeRange.Normalize(MainForm.LrAmplitude);
             // The breathing amplitude is saved first because setting the I/S amplitude runs
             // isAmplitudeControl_ValueChanged. That handler overwrites
-            // MainForm.isAmplitudeForBreathing with whatever the combined control holds at that
+            // MainForm.IsAmplitudeForBreathing with whatever the combined control holds at that
             // moment. A saved value of 0 is not restored.
-            var tempIsAmplitudeForBreathing = MainForm.isAmplitudeForBreathing;
+            var tempIsAmplitudeForBreathing = MainForm.IsAmplitudeForBreathing;
             this.isAmplitudeControl.Value = CardiacIsAmplitudeRange.Normalize(MainForm.IsAmplitude);
             if (tempIsAmplitudeForBreathing != 0)
             {
-                MainForm.isAmplitudeForBreathing = tempIsAmplitudeForBreathing;
+                MainForm.IsAmplitudeForBreathing = tempIsAmplitudeForBreathing;
             }
 
-            this.isAmplitudeControlCombined.Value = CardiacIsCombinedAmplitudeRange.Normalize(MainForm.isAmplitudeForBreathing);
+            this.isAmplitudeControlCombined.Value = CardiacIsCombinedAmplitudeRange.Normalize(MainForm.IsAmplitudeForBreathing);
             this.bpmCtrl.Value = MainForm.BeatsPerMinute;
             // Order matters here: the breathing checkbox and the region radios each fire handlers
             // that read the amplitude values just set above.
@@ -767,7 +767,7 @@ namespace MotionControl
                 this.UpdateRotStartPosition();
 
                 MainForm.IsAmplitude = isAmplitudeControl.Value;
-                MainForm.isAmplitudeForBreathing = isAmplitudeControlCombined.Value;
+                MainForm.IsAmplitudeForBreathing = isAmplitudeControlCombined.Value;
 
                 // A new region means a different I/S data series, so the amplitude limits are
                 // recomputed from the custom file.

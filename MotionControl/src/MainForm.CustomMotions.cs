@@ -21,8 +21,8 @@ namespace MotionControl
 
         public bool HideOtherSignals { get; set; }
         public bool IsBreathingCombinedWithCardiac { get; set; }
-        public decimal isAmplitudeForBreathing { get; set; }
-        public decimal isCardiacCycleTime { get; set; }
+        public decimal IsAmplitudeForBreathing { get; set; }
+        public decimal IsCardiacCycleTime { get; set; }
         public decimal PLAPAngle { get; internal set; }
         public decimal PLLATAngle { get; internal set; }
 

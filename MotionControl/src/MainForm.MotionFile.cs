@@ -383,7 +383,7 @@ namespace MotionControl
 
                                 // decimal.Parse and int.Parse use the current culture, the same
                                 // culture that ToString used when the file was written.
-                                isAmplitudeForBreathing = decimal.Parse(value);
+                                IsAmplitudeForBreathing = decimal.Parse(value);
                                 break;
                             case "BeatsPerMinute":
                                 if (dynamicPhantomModel != Classes.DynamicPhantom.DynamicPhantomModel.Cardiac)
@@ -595,7 +595,7 @@ namespace MotionControl
                 motionXml += "<parameter name=\"BeatsPerMinute\" value=\"" + BeatsPerMinute.ToString() + "\" />";
                 motionXml += "<parameter name=\"isCardiacView\" value=\"" + isCardiacView.ToString() + "\" />";
                 motionXml += "<parameter name=\"IsBreathingCombinedWithCardiac\" value=\"" + IsBreathingCombinedWithCardiac.ToString() + "\" />";
-                motionXml += "<parameter name=\"isAmplitudeForBreathing\" value=\"" + isAmplitudeForBreathing.ToString() + "\" />";
+                motionXml += "<parameter name=\"isAmplitudeForBreathing\" value=\"" + IsAmplitudeForBreathing.ToString() + "\" />";
                 motionXml += "</parameters>";
 
                 if (data.Count > 0)

@@ -515,9 +515,9 @@ namespace MotionControl
 
             // Cardiac settings, as the cardiac parameters form starts.
             IsBreathingCombinedWithCardiac = false;
-            IsBreathingWaveForm = MotionType.Sin;
-            isAmplitudeForBreathing = 10m;
-            isCardiacCycleTime = 1m;
+            IsBreathingWaveform = MotionType.Sin;
+            IsAmplitudeForBreathing = 10m;
+            IsCardiacCycleTime = 1m;
             IsCardiacView = CardiacIsView.Apex;
 
             MotionType waveform = dynamicPhantomModel == DynamicPhantomModel.Pelvis ? MotionType.CosN : MotionType.Sin;

@@ -441,7 +441,7 @@ namespace MotionControl
                     IsAmplitude = (decimal)suggestedAmp;
                     // The breathing amplitude is scaled by the same ratio as IsAmplitude, so the
                     // two stay proportional.
-                    isAmplitudeForBreathing *= (decimal)(slopeLimit / maxSlope); // This is okay because I don't adjust off this value for breathing.
+                    IsAmplitudeForBreathing *= (decimal)(slopeLimit / maxSlope); // This is okay because I don't adjust off this value for breathing.
                 }
                 else if (updateBpm)
                 {
@@ -454,7 +454,7 @@ namespace MotionControl
                     ApCycleTime = cycleTime;
                     LrCycleTime = cycleTime;
                     EcgCycleTime = cycleTime;
-                    isCardiacCycleTime = cycleTime;
+                    IsCardiacCycleTime = cycleTime;
                     IsCycleTime = IsBreathingCombinedWithCardiac ? Math.Max(1m, Math.Round(IsCycleTime / cycleTime)) * cycleTime : cycleTime;
                 }
 

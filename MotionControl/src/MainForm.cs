@@ -198,7 +198,7 @@ namespace MotionControl
                     // comes from the general factory.
                     if ( isWaveform == MotionType.CardiacIS)
                     {
-                        isMotion = IsBreathingCombinedWithCardiac ? MotionFactory.CreateCardiacISCombined(IsCardiacView, IsBreathingWaveForm) : MotionFactory.CreateCardiacIS(IsCardiacView);
+                        isMotion = IsBreathingCombinedWithCardiac ? MotionFactory.CreateCardiacISCombined(IsCardiacView, IsBreathingWaveform) : MotionFactory.CreateCardiacIS(IsCardiacView);
                     }
                     else
                     {
@@ -231,9 +231,9 @@ namespace MotionControl
                         // times, so one outer cycle covers a full period of the slower signal. For
                         // example, breathing at 4 s with cardiac at 1 s gives an outer cycle of 4
                         // s.
-                        isMotion.CycleTime = (double)Math.Max(isCycleTime, isCardiacCycleTime);
+                        isMotion.CycleTime = (double)Math.Max(isCycleTime, IsCardiacCycleTime);
 
-                        ((MotionCardiacISCombined)isMotion).CardiacSignal.CycleTime = (double)isCardiacCycleTime;
+                        ((MotionCardiacISCombined)isMotion).CardiacSignal.CycleTime = (double)IsCardiacCycleTime;
                         ((MotionCardiacISCombined)isMotion).CardiacSignal.PhaseShift = (double)isPhaseShift;
                         ((MotionCardiacISCombined)isMotion).CardiacSignal.StartPosition = (double)isStartPosition;
                         ((MotionCardiacISCombined)isMotion).CardiacSignal.Amplitude = (double)isAmplitude;
@@ -241,7 +241,7 @@ namespace MotionControl
                         ((MotionCardiacISCombined)isMotion).BreathingSignal.CycleTime = (double)isCycleTime;
                         ((MotionCardiacISCombined)isMotion).BreathingSignal.PhaseShift = (double)isPhaseShift;
                         ((MotionCardiacISCombined)isMotion).BreathingSignal.StartPosition = (double)isStartPosition;
-                        ((MotionCardiacISCombined)isMotion).BreathingSignal.Amplitude = (double)isAmplitudeForBreathing;
+                        ((MotionCardiacISCombined)isMotion).BreathingSignal.Amplitude = (double)IsAmplitudeForBreathing;
                     }
             
 
@@ -263,7 +263,7 @@ namespace MotionControl
             }
         }
 
-        public MotionType IsBreathingWaveForm { get; set; }
+        public MotionType IsBreathingWaveform { get; set; }
 
         /// <summary>
         /// Gets or sets the motion waveform type.
