@@ -1283,7 +1283,7 @@ namespace MotionControl
             this.rbCombinedCycleTimeCeiling.AutoSize = true;
             this.rbCombinedCycleTimeCeiling.Location = new System.Drawing.Point(137, 25);
             this.rbCombinedCycleTimeCeiling.Margin = new System.Windows.Forms.Padding(4);
-            this.rbCombinedCycleTimeCeiling.Name = "rbCombinedCycleTimeCieling";
+            this.rbCombinedCycleTimeCeiling.Name = "rbCombinedCycleTimeCeiling";
             this.rbCombinedCycleTimeCeiling.Size = new System.Drawing.Size(91, 21);
             this.rbCombinedCycleTimeCeiling.TabIndex = 1;
             this.rbCombinedCycleTimeCeiling.Text = "4.000 sec";
@@ -1380,7 +1380,7 @@ namespace MotionControl
             this.rbCenter.AutoSize = true;
             this.rbCenter.Location = new System.Drawing.Point(284, 31);
             this.rbCenter.Margin = new System.Windows.Forms.Padding(4);
-            this.rbCenter.Name = "rcCenter";
+            this.rbCenter.Name = "rbCenter";
             this.rbCenter.Size = new System.Drawing.Size(71, 21);
             this.rbCenter.TabIndex = 88;
             this.rbCenter.Text = "Center";

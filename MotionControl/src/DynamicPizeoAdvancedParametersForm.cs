@@ -1212,7 +1212,7 @@ namespace MotionControl
             this.gateOnAmplitudeControl.LabelText = "Amplitude";
             this.gateOnAmplitudeControl.Location = new System.Drawing.Point(3, 23);
             this.gateOnAmplitudeControl.Margin = new System.Windows.Forms.Padding(0);
-            this.gateOnAmplitudeControl.Name = "gateOnAmplitudeConrol";
+            this.gateOnAmplitudeControl.Name = "gateOnAmplitudeControl";
             this.gateOnAmplitudeControl.Size = new System.Drawing.Size(310, 64);
             this.gateOnAmplitudeControl.TabIndex = 0;
             this.gateOnAmplitudeControl.Value = new decimal(new int[] { 0, 0, 0, 0 });

@@ -587,7 +587,7 @@ namespace MotionControl
             // 
             // dynamicPizeoToolStripMenuItem
             // 
-            this.dynamicPizeoToolStripMenuItem.Name = "dyanmicPizeoToolStripMenuItem";
+            this.dynamicPizeoToolStripMenuItem.Name = "dynamicPizeoToolStripMenuItem";
             this.dynamicPizeoToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
             this.dynamicPizeoToolStripMenuItem.Text = "Dynamic Pizeo";
             this.dynamicPizeoToolStripMenuItem.Click += new System.EventHandler(this.dynamicPizeoToolStripMenuItem_Click);

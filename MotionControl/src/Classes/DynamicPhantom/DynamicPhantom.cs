@@ -22,7 +22,7 @@ namespace MotionControl.Classes.DynamicPhantom
         private int ecgAxisNum;
         #endregion
 
-        #region VR Indicies
+        #region VR Indices
         // GLOBAL VARIABLES
         // These numbers need to correspond to the ones in the controller’s BASIC code DynPhantom.bas !!!!
         // Global Status
