@@ -282,7 +282,7 @@ namespace MotionControl.Classes.Motion
         protected void NormalizeCardiac()
         {
             List<double> normData = new List<double>();
-            double max = double.NaN, min = double.NaN, rangeFactor;
+            double max = double.NaN, min = double.NaN;
 
             foreach (double d in data)
             {
